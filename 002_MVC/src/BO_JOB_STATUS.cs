@@ -1,0 +1,1 @@
+using System;using System.Collections.Generic;using System.Linq;using System.Text;using Java.Interop;namespace ELRIZA.MVC.BO{public class BO_JOB_STATUS{public int _ID{get;set;}public DateTime _STATUSDATE{get;set;}public int _STATUS{get;set;}public string _COMMENT{get;set;}public double ? _LATITUDE{get;set;}public double ? _LONGITUDE{get;set;}}}
