@@ -1,1 +1,1 @@
-using System;using System.Collections.Generic;using System.Linq;using System.Text;using Java.Interop;namespace ELRIZA.MVC.BO{public class BO_JOB_PICTURE{public int _ID{get;set;}public string _PICUTRE_NAME{get;set;}public byte[] _PICTURE_DATA{get;set;}public DateTime _PICTURE_DATE{get;set;}}}
+using System;using System.Collections.Generic;using System.Linq;using System.Text;namespace ELRIZA.MVC.BO{public class BO_JOB_PICTURE{public int _ID{get;set;}public string _PICUTRE_NAME{get;set;}public byte[] _PICTURE_DATA{get;set;}public DateTime _PICTURE_DATE{get;set;}}}

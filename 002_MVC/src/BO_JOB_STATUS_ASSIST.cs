@@ -1,1 +1,1 @@
-using System;using System.Collections.Generic;using System.Linq;using System.Text;using Java.Interop;namespace ELRIZA.MVC.BO{public class BO_JOB_STATUS_ASSIST{public int _ID{get;set;}public DateTime ? _START{get;set;}public DateTime ? _END{get;set;}}}
+using System;using System.Collections.Generic;using System.Linq;using System.Text;namespace ELRIZA.MVC.BO{public class BO_JOB_STATUS_ASSIST{public int _ID{get;set;}public DateTime ? _START{get;set;}public DateTime ? _END{get;set;}}}

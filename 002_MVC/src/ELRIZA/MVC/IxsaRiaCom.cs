@@ -2,8 +2,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using ELRIZA.MVC.Models;
-using ELRIZA.MVC.Models.Action;
 using System;
 namespace ELRIZA.MVC
 {

@@ -4,7 +4,6 @@ using Android_serialport_api;
 using Android.Runtime;
 using Android.Content;
 using ELRIZA.MVC.BO;
-using Android.Hardware;
 using Android.App;
 using Android.Util;
 using Android.OS;

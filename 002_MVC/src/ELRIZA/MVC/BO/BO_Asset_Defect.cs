@@ -1,6 +1,5 @@
 using ELRIZA.MVC.SQL;
 using ELRIZA.MVC.SQLite;
-using MySerial.Helper;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using ELRIZA.MVC.SQL;
 using System.Linq;
 using System.Net;
 using System.Collections.Generic;
-using ELRIZA.MVC.DAO;
 using Java.IO;
 using Android.OS;
 using File = Java.IO.File;
@@ -116,7 +115,7 @@ namespace ELRIZA.MVC.BO
 				cur.Save();
 
 				var uri = new Uri(cur.Url);
-				var request = new System.Net.HttpWebRequest(uri);
+				var request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(uri);
 				request.Method = "GET";
 
 				File sdDir =    Environment.GetExternalStoragePublicDirectory(Environment.DirectoryPictures);

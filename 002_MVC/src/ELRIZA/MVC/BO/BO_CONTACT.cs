@@ -6,7 +6,6 @@ using Newtonsoft;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using Java.Net;
 
 using Android.Content;
 using Android.Widget;

@@ -1,4 +1,3 @@
-using System.Json;
 using ELRIZA.MVC.SQL;
 
 namespace ELRIZA.MVC.BO

@@ -4,7 +4,6 @@ using Android.Content;
 using Android.OS;
 using ELRIZA.MVC.SQL;
 
-using System.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 

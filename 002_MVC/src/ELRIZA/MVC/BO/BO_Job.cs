@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ELRIZA.MVC.SQL;
 using ELRIZA.MVC.SQLite;
-using Micronet.INTRFC;
 using Newtonsoft.Json;
 using Android.Webkit;
 using Android.Provider;
@@ -11,6 +10,7 @@ using Android.Telephony;
 using Android.OS;
 using Java.IO;
 using Android.Runtime;
+using Environment = System.Environment;
 
 namespace ELRIZA.MVC.BO
 {

@@ -2,7 +2,6 @@ using System;
 using ELRIZA.MVC.SQLite;
 using ELRIZA.MVC.SQL;
 using System.Collections.Generic;
-using ELRIZA.DALRIREX_HTTP;
 using System.Linq;
 
 using Newtonsoft.Json;

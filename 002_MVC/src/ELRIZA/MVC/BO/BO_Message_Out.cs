@@ -3,7 +3,6 @@ using ELRIZA.MVC.SQLite;
 using ELRIZA.MVC.SQL;
 
 using System.Collections.Generic;
-using ELRIZA.DALRIREX_HTTP;
 using System.Linq;
 
 using Newtonsoft.Json;

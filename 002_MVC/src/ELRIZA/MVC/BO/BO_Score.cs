@@ -5,7 +5,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 
-using System.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Linq;

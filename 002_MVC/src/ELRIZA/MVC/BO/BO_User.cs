@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ELRIZA.MVC.SQL;
 using Newtonsoft.Json.Linq;
-using ELRIZA.MVC.UI;
 
 
 namespace ELRIZA.MVC.BO

@@ -2,8 +2,7 @@ using System;
 using System.Net;
 using Android.Content;
 using Android.OS;
-using Java.Util.Zip;using Micronet.IO.Ports;
-using Micronet.Serial;
+using Java.Util.Zip;
 using Encoding = System.Text.Encoding;
 using Thread = System.Threading.Thread;
 

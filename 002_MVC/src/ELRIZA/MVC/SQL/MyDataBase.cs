@@ -131,7 +131,7 @@ namespace ELRIZA.MVC.SQL
                 // The predicate is a delegate, so every row is loaded and compared in memory. The
                 // comparison is exact: boxed int 5 never equals long 5L. A missing property
                 // matches nothing.
-                return me.Table<T>().FirstOrDefault(x =>
+                return me.Table<T>().AsEnumerable().FirstOrDefault(x =>
                 {
                     var property = x.GetType().GetProperty(PropertyName);
                     return property != null && object.Equals(property.GetValue(x, null), PropertyValue);

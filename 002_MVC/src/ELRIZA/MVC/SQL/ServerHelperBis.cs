@@ -2,11 +2,9 @@ using System;
 using System.Net;
 using System.IO;
 using System.Text;
-using System.Json;
 using System.Threading;
 using System.Collections.Generic;
 using ELRIZA.MVC.BO;
-using ELRIZA.MVC.DAO;
 using System.Linq;
 using Android.OS;
 using Java.IO;
@@ -26,11 +24,6 @@ using Xamarin.Geolocation;
 using Java.Text;
 using Micronet.Hardware;
 using Micronet;
-using Micronet.Extension;
-using ELRIZA.MVC.Android.Micronet;
-using Android.Views.Animations;
-using ELRIZA.MVC.DAO.Android;
-using Android.Support.V4.Content;
 
 namespace ELRIZA.MVC.SQL
 {

@@ -1,0 +1,143 @@
+// Stand-in of Mono.Android's Java.IO binding, over System.IO.
+using System;
+using System.IO;
+
+namespace Java.IO
+{
+    public class File : Java.Lang.Object
+    {
+        public static readonly string Separator = "/";
+
+        public File(string path)
+        {
+            Path = path;
+        }
+
+        public File(string parent, string child)
+            : this(System.IO.Path.Combine(parent, child))
+        {
+        }
+
+        public File(File parent, string child)
+            : this(System.IO.Path.Combine(parent.Path, child))
+        {
+        }
+
+        public string Path { get; private set; }
+        public string AbsolutePath { get { return System.IO.Path.GetFullPath(Path); } }
+        public string CanonicalPath { get { return System.IO.Path.GetFullPath(Path).TrimEnd('/'); } }
+        public string Name { get { return System.IO.Path.GetFileName(Path.TrimEnd('/')); } }
+        public bool IsFile { get { return System.IO.File.Exists(Path); } }
+        public bool IsDirectory { get { return Directory.Exists(Path); } }
+
+        /// <summary>
+        /// Milliseconds since 1970 (UTC).
+        /// </summary>
+        public long LastModified()
+        {
+            return (long)(System.IO.File.GetLastWriteTimeUtc(Path) - new DateTime(1970, 1, 1)).TotalMilliseconds;
+        }
+
+        public bool Exists()
+        {
+            return System.IO.File.Exists(Path) || Directory.Exists(Path);
+        }
+
+        public bool Mkdirs()
+        {
+            if (Directory.Exists(Path))
+            {
+                return false;
+            }
+            Directory.CreateDirectory(Path);
+            return true;
+        }
+
+        public bool Mkdir()
+        {
+            return Mkdirs();
+        }
+
+        public bool Delete()
+        {
+            if (System.IO.File.Exists(Path))
+            {
+                System.IO.File.Delete(Path);
+                return true;
+            }
+            if (Directory.Exists(Path) && Directory.GetFileSystemEntries(Path).Length == 0)
+            {
+                Directory.Delete(Path);
+                return true;
+            }
+            return false;
+        }
+
+        public bool RenameTo(File dest)
+        {
+            try
+            {
+                if (Directory.Exists(Path))
+                {
+                    Directory.Move(Path, dest.Path);
+                }
+                else
+                {
+                    System.IO.File.Move(Path, dest.Path);
+                }
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+        }
+
+        public File[] ListFiles()
+        {
+            if (!Directory.Exists(Path))
+            {
+                return null;
+            }
+            return Array.ConvertAll(Directory.GetFileSystemEntries(Path), p => new File(p));
+        }
+
+        public override string ToString()
+        {
+            return Path;
+        }
+    }
+
+    /// <summary>
+    /// Java's output stream: what is written goes to the .NET stream below.
+    /// </summary>
+    public class OutputStream : Java.Lang.Object
+    {
+        protected Stream Inner;
+
+        protected OutputStream(Stream inner)
+        {
+            Inner = inner;
+        }
+
+        public virtual void Write(byte[] buffer)
+        {
+            Inner.Write(buffer, 0, buffer.Length);
+        }
+
+        public virtual void Flush()
+        {
+            Inner.Flush();
+        }
+
+        public virtual void Close()
+        {
+            Inner.Dispose();
+        }
+
+        public override void Dispose()
+        {
+            Inner.Dispose();
+        }
+    }
+}
