@@ -173,6 +173,15 @@ namespace ELRIZA
 			// aapt resource value: 0x7f06000e
 			public const int textSizeM50 = 2131099662;
 			
+			// aapt resource value: 0x7f06000f
+			public const int shadow_width = 2131099663;
+			
+			// aapt resource value: 0x7f060010
+			public const int TAILLE_LIST1_ROW_DRIVE = 2131099664;
+			
+			// aapt resource value: 0x7f060011
+			public const int TAILLE_LIST1_ROW_TOP = 2131099665;
+			
 			static Dimension()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -2076,6 +2085,312 @@ namespace ELRIZA
 			// aapt resource value: 0x7f02026e
 			public const int WORK_ICON = 2130838126;
 			
+			// aapt resource value: 0x7f020276
+			public const int accept = 2130838134;
+			
+			// aapt resource value: 0x7f020277
+			public const int acceptwhite = 2130838135;
+			
+			// aapt resource value: 0x7f020278
+			public const int achanger = 2130838136;
+			
+			// aapt resource value: 0x7f020279
+			public const int Amber = 2130838137;
+			
+			// aapt resource value: 0x7f02027a
+			public const int apple = 2130838138;
+			
+			// aapt resource value: 0x7f02027b
+			public const int attente = 2130838139;
+			
+			// aapt resource value: 0x7f02027c
+			public const int BACK = 2130838140;
+			
+			// aapt resource value: 0x7f02027d
+			public const int back = 2130838141;
+			
+			// aapt resource value: 0x7f02027e
+			public const int background_transparent = 2130838142;
+			
+			// aapt resource value: 0x7f02027f
+			public const int BACKV2 = 2130838143;
+			
+			// aapt resource value: 0x7f020280
+			public const int bitmap_green = 2130838144;
+			
+			// aapt resource value: 0x7f020281
+			public const int bitmap_orange = 2130838145;
+			
+			// aapt resource value: 0x7f020282
+			public const int bitmap_red = 2130838146;
+			
+			// aapt resource value: 0x7f020283
+			public const int box = 2130838147;
+			
+			// aapt resource value: 0x7f020284
+			public const int BT_CHECK = 2130838148;
+			
+			// aapt resource value: 0x7f020285
+			public const int bt_jw53_back_add = 2130838149;
+			
+			// aapt resource value: 0x7f020286
+			public const int bt_jw53_backarrow = 2130838150;
+			
+			// aapt resource value: 0x7f020287
+			public const int BT_NOMENU_TABLET = 2130838151;
+			
+			// aapt resource value: 0x7f020288
+			public const int btnscan = 2130838152;
+			
+			// aapt resource value: 0x7f020289
+			public const int button_reload = 2130838153;
+			
+			// aapt resource value: 0x7f02028a
+			public const int canvasrtate = 2130838154;
+			
+			// aapt resource value: 0x7f02028b
+			public const int check = 2130838155;
+			
+			// aapt resource value: 0x7f02028c
+			public const int checkbox = 2130838156;
+			
+			// aapt resource value: 0x7f02028d
+			public const int checkwhite = 2130838157;
+			
+			// aapt resource value: 0x7f02028e
+			public const int CloseButton = 2130838158;
+			
+			// aapt resource value: 0x7f02028f
+			public const int compass = 2130838159;
+			
+			// aapt resource value: 0x7f020290
+			public const int complete = 2130838160;
+			
+			// aapt resource value: 0x7f020291
+			public const int Contact_SEARCH = 2130838161;
+			
+			// aapt resource value: 0x7f020292
+			public const int CONTEXT_MENU = 2130838162;
+			
+			// aapt resource value: 0x7f020293
+			public const int detailsexpense_menucolor = 2130838163;
+			
+			// aapt resource value: 0x7f020294
+			public const int detailsexpense_menugray = 2130838164;
+			
+			// aapt resource value: 0x7f020295
+			public const int doit = 2130838165;
+			
+			// aapt resource value: 0x7f020296
+			public const int done = 2130838166;
+			
+			// aapt resource value: 0x7f020297
+			public const int done2 = 2130838167;
+			
+			// aapt resource value: 0x7f020298
+			public const int driver_bad_amber = 2130838168;
+			
+			// aapt resource value: 0x7f020299
+			public const int driver_bad_green = 2130838169;
+			
+			// aapt resource value: 0x7f02029a
+			public const int driver_bad_red = 2130838170;
+			
+			// aapt resource value: 0x7f02029b
+			public const int Green = 2130838171;
+			
+			// aapt resource value: 0x7f02029c
+			public const int HOME = 2130838172;
+			
+			// aapt resource value: 0x7f02029d
+			public const int Hudson_Valley_7 = 2130838173;
+			
+			// aapt resource value: 0x7f02029e
+			public const int ic_menu_back = 2130838174;
+			
+			// aapt resource value: 0x7f02029f
+			public const int icon = 2130838175;
+			
+			// aapt resource value: 0x7f0202a0
+			public const int icon_back = 2130838176;
+			
+			// aapt resource value: 0x7f0202a1
+			public const int icon_ok = 2130838177;
+			
+			// aapt resource value: 0x7f0202a2
+			public const int icon_sqr_break = 2130838178;
+			
+			// aapt resource value: 0x7f0202a3
+			public const int icon_sqr_tick = 2130838179;
+			
+			// aapt resource value: 0x7f0202a4
+			public const int icon_sqr_user = 2130838180;
+			
+			// aapt resource value: 0x7f0202a5
+			public const int IMAGE_JOB_RESULT = 2130838181;
+			
+			// aapt resource value: 0x7f0202a6
+			public const int ImageBack = 2130838182;
+			
+			// aapt resource value: 0x7f0202a7
+			public const int JOB_D = 2130838183;
+			
+			// aapt resource value: 0x7f0202a8
+			public const int Layout_TrailerInspectionListRow = 2130838184;
+			
+			// aapt resource value: 0x7f0202a9
+			public const int login = 2130838185;
+			
+			// aapt resource value: 0x7f0202aa
+			public const int Menu = 2130838186;
+			
+			// aapt resource value: 0x7f0202ab
+			public const int menu2 = 2130838187;
+			
+			// aapt resource value: 0x7f0202ac
+			public const int menubt = 2130838188;
+			
+			// aapt resource value: 0x7f0202ad
+			public const int next = 2130838189;
+			
+			// aapt resource value: 0x7f0202ae
+			public const int NO = 2130838190;
+			
+			// aapt resource value: 0x7f0202af
+			public const int NOBUTTON = 2130838191;
+			
+			// aapt resource value: 0x7f0202b0
+			public const int NOBUTTON_SELECT = 2130838192;
+			
+			// aapt resource value: 0x7f0202b1
+			public const int NOTCHECKED = 2130838193;
+			
+			// aapt resource value: 0x7f0202b2
+			public const int offline = 2130838194;
+			
+			// aapt resource value: 0x7f0202b3
+			public const int onjob = 2130838195;
+			
+			// aapt resource value: 0x7f0202b4
+			public const int online = 2130838196;
+			
+			// aapt resource value: 0x7f0202b5
+			public const int pause = 2130838197;
+			
+			// aapt resource value: 0x7f0202b6
+			public const int POINT_1 = 2130838198;
+			
+			// aapt resource value: 0x7f0202b7
+			public const int POINT_2 = 2130838199;
+			
+			// aapt resource value: 0x7f0202b8
+			public const int POINT_3 = 2130838200;
+			
+			// aapt resource value: 0x7f0202b9
+			public const int prev = 2130838201;
+			
+			// aapt resource value: 0x7f0202ba
+			public const int question = 2130838202;
+			
+			// aapt resource value: 0x7f0202bb
+			public const int R_J = 2130838203;
+			
+			// aapt resource value: 0x7f0202bc
+			public const int R_S = 2130838204;
+			
+			// aapt resource value: 0x7f0202bd
+			public const int reactive_menu = 2130838205;
+			
+			// aapt resource value: 0x7f0202be
+			public const int Red = 2130838206;
+			
+			// aapt resource value: 0x7f0202bf
+			public const int reschedule = 2130838207;
+			
+			// aapt resource value: 0x7f0202c0
+			public const int Ressource_Icon_Key_White30 = 2130838208;
+			
+			// aapt resource value: 0x7f0202c1
+			public const int Ressource_Icon_On_White30 = 2130838209;
+			
+			// aapt resource value: 0x7f0202c2
+			public const int Save_button = 2130838210;
+			
+			// aapt resource value: 0x7f0202c3
+			public const int SIGN = 2130838211;
+			
+			// aapt resource value: 0x7f0202c4
+			public const int SIGNATURE = 2130838212;
+			
+			// aapt resource value: 0x7f0202c5
+			public const int statusgold = 2130838213;
+			
+			// aapt resource value: 0x7f0202c6
+			public const int statusgreen = 2130838214;
+			
+			// aapt resource value: 0x7f0202c7
+			public const int statusgrey = 2130838215;
+			
+			// aapt resource value: 0x7f0202c8
+			public const int statuslight = 2130838216;
+			
+			// aapt resource value: 0x7f0202c9
+			public const int statusorange = 2130838217;
+			
+			// aapt resource value: 0x7f0202ca
+			public const int statuswhite = 2130838218;
+			
+			// aapt resource value: 0x7f0202cb
+			public const int submitorderformborder = 2130838219;
+			
+			// aapt resource value: 0x7f0202cc
+			public const int thumbs_down = 2130838220;
+			
+			// aapt resource value: 0x7f0202cd
+			public const int thumbs_down_n = 2130838221;
+			
+			// aapt resource value: 0x7f0202ce
+			public const int thumbs_up = 2130838222;
+			
+			// aapt resource value: 0x7f0202cf
+			public const int thumbs_up_y = 2130838223;
+			
+			// aapt resource value: 0x7f0202d0
+			public const int TICK = 2130838224;
+			
+			// aapt resource value: 0x7f0202d1
+			public const int timered = 2130838225;
+			
+			// aapt resource value: 0x7f0202d2
+			public const int TOP_BT_ACTION = 2130838226;
+			
+			// aapt resource value: 0x7f0202d3
+			public const int TOP_BT_RESSOURCE = 2130838227;
+			
+			// aapt resource value: 0x7f0202d4
+			public const int TOPACTION_BACKN_S = 2130838228;
+			
+			// aapt resource value: 0x7f0202d5
+			public const int TOPBAR_CONNECTED = 2130838229;
+			
+			// aapt resource value: 0x7f0202d6
+			public const int trailer = 2130838230;
+			
+			// aapt resource value: 0x7f0202d7
+			public const int truck = 2130838231;
+			
+			// aapt resource value: 0x7f0202d8
+			public const int worksheet_small = 2130838232;
+			
+			// aapt resource value: 0x7f0202d9
+			public const int YES = 2130838233;
+			
+			// aapt resource value: 0x7f0202da
+			public const int YESBUTTON = 2130838234;
+			
+			// aapt resource value: 0x7f0202db
+			public const int YESBUTTON_SELECT = 2130838235;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -3100,6 +3415,1716 @@ namespace ELRIZA
 			// aapt resource value: 0x7f04008e
 			public const int textView6 = 2130968718;
 			
+			// aapt resource value: 0x7f040151
+			public const int actionsbar = 2130968913;
+			
+			// aapt resource value: 0x7f040152
+			public const int ACTIVITY_LIST = 2130968914;
+			
+			// aapt resource value: 0x7f040153
+			public const int activity_menu = 2130968915;
+			
+			// aapt resource value: 0x7f040154
+			public const int answerText = 2130968916;
+			
+			// aapt resource value: 0x7f040155
+			public const int APP_LABEL_NAME = 2130968917;
+			
+			// aapt resource value: 0x7f040156
+			public const int Assetlistview1 = 2130968918;
+			
+			// aapt resource value: 0x7f040157
+			public const int Assetspinner = 2130968919;
+			
+			// aapt resource value: 0x7f040158
+			public const int Attendence_Done = 2130968920;
+			
+			// aapt resource value: 0x7f040159
+			public const int AttendenceSelector = 2130968921;
+			
+			// aapt resource value: 0x7f04015a
+			public const int b2 = 2130968922;
+			
+			// aapt resource value: 0x7f04015b
+			public const int back = 2130968923;
+			
+			// aapt resource value: 0x7f04015c
+			public const int BatLevel = 2130968924;
+			
+			// aapt resource value: 0x7f04015d
+			public const int BooksListView = 2130968925;
+			
+			// aapt resource value: 0x7f04015e
+			public const int BT = 2130968926;
+			
+			// aapt resource value: 0x7f04015f
+			public const int bt = 2130968927;
+			
+			// aapt resource value: 0x7f040160
+			public const int BT1 = 2130968928;
+			
+			// aapt resource value: 0x7f040161
+			public const int bt1 = 2130968929;
+			
+			// aapt resource value: 0x7f040162
+			public const int BT2 = 2130968930;
+			
+			// aapt resource value: 0x7f040163
+			public const int BT3 = 2130968931;
+			
+			// aapt resource value: 0x7f040164
+			public const int BT_ADD = 2130968932;
+			
+			// aapt resource value: 0x7f040165
+			public const int bt_bigbt = 2130968933;
+			
+			// aapt resource value: 0x7f040166
+			public const int BT_BLACK = 2130968934;
+			
+			// aapt resource value: 0x7f040167
+			public const int BT_CALENDAR = 2130968935;
+			
+			// aapt resource value: 0x7f040168
+			public const int BT_CANCEL = 2130968936;
+			
+			// aapt resource value: 0x7f040169
+			public const int BT_CHANGE = 2130968937;
+			
+			// aapt resource value: 0x7f04016a
+			public const int BT_CHANGE_ASSET = 2130968938;
+			
+			// aapt resource value: 0x7f04016b
+			public const int BT_CONFIG = 2130968939;
+			
+			// aapt resource value: 0x7f04016c
+			public const int BT_DETAILS = 2130968940;
+			
+			// aapt resource value: 0x7f04016d
+			public const int BT_ETA = 2130968941;
+			
+			// aapt resource value: 0x7f04016e
+			public const int BT_ITEM = 2130968942;
+			
+			// aapt resource value: 0x7f04016f
+			public const int BT_LEFT = 2130968943;
+			
+			// aapt resource value: 0x7f040170
+			public const int BT_NEW_JOB = 2130968944;
+			
+			// aapt resource value: 0x7f040171
+			public const int bt_No = 2130968945;
+			
+			// aapt resource value: 0x7f040172
+			public const int BT_OK = 2130968946;
+			
+			// aapt resource value: 0x7f040173
+			public const int BT_OUT = 2130968947;
+			
+			// aapt resource value: 0x7f040174
+			public const int BT_PREVIOUS = 2130968948;
+			
+			// aapt resource value: 0x7f040175
+			public const int BT_PUSH = 2130968949;
+			
+			// aapt resource value: 0x7f040176
+			public const int BT_REFUSE = 2130968950;
+			
+			// aapt resource value: 0x7f040177
+			public const int BT_RESCHEDULE = 2130968951;
+			
+			// aapt resource value: 0x7f040178
+			public const int BT_RIGHT = 2130968952;
+			
+			// aapt resource value: 0x7f040179
+			public const int BT_SAVE = 2130968953;
+			
+			// aapt resource value: 0x7f04017a
+			public const int BT_SIGN = 2130968954;
+			
+			// aapt resource value: 0x7f04017b
+			public const int BT_SPEND = 2130968955;
+			
+			// aapt resource value: 0x7f04017c
+			public const int BT_START = 2130968956;
+			
+			// aapt resource value: 0x7f04017d
+			public const int BT_UPDATE = 2130968957;
+			
+			// aapt resource value: 0x7f04017e
+			public const int BT_VALIDATE_ALL = 2130968958;
+			
+			// aapt resource value: 0x7f04017f
+			public const int BT_WEATHER = 2130968959;
+			
+			// aapt resource value: 0x7f040180
+			public const int bt_Yes = 2130968960;
+			
+			// aapt resource value: 0x7f040181
+			public const int btBack = 2130968961;
+			
+			// aapt resource value: 0x7f040182
+			public const int btDelivered = 2130968962;
+			
+			// aapt resource value: 0x7f040183
+			public const int btHome = 2130968963;
+			
+			// aapt resource value: 0x7f040184
+			public const int btMenu = 2130968964;
+			
+			// aapt resource value: 0x7f040185
+			public const int btn_black = 2130968965;
+			
+			// aapt resource value: 0x7f040186
+			public const int btn_del = 2130968966;
+			
+			// aapt resource value: 0x7f040187
+			public const int btn_red = 2130968967;
+			
+			// aapt resource value: 0x7f040188
+			public const int BTNJOBListContext2backtohome = 2130968968;
+			
+			// aapt resource value: 0x7f040189
+			public const int btnlogin = 2130968969;
+			
+			// aapt resource value: 0x7f04018a
+			public const int btnNo = 2130968970;
+			
+			// aapt resource value: 0x7f04018b
+			public const int btnYes = 2130968971;
+			
+			// aapt resource value: 0x7f04018c
+			public const int btOK = 2130968972;
+			
+			// aapt resource value: 0x7f04018d
+			public const int btOtherCrew = 2130968973;
+			
+			// aapt resource value: 0x7f04018e
+			public const int btp0 = 2130968974;
+			
+			// aapt resource value: 0x7f04018f
+			public const int btp1 = 2130968975;
+			
+			// aapt resource value: 0x7f040190
+			public const int btp2 = 2130968976;
+			
+			// aapt resource value: 0x7f040191
+			public const int btp3 = 2130968977;
+			
+			// aapt resource value: 0x7f040192
+			public const int btp4 = 2130968978;
+			
+			// aapt resource value: 0x7f040193
+			public const int btp5 = 2130968979;
+			
+			// aapt resource value: 0x7f040194
+			public const int btp6 = 2130968980;
+			
+			// aapt resource value: 0x7f040195
+			public const int btp7 = 2130968981;
+			
+			// aapt resource value: 0x7f040196
+			public const int btp8 = 2130968982;
+			
+			// aapt resource value: 0x7f040197
+			public const int btp9 = 2130968983;
+			
+			// aapt resource value: 0x7f040198
+			public const int btpap = 2130968984;
+			
+			// aapt resource value: 0x7f040199
+			public const int btpdel = 2130968985;
+			
+			// aapt resource value: 0x7f04019a
+			public const int buttadd = 2130968986;
+			
+			// aapt resource value: 0x7f04019b
+			public const int Button02 = 2130968987;
+			
+			// aapt resource value: 0x7f04019c
+			public const int Button04 = 2130968988;
+			
+			// aapt resource value: 0x7f04019d
+			public const int Button1 = 2130968989;
+			
+			// aapt resource value: 0x7f04019e
+			public const int button3 = 2130968990;
+			
+			// aapt resource value: 0x7f04019f
+			public const int BUTTON_1 = 2130968991;
+			
+			// aapt resource value: 0x7f0401a0
+			public const int buttonA = 2130968992;
+			
+			// aapt resource value: 0x7f0401a1
+			public const int buttonC = 2130968993;
+			
+			// aapt resource value: 0x7f0401a2
+			public const int buttonClearSignature = 2130968994;
+			
+			// aapt resource value: 0x7f0401a3
+			public const int buttonD = 2130968995;
+			
+			// aapt resource value: 0x7f0401a4
+			public const int buttonHome = 2130968996;
+			
+			// aapt resource value: 0x7f0401a5
+			public const int BUTTONLAYER = 2130968997;
+			
+			// aapt resource value: 0x7f0401a6
+			public const int buttonNext = 2130968998;
+			
+			// aapt resource value: 0x7f0401a7
+			public const int buttonNO = 2130968999;
+			
+			// aapt resource value: 0x7f0401a8
+			public const int buttonSaveToPNG = 2130969000;
+			
+			// aapt resource value: 0x7f0401a9
+			public const int buttonSign = 2130969001;
+			
+			// aapt resource value: 0x7f0401aa
+			public const int buttonYES = 2130969002;
+			
+			// aapt resource value: 0x7f0401ab
+			public const int canvLayout = 2130969003;
+			
+			// aapt resource value: 0x7f0401ac
+			public const int clear = 2130969004;
+			
+			// aapt resource value: 0x7f0401ad
+			public const int COMPANYID = 2130969005;
+			
+			// aapt resource value: 0x7f0401ae
+			public const int Confirm = 2130969006;
+			
+			// aapt resource value: 0x7f0401af
+			public const int CONTACT_ADDRESS1_VALUE = 2130969007;
+			
+			// aapt resource value: 0x7f0401b0
+			public const int CONTACT_ADDRESS2_VALUE = 2130969008;
+			
+			// aapt resource value: 0x7f0401b1
+			public const int CONTACT_ADDRESS3_VALUE = 2130969009;
+			
+			// aapt resource value: 0x7f0401b2
+			public const int CONTACT_ADDRESS4_VALUE = 2130969010;
+			
+			// aapt resource value: 0x7f0401b3
+			public const int CONTACT_NEW_JOB_AddBu = 2130969011;
+			
+			// aapt resource value: 0x7f0401b4
+			public const int CONTACT_NEW_JOB_AddTV = 2130969012;
+			
+			// aapt resource value: 0x7f0401b5
+			public const int CONTACT_NEW_JOB_AddTV2 = 2130969013;
+			
+			// aapt resource value: 0x7f0401b6
+			public const int CONTACT_NEW_JOB_BackBi = 2130969014;
+			
+			// aapt resource value: 0x7f0401b7
+			public const int CONTACT_NEW_JOB_BoxSpin = 2130969015;
+			
+			// aapt resource value: 0x7f0401b8
+			public const int CONTACT_NEW_JOB_Bu = 2130969016;
+			
+			// aapt resource value: 0x7f0401b9
+			public const int CONTACT_NEW_JOB_CustomerTV = 2130969017;
+			
+			// aapt resource value: 0x7f0401ba
+			public const int CONTACT_NEW_JOB_DateTV = 2130969018;
+			
+			// aapt resource value: 0x7f0401bb
+			public const int CONTACT_NEW_JOB_DraftBu = 2130969019;
+			
+			// aapt resource value: 0x7f0401bc
+			public const int CONTACT_NEW_JOB_Label = 2130969020;
+			
+			// aapt resource value: 0x7f0401bd
+			public const int CONTACT_NEW_JOB_NoteET = 2130969021;
+			
+			// aapt resource value: 0x7f0401be
+			public const int CONTACT_NEW_JOB_QuoteTV = 2130969022;
+			
+			// aapt resource value: 0x7f0401bf
+			public const int ContactMenuBt = 2130969023;
+			
+			// aapt resource value: 0x7f0401c0
+			public const int ContactMenuBt2 = 2130969024;
+			
+			// aapt resource value: 0x7f0401c1
+			public const int ContactMenuBt3 = 2130969025;
+			
+			// aapt resource value: 0x7f0401c2
+			public const int container = 2130969026;
+			
+			// aapt resource value: 0x7f0401c3
+			public const int containerBody = 2130969027;
+			
+			// aapt resource value: 0x7f0401c4
+			public const int containerMenu = 2130969028;
+			
+			// aapt resource value: 0x7f0401c5
+			public const int CONTENT = 2130969029;
+			
+			// aapt resource value: 0x7f0401c6
+			public const int content_body = 2130969030;
+			
+			// aapt resource value: 0x7f0401c7
+			public const int CONTENT_SWITCHER_MENU = 2130969031;
+			
+			// aapt resource value: 0x7f0401c8
+			public const int CONTEXT = 2130969032;
+			
+			// aapt resource value: 0x7f0401c9
+			public const int CONTEXT_BT1 = 2130969033;
+			
+			// aapt resource value: 0x7f0401ca
+			public const int CONTEXT_MENU_1_DESC = 2130969034;
+			
+			// aapt resource value: 0x7f0401cb
+			public const int CONTEXT_MENU_1_TITLE = 2130969035;
+			
+			// aapt resource value: 0x7f0401cc
+			public const int CONTEXT_MENU_CONTENT_1 = 2130969036;
+			
+			// aapt resource value: 0x7f0401cd
+			public const int CONTEXT_MENU_CONTENT_2 = 2130969037;
+			
+			// aapt resource value: 0x7f0401ce
+			public const int ContextMenu = 2130969038;
+			
+			// aapt resource value: 0x7f0401cf
+			public const int contextMenuSwitcher = 2130969039;
+			
+			// aapt resource value: 0x7f0401d0
+			public const int cornering = 2130969040;
+			
+			// aapt resource value: 0x7f0401d1
+			public const int cornering_score = 2130969041;
+			
+			// aapt resource value: 0x7f0401d2
+			public const int cornering_score_decimal = 2130969042;
+			
+			// aapt resource value: 0x7f0401d3
+			public const int COUNT_EMAIL = 2130969043;
+			
+			// aapt resource value: 0x7f0401d4
+			public const int COUNT_TEL = 2130969044;
+			
+			// aapt resource value: 0x7f0401d5
+			public const int CT_STOCK = 2130969045;
+			
+			// aapt resource value: 0x7f0401d6
+			public const int CurrentMenuName = 2130969046;
+			
+			// aapt resource value: 0x7f0401d7
+			public const int customer_signature_cancel = 2130969047;
+			
+			// aapt resource value: 0x7f0401d8
+			public const int customer_signature_ok = 2130969048;
+			
+			// aapt resource value: 0x7f0401d9
+			public const int CUSTS = 2130969049;
+			
+			// aapt resource value: 0x7f0401da
+			public const int DELETE = 2130969050;
+			
+			// aapt resource value: 0x7f0401db
+			public const int DOWN = 2130969051;
+			
+			// aapt resource value: 0x7f0401dc
+			public const int driver_last_two_weeks = 2130969052;
+			
+			// aapt resource value: 0x7f0401dd
+			public const int driver_last_week = 2130969053;
+			
+			// aapt resource value: 0x7f0401de
+			public const int driver_main_label = 2130969054;
+			
+			// aapt resource value: 0x7f0401df
+			public const int driving = 2130969055;
+			
+			// aapt resource value: 0x7f0401e0
+			public const int driving_score = 2130969056;
+			
+			// aapt resource value: 0x7f0401e1
+			public const int driving_score_decimal = 2130969057;
+			
+			// aapt resource value: 0x7f0401e2
+			public const int dw_BT = 2130969058;
+			
+			// aapt resource value: 0x7f0401e3
+			public const int editText = 2130969059;
+			
+			// aapt resource value: 0x7f0401e4
+			public const int EditText02 = 2130969060;
+			
+			// aapt resource value: 0x7f0401e5
+			public const int EditText1 = 2130969061;
+			
+			// aapt resource value: 0x7f0401e6
+			public const int editText1 = 2130969062;
+			
+			// aapt resource value: 0x7f0401e7
+			public const int EditText2 = 2130969063;
+			
+			// aapt resource value: 0x7f0401e8
+			public const int editText2 = 2130969064;
+			
+			// aapt resource value: 0x7f0401e9
+			public const int EditTextMessage = 2130969065;
+			
+			// aapt resource value: 0x7f0401ea
+			public const int edtNotes = 2130969066;
+			
+			// aapt resource value: 0x7f0401eb
+			public const int edtNotesTxt = 2130969067;
+			
+			// aapt resource value: 0x7f0401ec
+			public const int edtWCQ = 2130969068;
+			
+			// aapt resource value: 0x7f0401ed
+			public const int et_JOB_REFUSE_REASON = 2130969069;
+			
+			// aapt resource value: 0x7f0401ee
+			public const int et_JOB_RESULT_CUSTNOTE = 2130969070;
+			
+			// aapt resource value: 0x7f0401ef
+			public const int et_JOB_RESULT_NOTE = 2130969071;
+			
+			// aapt resource value: 0x7f0401f0
+			public const int et_JOB_RESULT_SIGNNAME = 2130969072;
+			
+			// aapt resource value: 0x7f0401f1
+			public const int ET_Template_Filter = 2130969073;
+			
+			// aapt resource value: 0x7f0401f2
+			public const int EXIT = 2130969074;
+			
+			// aapt resource value: 0x7f0401f3
+			public const int Exp_Amount = 2130969075;
+			
+			// aapt resource value: 0x7f0401f4
+			public const int Exp_GroupName = 2130969076;
+			
+			// aapt resource value: 0x7f0401f5
+			public const int Exp_ListView = 2130969077;
+			
+			// aapt resource value: 0x7f0401f6
+			public const int Exp_Ref = 2130969078;
+			
+			// aapt resource value: 0x7f0401f7
+			public const int Exp_Value = 2130969079;
+			
+			// aapt resource value: 0x7f0401f8
+			public const int expbt = 2130969080;
+			
+			// aapt resource value: 0x7f0401f9
+			public const int expbut = 2130969081;
+			
+			// aapt resource value: 0x7f0401fa
+			public const int expcat = 2130969082;
+			
+			// aapt resource value: 0x7f0401fb
+			public const int expcur = 2130969083;
+			
+			// aapt resource value: 0x7f0401fc
+			public const int expdate = 2130969084;
+			
+			// aapt resource value: 0x7f0401fd
+			public const int expdetcat = 2130969085;
+			
+			// aapt resource value: 0x7f0401fe
+			public const int Expense_LIST_BACK_BUTTON = 2130969086;
+			
+			// aapt resource value: 0x7f0401ff
+			public const int Expense_LIST_BALANCE = 2130969087;
+			
+			// aapt resource value: 0x7f040200
+			public const int Expense_LIST_CLEAR_BUTTON = 2130969088;
+			
+			// aapt resource value: 0x7f040201
+			public const int Expense_LIST_CONTEXT_VIEW_SWITCHER = 2130969089;
+			
+			// aapt resource value: 0x7f040202
+			public const int Expense_LIST_CREATE_BUTTON = 2130969090;
+			
+			// aapt resource value: 0x7f040203
+			public const int Expense_LIST_CURRENCY = 2130969091;
+			
+			// aapt resource value: 0x7f040204
+			public const int Expense_List_CurrentMenu = 2130969092;
+			
+			// aapt resource value: 0x7f040205
+			public const int Expense_LIST_DONE_BUTTON = 2130969093;
+			
+			// aapt resource value: 0x7f040206
+			public const int Expense_LIST_SIGN_BUTTON = 2130969094;
+			
+			// aapt resource value: 0x7f040207
+			public const int expgroup = 2130969095;
+			
+			// aapt resource value: 0x7f040208
+			public const int explit = 2130969096;
+			
+			// aapt resource value: 0x7f040209
+			public const int expmile = 2130969097;
+			
+			// aapt resource value: 0x7f04020a
+			public const int expref = 2130969098;
+			
+			// aapt resource value: 0x7f04020b
+			public const int ExtraMenu = 2130969099;
+			
+			// aapt resource value: 0x7f04020c
+			public const int F3 = 2130969100;
+			
+			// aapt resource value: 0x7f04020d
+			public const int F4 = 2130969101;
+			
+			// aapt resource value: 0x7f04020e
+			public const int fab = 2130969102;
+			
+			// aapt resource value: 0x7f04020f
+			public const int FirstName = 2130969103;
+			
+			// aapt resource value: 0x7f040210
+			public const int flipper = 2130969104;
+			
+			// aapt resource value: 0x7f040211
+			public const int Footer_DriverScore_Area = 2130969105;
+			
+			// aapt resource value: 0x7f040212
+			public const int Footer_DriverScore_Image = 2130969106;
+			
+			// aapt resource value: 0x7f040213
+			public const int Footer_DriverScore_TextP = 2130969107;
+			
+			// aapt resource value: 0x7f040214
+			public const int Footer_DriverScore_TextV = 2130969108;
+			
+			// aapt resource value: 0x7f040215
+			public const int Footer_Messages = 2130969109;
+			
+			// aapt resource value: 0x7f040216
+			public const int FooterSwitcher = 2130969110;
+			
+			// aapt resource value: 0x7f040217
+			public const int full_view = 2130969111;
+			
+			// aapt resource value: 0x7f040218
+			public const int GAL_SCROLL = 2130969112;
+			
+			// aapt resource value: 0x7f040219
+			public const int GROUP = 2130969113;
+			
+			// aapt resource value: 0x7f04021a
+			public const int harsh = 2130969114;
+			
+			// aapt resource value: 0x7f04021b
+			public const int harsh_braking_score = 2130969115;
+			
+			// aapt resource value: 0x7f04021c
+			public const int harsh_braking_score_decimal = 2130969116;
+			
+			// aapt resource value: 0x7f04021d
+			public const int HEADER_TXT = 2130969117;
+			
+			// aapt resource value: 0x7f04021e
+			public const int HOME_BACK = 2130969118;
+			
+			// aapt resource value: 0x7f04021f
+			public const int ieditText1 = 2130969119;
+			
+			// aapt resource value: 0x7f040220
+			public const int ieditText2 = 2130969120;
+			
+			// aapt resource value: 0x7f040221
+			public const int imageButton3 = 2130969121;
+			
+			// aapt resource value: 0x7f040222
+			public const int imageButton_MENU = 2130969122;
+			
+			// aapt resource value: 0x7f040223
+			public const int ImageButtonMenu = 2130969123;
+			
+			// aapt resource value: 0x7f040224
+			public const int imageButtonVoice = 2130969124;
+			
+			// aapt resource value: 0x7f040225
+			public const int ImageView1 = 2130969125;
+			
+			// aapt resource value: 0x7f040226
+			public const int imgexp = 2130969126;
+			
+			// aapt resource value: 0x7f040227
+			public const int imgstatus = 2130969127;
+			
+			// aapt resource value: 0x7f040228
+			public const int InJobs = 2130969128;
+			
+			// aapt resource value: 0x7f040229
+			public const int InventoryListView2 = 2130969129;
+			
+			// aapt resource value: 0x7f04022a
+			public const int ItImg = 2130969130;
+			
+			// aapt resource value: 0x7f04022b
+			public const int ItTitle = 2130969131;
+			
+			// aapt resource value: 0x7f04022c
+			public const int ItValueOne = 2130969132;
+			
+			// aapt resource value: 0x7f04022d
+			public const int ItValueTwo = 2130969133;
+			
+			// aapt resource value: 0x7f04022e
+			public const int JOB_HISTORY_BACK_BT = 2130969134;
+			
+			// aapt resource value: 0x7f04022f
+			public const int job_list = 2130969135;
+			
+			// aapt resource value: 0x7f040230
+			public const int JOB_NAME = 2130969136;
+			
+			// aapt resource value: 0x7f040231
+			public const int JOB_REFUSE_BACK_BT = 2130969137;
+			
+			// aapt resource value: 0x7f040232
+			public const int JOB_REFUSE_OK_BT = 2130969138;
+			
+			// aapt resource value: 0x7f040233
+			public const int JOB_RESULT_BACK_BT = 2130969139;
+			
+			// aapt resource value: 0x7f040234
+			public const int JOB_RESULT_BACK_BT3 = 2130969140;
+			
+			// aapt resource value: 0x7f040235
+			public const int JOB_RESULT_BT = 2130969141;
+			
+			// aapt resource value: 0x7f040236
+			public const int JOB_RESULT_POD_BT = 2130969142;
+			
+			// aapt resource value: 0x7f040237
+			public const int JobBT1 = 2130969143;
+			
+			// aapt resource value: 0x7f040238
+			public const int JobBT2 = 2130969144;
+			
+			// aapt resource value: 0x7f040239
+			public const int JobBT3 = 2130969145;
+			
+			// aapt resource value: 0x7f04023a
+			public const int JobDate = 2130969146;
+			
+			// aapt resource value: 0x7f04023b
+			public const int jobfilter1 = 2130969147;
+			
+			// aapt resource value: 0x7f04023c
+			public const int jobfilter10 = 2130969148;
+			
+			// aapt resource value: 0x7f04023d
+			public const int jobfilter11 = 2130969149;
+			
+			// aapt resource value: 0x7f04023e
+			public const int jobfilter12 = 2130969150;
+			
+			// aapt resource value: 0x7f04023f
+			public const int jobfilter13 = 2130969151;
+			
+			// aapt resource value: 0x7f040240
+			public const int jobfilter14 = 2130969152;
+			
+			// aapt resource value: 0x7f040241
+			public const int jobfilter2 = 2130969153;
+			
+			// aapt resource value: 0x7f040242
+			public const int jobfilter3 = 2130969154;
+			
+			// aapt resource value: 0x7f040243
+			public const int jobfilter7 = 2130969155;
+			
+			// aapt resource value: 0x7f040244
+			public const int jobfilter8 = 2130969156;
+			
+			// aapt resource value: 0x7f040245
+			public const int JOBITEM_BT_CANCEL = 2130969157;
+			
+			// aapt resource value: 0x7f040246
+			public const int joblist = 2130969158;
+			
+			// aapt resource value: 0x7f040247
+			public const int JOBLIST_BAT = 2130969159;
+			
+			// aapt resource value: 0x7f040248
+			public const int JOBLIST_BT = 2130969160;
+			
+			// aapt resource value: 0x7f040249
+			public const int joblisttitle = 2130969161;
+			
+			// aapt resource value: 0x7f04024a
+			public const int jobserach = 2130969162;
+			
+			// aapt resource value: 0x7f04024b
+			public const int jobstock = 2130969163;
+			
+			// aapt resource value: 0x7f04024c
+			public const int js_JOB_PODSIGN = 2130969164;
+			
+			// aapt resource value: 0x7f04024d
+			public const int kktextview1 = 2130969165;
+			
+			// aapt resource value: 0x7f04024e
+			public const int kktextview2 = 2130969166;
+			
+			// aapt resource value: 0x7f04024f
+			public const int kktextview3 = 2130969167;
+			
+			// aapt resource value: 0x7f040250
+			public const int kktextviewPROD = 2130969168;
+			
+			// aapt resource value: 0x7f040251
+			public const int Layout1 = 2130969169;
+			
+			// aapt resource value: 0x7f040252
+			public const int Layout2 = 2130969170;
+			
+			// aapt resource value: 0x7f040253
+			public const int Layout_BoardRowAttach_CheckBox = 2130969171;
+			
+			// aapt resource value: 0x7f040254
+			public const int Layout_BoardRowAttach_Name = 2130969172;
+			
+			// aapt resource value: 0x7f040255
+			public const int LAYOUT_DRIVER_DRIVING = 2130969173;
+			
+			// aapt resource value: 0x7f040256
+			public const int LAYOUT_DRIVER_ELEMENT = 2130969174;
+			
+			// aapt resource value: 0x7f040257
+			public const int LAYOUT_DRIVER_ON_TIME = 2130969175;
+			
+			// aapt resource value: 0x7f040258
+			public const int LAYOUT_DRIVER_OVERALL = 2130969176;
+			
+			// aapt resource value: 0x7f040259
+			public const int LAYOUT_DRIVER_OVERALL_1 = 2130969177;
+			
+			// aapt resource value: 0x7f04025a
+			public const int LAYOUT_DRIVER_OVERALL_2 = 2130969178;
+			
+			// aapt resource value: 0x7f04025b
+			public const int LAYOUT_DRIVER_OVERALL_3 = 2130969179;
+			
+			// aapt resource value: 0x7f04025c
+			public const int LAYOUT_DRIVER_OVERALL_4 = 2130969180;
+			
+			// aapt resource value: 0x7f04025d
+			public const int LAYOUT_DRIVER_OVERALL_5 = 2130969181;
+			
+			// aapt resource value: 0x7f04025e
+			public const int LAYOUT_DRIVER_TIMEKEEPING = 2130969182;
+			
+			// aapt resource value: 0x7f04025f
+			public const int Layout_MainMenu_MenuButton = 2130969183;
+			
+			// aapt resource value: 0x7f040260
+			public const int Layout_MainMenu_UserLoged = 2130969184;
+			
+			// aapt resource value: 0x7f040261
+			public const int Layout_MainMenu_ViewSwitcher = 2130969185;
+			
+			// aapt resource value: 0x7f040262
+			public const int Layout_MainMenu_ViewSwitcherHorizontal = 2130969186;
+			
+			// aapt resource value: 0x7f040263
+			public const int layout_MENU_TOP = 2130969187;
+			
+			// aapt resource value: 0x7f040264
+			public const int Layout_Signature = 2130969188;
+			
+			// aapt resource value: 0x7f040265
+			public const int Layout_Signature_Button_Back = 2130969189;
+			
+			// aapt resource value: 0x7f040266
+			public const int Layout_Signature_Button_Clear = 2130969190;
+			
+			// aapt resource value: 0x7f040267
+			public const int Layout_Signature_Button_ok = 2130969191;
+			
+			// aapt resource value: 0x7f040268
+			public const int Layout_Signature_ScrollView = 2130969192;
+			
+			// aapt resource value: 0x7f040269
+			public const int Layout_Signature_Text = 2130969193;
+			
+			// aapt resource value: 0x7f04026a
+			public const int Layout_Signature_TotalHours = 2130969194;
+			
+			// aapt resource value: 0x7f04026b
+			public const int layoutloadsheetmenu1 = 2130969195;
+			
+			// aapt resource value: 0x7f04026c
+			public const int lbl_Desc = 2130969196;
+			
+			// aapt resource value: 0x7f04026d
+			public const int lblAnsw = 2130969197;
+			
+			// aapt resource value: 0x7f04026e
+			public const int lblCapt = 2130969198;
+			
+			// aapt resource value: 0x7f04026f
+			public const int lblCONTACT_NAME = 2130969199;
+			
+			// aapt resource value: 0x7f040270
+			public const int lblCONTACT_STREET = 2130969200;
+			
+			// aapt resource value: 0x7f040271
+			public const int lblTxt = 2130969201;
+			
+			// aapt resource value: 0x7f040272
+			public const int lblWS_DATE = 2130969202;
+			
+			// aapt resource value: 0x7f040273
+			public const int lieditText1 = 2130969203;
+			
+			// aapt resource value: 0x7f040274
+			public const int lieditText2 = 2130969204;
+			
+			// aapt resource value: 0x7f040275
+			public const int LINAR_PAGE = 2130969205;
+			
+			// aapt resource value: 0x7f040276
+			public const int LINAR_PAGECOST = 2130969206;
+			
+			// aapt resource value: 0x7f040277
+			public const int LINEAR1 = 2130969207;
+			
+			// aapt resource value: 0x7f040278
+			public const int LINEAR5 = 2130969208;
+			
+			// aapt resource value: 0x7f040279
+			public const int LINEAR_PDF = 2130969209;
+			
+			// aapt resource value: 0x7f04027a
+			public const int LINEAR_PHOTO = 2130969210;
+			
+			// aapt resource value: 0x7f04027b
+			public const int LINEAR_SIGN = 2130969211;
+			
+			// aapt resource value: 0x7f04027c
+			public const int LinearHEADER = 2130969212;
+			
+			// aapt resource value: 0x7f04027d
+			public const int linearLayout0 = 2130969213;
+			
+			// aapt resource value: 0x7f04027e
+			public const int linearLayout_Sign = 2130969214;
+			
+			// aapt resource value: 0x7f04027f
+			public const int linearLayout_test = 2130969215;
+			
+			// aapt resource value: 0x7f040280
+			public const int LINEARSIGN = 2130969216;
+			
+			// aapt resource value: 0x7f040281
+			public const int linTime = 2130969217;
+			
+			// aapt resource value: 0x7f040282
+			public const int list = 2130969218;
+			
+			// aapt resource value: 0x7f040283
+			public const int listView = 2130969219;
+			
+			// aapt resource value: 0x7f040284
+			public const int listView1 = 2130969220;
+			
+			// aapt resource value: 0x7f040285
+			public const int listView2 = 2130969221;
+			
+			// aapt resource value: 0x7f040286
+			public const int listView_Question = 2130969222;
+			
+			// aapt resource value: 0x7f040287
+			public const int Lit = 2130969223;
+			
+			// aapt resource value: 0x7f040288
+			public const int LL_JOB_RESULT_POD = 2130969224;
+			
+			// aapt resource value: 0x7f040289
+			public const int locationstock = 2130969225;
+			
+			// aapt resource value: 0x7f04028a
+			public const int lvitems = 2130969226;
+			
+			// aapt resource value: 0x7f04028b
+			public const int lvJobs = 2130969227;
+			
+			// aapt resource value: 0x7f04028c
+			public const int lvphonebook = 2130969228;
+			
+			// aapt resource value: 0x7f04028d
+			public const int M2dScrollView = 2130969229;
+			
+			// aapt resource value: 0x7f04028e
+			public const int MAIN = 2130969230;
+			
+			// aapt resource value: 0x7f04028f
+			public const int MAIN2 = 2130969231;
+			
+			// aapt resource value: 0x7f040290
+			public const int main_content_view_switcher = 2130969232;
+			
+			// aapt resource value: 0x7f040291
+			public const int Main_Menu_BT = 2130969233;
+			
+			// aapt resource value: 0x7f040292
+			public const int Main_Menu_Job_Part = 2130969234;
+			
+			// aapt resource value: 0x7f040293
+			public const int Main_Screen_Count = 2130969235;
+			
+			// aapt resource value: 0x7f040294
+			public const int Main_Screen_ID = 2130969236;
+			
+			// aapt resource value: 0x7f040295
+			public const int Main_Screen_Messages_Count = 2130969237;
+			
+			// aapt resource value: 0x7f040296
+			public const int Main_Screen_TIME_Hours = 2130969238;
+			
+			// aapt resource value: 0x7f040297
+			public const int Main_Screen_TIME_Mins = 2130969239;
+			
+			// aapt resource value: 0x7f040298
+			public const int Main_Screen_Time_Month = 2130969240;
+			
+			// aapt resource value: 0x7f040299
+			public const int Main_Screen_Version = 2130969241;
+			
+			// aapt resource value: 0x7f04029a
+			public const int MAINLAYOUT = 2130969242;
+			
+			// aapt resource value: 0x7f04029b
+			public const int mainmenubt = 2130969243;
+			
+			// aapt resource value: 0x7f04029c
+			public const int MENU = 2130969244;
+			
+			// aapt resource value: 0x7f04029d
+			public const int menu = 2130969245;
+			
+			// aapt resource value: 0x7f04029e
+			public const int Menu1btLink1 = 2130969246;
+			
+			// aapt resource value: 0x7f04029f
+			public const int MENU_ACTIVITY_LIST = 2130969247;
+			
+			// aapt resource value: 0x7f0402a0
+			public const int MENU_BT_ACTIVITY = 2130969248;
+			
+			// aapt resource value: 0x7f0402a1
+			public const int MENU_BT_BACK = 2130969249;
+			
+			// aapt resource value: 0x7f0402a2
+			public const int MENU_BT_CHECK = 2130969250;
+			
+			// aapt resource value: 0x7f0402a3
+			public const int MENU_BT_DRIVER = 2130969251;
+			
+			// aapt resource value: 0x7f0402a4
+			public const int MENU_BT_ENDSHIFT = 2130969252;
+			
+			// aapt resource value: 0x7f0402a5
+			public const int MENU_BT_EXPENCE = 2130969253;
+			
+			// aapt resource value: 0x7f0402a6
+			public const int MENU_BT_FILE = 2130969254;
+			
+			// aapt resource value: 0x7f0402a7
+			public const int MENU_BT_GPS = 2130969255;
+			
+			// aapt resource value: 0x7f0402a8
+			public const int MENU_BT_HELP = 2130969256;
+			
+			// aapt resource value: 0x7f0402a9
+			public const int MENU_BT_JOB = 2130969257;
+			
+			// aapt resource value: 0x7f0402aa
+			public const int MENU_BT_LOGOFF = 2130969258;
+			
+			// aapt resource value: 0x7f0402ab
+			public const int MENU_BT_MESSAGE = 2130969259;
+			
+			// aapt resource value: 0x7f0402ac
+			public const int MENU_BT_PHONE = 2130969260;
+			
+			// aapt resource value: 0x7f0402ad
+			public const int MENU_CONTEXT3_BACK = 2130969261;
+			
+			// aapt resource value: 0x7f0402ae
+			public const int MENU_CONTEXT3_OK = 2130969262;
+			
+			// aapt resource value: 0x7f0402af
+			public const int MENU_CONTEXT3_TAB_2 = 2130969263;
+			
+			// aapt resource value: 0x7f0402b0
+			public const int menu_header = 2130969264;
+			
+			// aapt resource value: 0x7f0402b1
+			public const int MENU_HEADER_BT = 2130969265;
+			
+			// aapt resource value: 0x7f0402b2
+			public const int MENU_HEADER_BT_BATTERY = 2130969266;
+			
+			// aapt resource value: 0x7f0402b3
+			public const int MENU_HEADER_BT_MENU = 2130969267;
+			
+			// aapt resource value: 0x7f0402b4
+			public const int MENU_HEADER_SUB = 2130969268;
+			
+			// aapt resource value: 0x7f0402b5
+			public const int menu_help = 2130969269;
+			
+			// aapt resource value: 0x7f0402b6
+			public const int MENU_LAY_CENTER = 2130969270;
+			
+			// aapt resource value: 0x7f0402b7
+			public const int MENU_LAY_MENU = 2130969271;
+			
+			// aapt resource value: 0x7f0402b8
+			public const int MENU_LAY_T2 = 2130969272;
+			
+			// aapt resource value: 0x7f0402b9
+			public const int menu_phonebook = 2130969273;
+			
+			// aapt resource value: 0x7f0402ba
+			public const int MENU_root = 2130969274;
+			
+			// aapt resource value: 0x7f0402bb
+			public const int MENU_SLIDE_SUB = 2130969275;
+			
+			// aapt resource value: 0x7f0402bc
+			public const int menu_title = 2130969276;
+			
+			// aapt resource value: 0x7f0402bd
+			public const int MenuAll = 2130969277;
+			
+			// aapt resource value: 0x7f0402be
+			public const int MenuBT = 2130969278;
+			
+			// aapt resource value: 0x7f0402bf
+			public const int menubt = 2130969279;
+			
+			// aapt resource value: 0x7f0402c0
+			public const int MenuMessages = 2130969280;
+			
+			// aapt resource value: 0x7f0402c1
+			public const int MenuSwitcher = 2130969281;
+			
+			// aapt resource value: 0x7f0402c2
+			public const int MES = 2130969282;
+			
+			// aapt resource value: 0x7f0402c3
+			public const int Message = 2130969283;
+			
+			// aapt resource value: 0x7f0402c4
+			public const int MESSAGE_SENDER = 2130969284;
+			
+			// aapt resource value: 0x7f0402c5
+			public const int MESSAGE_SUBJECT = 2130969285;
+			
+			// aapt resource value: 0x7f0402c6
+			public const int MESSAGE_TEXT = 2130969286;
+			
+			// aapt resource value: 0x7f0402c7
+			public const int MESSAGE_TIME = 2130969287;
+			
+			// aapt resource value: 0x7f0402c8
+			public const int Mileage = 2130969288;
+			
+			// aapt resource value: 0x7f0402c9
+			public const int Msure_BT = 2130969289;
+			
+			// aapt resource value: 0x7f0402ca
+			public const int mSwitcher = 2130969290;
+			
+			// aapt resource value: 0x7f0402cb
+			public const int multi_switch = 2130969291;
+			
+			// aapt resource value: 0x7f0402cc
+			public const int myViewSwitcher = 2130969292;
+			
+			// aapt resource value: 0x7f0402cd
+			public const int nbUsage = 2130969293;
+			
+			// aapt resource value: 0x7f0402ce
+			public const int NEXTBUTTON = 2130969294;
+			
+			// aapt resource value: 0x7f0402cf
+			public const int NO_DATA = 2130969295;
+			
+			// aapt resource value: 0x7f0402d0
+			public const int Notes = 2130969296;
+			
+			// aapt resource value: 0x7f0402d1
+			public const int NotesEdt = 2130969297;
+			
+			// aapt resource value: 0x7f0402d2
+			public const int NotesView = 2130969298;
+			
+			// aapt resource value: 0x7f0402d3
+			public const int noteText = 2130969299;
+			
+			// aapt resource value: 0x7f0402d4
+			public const int NUMBER_PICKER = 2130969300;
+			
+			// aapt resource value: 0x7f0402d5
+			public const int NumberPicker = 2130969301;
+			
+			// aapt resource value: 0x7f0402d6
+			public const int OK = 2130969302;
+			
+			// aapt resource value: 0x7f0402d7
+			public const int ok_BT = 2130969303;
+			
+			// aapt resource value: 0x7f0402d8
+			public const int OPENCONTACT = 2130969304;
+			
+			// aapt resource value: 0x7f0402d9
+			public const int other = 2130969305;
+			
+			// aapt resource value: 0x7f0402da
+			public const int over_all_compliance_score = 2130969306;
+			
+			// aapt resource value: 0x7f0402db
+			public const int over_all_compliance_score_decimal = 2130969307;
+			
+			// aapt resource value: 0x7f0402dc
+			public const int over_all_response_speed_score = 2130969308;
+			
+			// aapt resource value: 0x7f0402dd
+			public const int over_all_response_speed_score_decimal = 2130969309;
+			
+			// aapt resource value: 0x7f0402de
+			public const int over_all_time_to_score = 2130969310;
+			
+			// aapt resource value: 0x7f0402df
+			public const int over_all_time_to_score_decimal = 2130969311;
+			
+			// aapt resource value: 0x7f0402e0
+			public const int overall_score = 2130969312;
+			
+			// aapt resource value: 0x7f0402e1
+			public const int overall_score_decimal = 2130969313;
+			
+			// aapt resource value: 0x7f0402e2
+			public const int PersonListView = 2130969314;
+			
+			// aapt resource value: 0x7f0402e3
+			public const int Photo = 2130969315;
+			
+			// aapt resource value: 0x7f0402e4
+			public const int PhotoPic = 2130969316;
+			
+			// aapt resource value: 0x7f0402e5
+			public const int picker = 2130969317;
+			
+			// aapt resource value: 0x7f0402e6
+			public const int POPUP_ASSET_NO_STREE = 2130969318;
+			
+			// aapt resource value: 0x7f0402e7
+			public const int POPUP_CONTRACT_REP = 2130969319;
+			
+			// aapt resource value: 0x7f0402e8
+			public const int POPUP_PostCode = 2130969320;
+			
+			// aapt resource value: 0x7f0402e9
+			public const int POPUP_TOWN = 2130969321;
+			
+			// aapt resource value: 0x7f0402ea
+			public const int QR_txt = 2130969322;
+			
+			// aapt resource value: 0x7f0402eb
+			public const int quest_bool = 2130969323;
+			
+			// aapt resource value: 0x7f0402ec
+			public const int QuestionList = 2130969324;
+			
+			// aapt resource value: 0x7f0402ed
+			public const int questionText = 2130969325;
+			
+			// aapt resource value: 0x7f0402ee
+			public const int Recipient = 2130969326;
+			
+			// aapt resource value: 0x7f0402ef
+			public const int RED_BLACK = 2130969327;
+			
+			// aapt resource value: 0x7f0402f0
+			public const int rej_BT = 2130969328;
+			
+			// aapt resource value: 0x7f0402f1
+			public const int Remove = 2130969329;
+			
+			// aapt resource value: 0x7f0402f2
+			public const int response_solid_state_freq = 2130969330;
+			
+			// aapt resource value: 0x7f0402f3
+			public const int response_solid_state_freq_decimal = 2130969331;
+			
+			// aapt resource value: 0x7f0402f4
+			public const int response_speed_class = 2130969332;
+			
+			// aapt resource value: 0x7f0402f5
+			public const int response_speed_class_decimal = 2130969333;
+			
+			// aapt resource value: 0x7f0402f6
+			public const int rooot = 2130969334;
+			
+			// aapt resource value: 0x7f0402f7
+			public const int ROOT = 2130969335;
+			
+			// aapt resource value: 0x7f0402f8
+			public const int sb_b = 2130969336;
+			
+			// aapt resource value: 0x7f0402f9
+			public const int sb_r = 2130969337;
+			
+			// aapt resource value: 0x7f0402fa
+			public const int sb_v = 2130969338;
+			
+			// aapt resource value: 0x7f0402fb
+			public const int SC = 2130969339;
+			
+			// aapt resource value: 0x7f0402fc
+			public const int sc_JOB_RESULT = 2130969340;
+			
+			// aapt resource value: 0x7f0402fd
+			public const int scan = 2130969341;
+			
+			// aapt resource value: 0x7f0402fe
+			public const int scrollView_digitalSignature = 2130969342;
+			
+			// aapt resource value: 0x7f0402ff
+			public const int Second_MENU_root = 2130969343;
+			
+			// aapt resource value: 0x7f040300
+			public const int SetBt = 2130969344;
+			
+			// aapt resource value: 0x7f040301
+			public const int settbt = 2130969345;
+			
+			// aapt resource value: 0x7f040302
+			public const int Setting_Required = 2130969346;
+			
+			// aapt resource value: 0x7f040303
+			public const int Setting_TEXT_ID = 2130969347;
+			
+			// aapt resource value: 0x7f040304
+			public const int sHT = 2130969348;
+			
+			// aapt resource value: 0x7f040305
+			public const int signaturebut = 2130969349;
+			
+			// aapt resource value: 0x7f040306
+			public const int signatureLayout = 2130969350;
+			
+			// aapt resource value: 0x7f040307
+			public const int sP = 2130969351;
+			
+			// aapt resource value: 0x7f040308
+			public const int sp_JOB_RESULT_RES = 2130969352;
+			
+			// aapt resource value: 0x7f040309
+			public const int SP_MAKE = 2130969353;
+			
+			// aapt resource value: 0x7f04030a
+			public const int SP_MODEL = 2130969354;
+			
+			// aapt resource value: 0x7f04030b
+			public const int SP_NUMBER = 2130969355;
+			
+			// aapt resource value: 0x7f04030c
+			public const int sp_o = 2130969356;
+			
+			// aapt resource value: 0x7f04030d
+			public const int SP_SELECT1 = 2130969357;
+			
+			// aapt resource value: 0x7f04030e
+			public const int speeding = 2130969358;
+			
+			// aapt resource value: 0x7f04030f
+			public const int speeding_score = 2130969359;
+			
+			// aapt resource value: 0x7f040310
+			public const int speeding_score_decimal = 2130969360;
+			
+			// aapt resource value: 0x7f040311
+			public const int spin_answers = 2130969361;
+			
+			// aapt resource value: 0x7f040312
+			public const int spin_answers_layout = 2130969362;
+			
+			// aapt resource value: 0x7f040313
+			public const int spnlist = 2130969363;
+			
+			// aapt resource value: 0x7f040314
+			public const int start_adress = 2130969364;
+			
+			// aapt resource value: 0x7f040315
+			public const int start_authorname = 2130969365;
+			
+			// aapt resource value: 0x7f040316
+			public const int start_contact = 2130969366;
+			
+			// aapt resource value: 0x7f040317
+			public const int start_contact2 = 2130969367;
+			
+			// aapt resource value: 0x7f040318
+			public const int start_date = 2130969368;
+			
+			// aapt resource value: 0x7f040319
+			public const int start_date2 = 2130969369;
+			
+			// aapt resource value: 0x7f04031a
+			public const int start_date22 = 2130969370;
+			
+			// aapt resource value: 0x7f04031b
+			public const int start_day = 2130969371;
+			
+			// aapt resource value: 0x7f04031c
+			public const int start_hour2 = 2130969372;
+			
+			// aapt resource value: 0x7f04031d
+			public const int start_job = 2130969373;
+			
+			// aapt resource value: 0x7f04031e
+			public const int start_jobnumber = 2130969374;
+			
+			// aapt resource value: 0x7f04031f
+			public const int start_sociality2 = 2130969375;
+			
+			// aapt resource value: 0x7f040320
+			public const int start_state = 2130969376;
+			
+			// aapt resource value: 0x7f040321
+			public const int Subject = 2130969377;
+			
+			// aapt resource value: 0x7f040322
+			public const int Switcher = 2130969378;
+			
+			// aapt resource value: 0x7f040323
+			public const int SwitcherMenu = 2130969379;
+			
+			// aapt resource value: 0x7f040324
+			public const int T1PLACEJOB = 2130969380;
+			
+			// aapt resource value: 0x7f040325
+			public const int T2LEFT = 2130969381;
+			
+			// aapt resource value: 0x7f040326
+			public const int T2RIGHT = 2130969382;
+			
+			// aapt resource value: 0x7f040327
+			public const int T3 = 2130969383;
+			
+			// aapt resource value: 0x7f040328
+			public const int tag1 = 2130969384;
+			
+			// aapt resource value: 0x7f040329
+			public const int tag2 = 2130969385;
+			
+			// aapt resource value: 0x7f04032a
+			public const int tag3 = 2130969386;
+			
+			// aapt resource value: 0x7f04032b
+			public const int tag4 = 2130969387;
+			
+			// aapt resource value: 0x7f04032c
+			public const int TAGS = 2130969388;
+			
+			// aapt resource value: 0x7f04032d
+			public const int TB_MAKE = 2130969389;
+			
+			// aapt resource value: 0x7f04032e
+			public const int TB_MODEL = 2130969390;
+			
+			// aapt resource value: 0x7f04032f
+			public const int TB_NUMBER = 2130969391;
+			
+			// aapt resource value: 0x7f040330
+			public const int TB_QTY = 2130969392;
+			
+			// aapt resource value: 0x7f040331
+			public const int TB_REF = 2130969393;
+			
+			// aapt resource value: 0x7f040332
+			public const int tBCommentInput = 2130969394;
+			
+			// aapt resource value: 0x7f040333
+			public const int teammu = 2130969395;
+			
+			// aapt resource value: 0x7f040334
+			public const int text = 2130969396;
+			
+			// aapt resource value: 0x7f040335
+			public const int TextView01 = 2130969397;
+			
+			// aapt resource value: 0x7f040336
+			public const int TextView1 = 2130969398;
+			
+			// aapt resource value: 0x7f040337
+			public const int textView10 = 2130969399;
+			
+			// aapt resource value: 0x7f040338
+			public const int textView11 = 2130969400;
+			
+			// aapt resource value: 0x7f040339
+			public const int textView111 = 2130969401;
+			
+			// aapt resource value: 0x7f04033a
+			public const int textView112 = 2130969402;
+			
+			// aapt resource value: 0x7f04033b
+			public const int TextView3 = 2130969403;
+			
+			// aapt resource value: 0x7f04033c
+			public const int textView5 = 2130969404;
+			
+			// aapt resource value: 0x7f04033d
+			public const int textview5 = 2130969405;
+			
+			// aapt resource value: 0x7f04033e
+			public const int textView8 = 2130969406;
+			
+			// aapt resource value: 0x7f04033f
+			public const int textView_lat = 2130969407;
+			
+			// aapt resource value: 0x7f040340
+			public const int textView_long = 2130969408;
+			
+			// aapt resource value: 0x7f040341
+			public const int textView_speed = 2130969409;
+			
+			// aapt resource value: 0x7f040342
+			public const int textView_trackinstatus = 2130969410;
+			
+			// aapt resource value: 0x7f040343
+			public const int TextViewTM1 = 2130969411;
+			
+			// aapt resource value: 0x7f040344
+			public const int timekeeping = 2130969412;
+			
+			// aapt resource value: 0x7f040345
+			public const int TIT = 2130969413;
+			
+			// aapt resource value: 0x7f040346
+			public const int title = 2130969414;
+			
+			// aapt resource value: 0x7f040347
+			public const int titleTV = 2130969415;
+			
+			// aapt resource value: 0x7f040348
+			public const int Total = 2130969416;
+			
+			// aapt resource value: 0x7f040349
+			public const int tv = 2130969417;
+			
+			// aapt resource value: 0x7f04034a
+			public const int TV_DATE = 2130969418;
+			
+			// aapt resource value: 0x7f04034b
+			public const int TV_files = 2130969419;
+			
+			// aapt resource value: 0x7f04034c
+			public const int TV_MENU1_LIS3 = 2130969420;
+			
+			// aapt resource value: 0x7f04034d
+			public const int tvAddress = 2130969421;
+			
+			// aapt resource value: 0x7f04034e
+			public const int tvAgency = 2130969422;
+			
+			// aapt resource value: 0x7f04034f
+			public const int tvDD = 2130969423;
+			
+			// aapt resource value: 0x7f040350
+			public const int tvHHMM = 2130969424;
+			
+			// aapt resource value: 0x7f040351
+			public const int tvLocation = 2130969425;
+			
+			// aapt resource value: 0x7f040352
+			public const int tvMM = 2130969426;
+			
+			// aapt resource value: 0x7f040353
+			public const int tvSTName = 2130969427;
+			
+			// aapt resource value: 0x7f040354
+			public const int TXT = 2130969428;
+			
+			// aapt resource value: 0x7f040355
+			public const int TXT_J = 2130969429;
+			
+			// aapt resource value: 0x7f040356
+			public const int TXT_L = 2130969430;
+			
+			// aapt resource value: 0x7f040357
+			public const int txt_li_begin_date = 2130969431;
+			
+			// aapt resource value: 0x7f040358
+			public const int txt_li_end_date = 2130969432;
+			
+			// aapt resource value: 0x7f040359
+			public const int txt_li_name = 2130969433;
+			
+			// aapt resource value: 0x7f04035a
+			public const int TXT_T = 2130969434;
+			
+			// aapt resource value: 0x7f04035b
+			public const int txtAdress = 2130969435;
+			
+			// aapt resource value: 0x7f04035c
+			public const int txtCustomer = 2130969436;
+			
+			// aapt resource value: 0x7f04035d
+			public const int txtCustomField = 2130969437;
+			
+			// aapt resource value: 0x7f04035e
+			public const int txtDate = 2130969438;
+			
+			// aapt resource value: 0x7f04035f
+			public const int txtDaysFrom = 2130969439;
+			
+			// aapt resource value: 0x7f040360
+			public const int txtHOurs = 2130969440;
+			
+			// aapt resource value: 0x7f040361
+			public const int txtMoth = 2130969441;
+			
+			// aapt resource value: 0x7f040362
+			public const int txtPassword = 2130969442;
+			
+			// aapt resource value: 0x7f040363
+			public const int txtSTeditView_title = 2130969443;
+			
+			// aapt resource value: 0x7f040364
+			public const int txtType = 2130969444;
+			
+			// aapt resource value: 0x7f040365
+			public const int typeP = 2130969445;
+			
+			// aapt resource value: 0x7f040366
+			public const int types = 2130969446;
+			
+			// aapt resource value: 0x7f040367
+			public const int types_box = 2130969447;
+			
+			// aapt resource value: 0x7f040368
+			public const int UP = 2130969448;
+			
+			// aapt resource value: 0x7f040369
+			public const int up_BT = 2130969449;
+			
+			// aapt resource value: 0x7f04036a
+			public const int Usage = 2130969450;
+			
+			// aapt resource value: 0x7f04036b
+			public const int Use = 2130969451;
+			
+			// aapt resource value: 0x7f04036c
+			public const int Use_Other = 2130969452;
+			
+			// aapt resource value: 0x7f04036d
+			public const int Use_van = 2130969453;
+			
+			// aapt resource value: 0x7f04036e
+			public const int val_DisplayDate_Date = 2130969454;
+			
+			// aapt resource value: 0x7f04036f
+			public const int val_DisplayDate_Day = 2130969455;
+			
+			// aapt resource value: 0x7f040370
+			public const int vanstock = 2130969456;
+			
+			// aapt resource value: 0x7f040371
+			public const int vat = 2130969457;
+			
+			// aapt resource value: 0x7f040372
+			public const int view = 2130969458;
+			
+			// aapt resource value: 0x7f040373
+			public const int View1 = 2130969459;
+			
+			// aapt resource value: 0x7f040374
+			public const int view_switcher = 2130969460;
+			
+			// aapt resource value: 0x7f040375
+			public const int ViewSpitGlobal = 2130969461;
+			
+			// aapt resource value: 0x7f040376
+			public const int ViewSpitJoblist = 2130969462;
+			
+			// aapt resource value: 0x7f040377
+			public const int ViewSwitcher = 2130969463;
+			
+			// aapt resource value: 0x7f040378
+			public const int viewSwitcher = 2130969464;
+			
+			// aapt resource value: 0x7f040379
+			public const int viewswitcher = 2130969465;
+			
+			// aapt resource value: 0x7f04037a
+			public const int ViewSwitcher01 = 2130969466;
+			
+			// aapt resource value: 0x7f04037b
+			public const int ViewSwitcher02 = 2130969467;
+			
+			// aapt resource value: 0x7f04037c
+			public const int ViewSwitcher1 = 2130969468;
+			
+			// aapt resource value: 0x7f04037d
+			public const int viewSwitcher1 = 2130969469;
+			
+			// aapt resource value: 0x7f04037e
+			public const int ViewSwitcher2 = 2130969470;
+			
+			// aapt resource value: 0x7f04037f
+			public const int viewSwitcher2 = 2130969471;
+			
+			// aapt resource value: 0x7f040380
+			public const int VIEWSWITHER = 2130969472;
+			
+			// aapt resource value: 0x7f040381
+			public const int VS1 = 2130969473;
+			
+			// aapt resource value: 0x7f040382
+			public const int VS2 = 2130969474;
+			
+			// aapt resource value: 0x7f040383
+			public const int VS_CONTEXT = 2130969475;
+			
+			// aapt resource value: 0x7f040384
+			public const int vs_JOB_RESULT = 2130969476;
+			
+			// aapt resource value: 0x7f040385
+			public const int VS_MAIN = 2130969477;
+			
+			// aapt resource value: 0x7f040386
+			public const int VSCM = 2130969478;
+			
+			// aapt resource value: 0x7f040387
+			public const int work_date = 2130969479;
+			
+			// aapt resource value: 0x7f040388
+			public const int wv_JOB_HISTORY = 2130969480;
+			
+			// aapt resource value: 0x7f040389
+			public const int Ynbuttonrow = 2130969481;
+			
+			// aapt resource value: 0x7f04038a
+			public const int zonep = 2130969482;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -3484,6 +5509,573 @@ namespace ELRIZA
 			
 			// aapt resource value: 0x7f03007b
 			public const int WorksheetDet = 2130903163;
+			
+			// aapt resource value: 0x7f03007c
+			public const int ACTIVITY_LIST = 2130903164;
+			
+			// aapt resource value: 0x7f03007d
+			public const int activity_menu = 2130903165;
+			
+			// aapt resource value: 0x7f03007e
+			public const int ASSET_OUT_LIST = 2130903166;
+			
+			// aapt resource value: 0x7f03007f
+			public const int ASSET_OUT_RESPONSE = 2130903167;
+			
+			// aapt resource value: 0x7f030080
+			public const int ASSET_PREVIOUS_CHECK = 2130903168;
+			
+			// aapt resource value: 0x7f030081
+			public const int ASSET_RESPONSE_DETAILS = 2130903169;
+			
+			// aapt resource value: 0x7f030082
+			public const int ASSET_RESPONSE_ITEM = 2130903170;
+			
+			// aapt resource value: 0x7f030083
+			public const int ASSET_SIGN_OFF = 2130903171;
+			
+			// aapt resource value: 0x7f030084
+			public const int AssetListTexts = 2130903172;
+			
+			// aapt resource value: 0x7f030085
+			public const int BUTT = 2130903173;
+			
+			// aapt resource value: 0x7f030086
+			public const int Caption = 2130903174;
+			
+			// aapt resource value: 0x7f030087
+			public const int cJOB_CONTEX_MENU = 2130903175;
+			
+			// aapt resource value: 0x7f030088
+			public const int CON_FIND_LIST = 2130903176;
+			
+			// aapt resource value: 0x7f030089
+			public const int CONFIG_DETAILS = 2130903177;
+			
+			// aapt resource value: 0x7f03008a
+			public const int CONTACT_EDIT = 2130903178;
+			
+			// aapt resource value: 0x7f03008b
+			public const int CONTACT_FIND_L = 2130903179;
+			
+			// aapt resource value: 0x7f03008c
+			public const int CONTACT_LIST_ADAPTATER = 2130903180;
+			
+			// aapt resource value: 0x7f03008d
+			public const int CONTACT_LIST_ADAPTATER_JOB = 2130903181;
+			
+			// aapt resource value: 0x7f03008e
+			public const int CONTACT_LIST_ROWL = 2130903182;
+			
+			// aapt resource value: 0x7f03008f
+			public const int CONTACT_MAIN = 2130903183;
+			
+			// aapt resource value: 0x7f030090
+			public const int CONTACT_NEW_CONTEXT_BUTTON1_L = 2130903184;
+			
+			// aapt resource value: 0x7f030091
+			public const int CONTACT_NEW_CONTEXT_BUTTON2_L = 2130903185;
+			
+			// aapt resource value: 0x7f030092
+			public const int CONTACT_NEW_CONTEXT_BUTTON2_NEW_L = 2130903186;
+			
+			// aapt resource value: 0x7f030093
+			public const int CONTACT_NEW_JOB_MENU1 = 2130903187;
+			
+			// aapt resource value: 0x7f030094
+			public const int CONTACT_NEW_JOB_MENU2 = 2130903188;
+			
+			// aapt resource value: 0x7f030095
+			public const int CONTACT_NEW_JOB_MENU3 = 2130903189;
+			
+			// aapt resource value: 0x7f030096
+			public const int CONTACT_STOCK_LIST_ITEM = 2130903190;
+			
+			// aapt resource value: 0x7f030097
+			public const int CONTACT_STOCK_LIST_ITEM2 = 2130903191;
+			
+			// aapt resource value: 0x7f030098
+			public const int CONTEXT = 2130903192;
+			
+			// aapt resource value: 0x7f030099
+			public const int CONTEXT_MENU1 = 2130903193;
+			
+			// aapt resource value: 0x7f03009a
+			public const int CONTEXT_MENU2 = 2130903194;
+			
+			// aapt resource value: 0x7f03009b
+			public const int CONTEXT_MENU_1 = 2130903195;
+			
+			// aapt resource value: 0x7f03009c
+			public const int CONTEXT_MENU_3 = 2130903196;
+			
+			// aapt resource value: 0x7f03009d
+			public const int CONTEXT_MENU_5 = 2130903197;
+			
+			// aapt resource value: 0x7f03009e
+			public const int context_workitem = 2130903198;
+			
+			// aapt resource value: 0x7f03009f
+			public const int context_workitem1 = 2130903199;
+			
+			// aapt resource value: 0x7f0300a0
+			public const int context_workitem2 = 2130903200;
+			
+			// aapt resource value: 0x7f0300a1
+			public const int CustomerInitial = 2130903201;
+			
+			// aapt resource value: 0x7f0300a2
+			public const int driver_context_menu = 2130903202;
+			
+			// aapt resource value: 0x7f0300a3
+			public const int Driver_Home = 2130903203;
+			
+			// aapt resource value: 0x7f0300a4
+			public const int DRIVER_LIST_ITEM = 2130903204;
+			
+			// aapt resource value: 0x7f0300a5
+			public const int driver_menu = 2130903205;
+			
+			// aapt resource value: 0x7f0300a6
+			public const int driver_menu_context_1 = 2130903206;
+			
+			// aapt resource value: 0x7f0300a7
+			public const int driver_menu_context_2 = 2130903207;
+			
+			// aapt resource value: 0x7f0300a8
+			public const int EXPENSE_DETAILS = 2130903208;
+			
+			// aapt resource value: 0x7f0300a9
+			public const int Expense_LIST = 2130903209;
+			
+			// aapt resource value: 0x7f0300aa
+			public const int Expense_LIST_CONTEXT_MENU = 2130903210;
+			
+			// aapt resource value: 0x7f0300ab
+			public const int Expense_LIST_MENU = 2130903211;
+			
+			// aapt resource value: 0x7f0300ac
+			public const int Expense_LIST_SECONDARY_CONTEXT_MENU = 2130903212;
+			
+			// aapt resource value: 0x7f0300ad
+			public const int Expense_LIST_SOFTKEY_MENU = 2130903213;
+			
+			// aapt resource value: 0x7f0300ae
+			public const int Expense_SIGN_OFF = 2130903214;
+			
+			// aapt resource value: 0x7f0300af
+			public const int Expense_SIGN_OFF_CONTEXT_MENU = 2130903215;
+			
+			// aapt resource value: 0x7f0300b0
+			public const int Expense_SIGN_OFF_SECONDARY_CONTEXT_MENU = 2130903216;
+			
+			// aapt resource value: 0x7f0300b1
+			public const int Expense_SIGN_OFF_SOFTKEY_MENU = 2130903217;
+			
+			// aapt resource value: 0x7f0300b2
+			public const int FASTCHECK_RESP = 2130903218;
+			
+			// aapt resource value: 0x7f0300b3
+			public const int File_List = 2130903219;
+			
+			// aapt resource value: 0x7f0300b4
+			public const int Footer_Action_Template1 = 2130903220;
+			
+			// aapt resource value: 0x7f0300b5
+			public const int Footer_Severity_Template1 = 2130903221;
+			
+			// aapt resource value: 0x7f0300b6
+			public const int Footer_Severity_Template_1 = 2130903222;
+			
+			// aapt resource value: 0x7f0300b7
+			public const int HEADER_STD = 2130903223;
+			
+			// aapt resource value: 0x7f0300b8
+			public const int Help_screen = 2130903224;
+			
+			// aapt resource value: 0x7f0300b9
+			public const int inner_asset_responses = 2130903225;
+			
+			// aapt resource value: 0x7f0300ba
+			public const int J_DETAIL_CONTEXT = 2130903226;
+			
+			// aapt resource value: 0x7f0300bb
+			public const int J_DETAIL_CONTEXT2 = 2130903227;
+			
+			// aapt resource value: 0x7f0300bc
+			public const int JOB_DETAILS = 2130903228;
+			
+			// aapt resource value: 0x7f0300bd
+			public const int JOB_LIST = 2130903229;
+			
+			// aapt resource value: 0x7f0300be
+			public const int JOB_PODSIGN_CONTEXTMENU = 2130903230;
+			
+			// aapt resource value: 0x7f0300bf
+			public const int JOB_RESULT_CONTEXTMENU = 2130903231;
+			
+			// aapt resource value: 0x7f0300c0
+			public const int JOB_RESULT_CONTEXTMENU2 = 2130903232;
+			
+			// aapt resource value: 0x7f0300c1
+			public const int JOB_RESULT_MENU = 2130903233;
+			
+			// aapt resource value: 0x7f0300c2
+			public const int JOB_RESULT_SPINNER_ITEM = 2130903234;
+			
+			// aapt resource value: 0x7f0300c3
+			public const int JOB_RESULT_V = 2130903235;
+			
+			// aapt resource value: 0x7f0300c4
+			public const int JOB_ROW = 2130903236;
+			
+			// aapt resource value: 0x7f0300c5
+			public const int JOB_WORKSHEET_DETAILS = 2130903237;
+			
+			// aapt resource value: 0x7f0300c6
+			public const int JOB_WORKSHEET_LIST = 2130903238;
+			
+			// aapt resource value: 0x7f0300c7
+			public const int Layout_BoardRowAttach = 2130903239;
+			
+			// aapt resource value: 0x7f0300c8
+			public const int Layout_ButtonsSignatureOff = 2130903240;
+			
+			// aapt resource value: 0x7f0300c9
+			public const int layout_filter_header = 2130903241;
+			
+			// aapt resource value: 0x7f0300ca
+			public const int Layout_MenuUser = 2130903242;
+			
+			// aapt resource value: 0x7f0300cb
+			public const int Layout_PartTemporary = 2130903243;
+			
+			// aapt resource value: 0x7f0300cc
+			public const int Layout_PartUTS = 2130903244;
+			
+			// aapt resource value: 0x7f0300cd
+			public const int layout_sign = 2130903245;
+			
+			// aapt resource value: 0x7f0300ce
+			public const int Layout_Signature = 2130903246;
+			
+			// aapt resource value: 0x7f0300cf
+			public const int layout_top_context = 2130903247;
+			
+			// aapt resource value: 0x7f0300d0
+			public const int layout_top_context2 = 2130903248;
+			
+			// aapt resource value: 0x7f0300d1
+			public const int layout_top_context3 = 2130903249;
+			
+			// aapt resource value: 0x7f0300d2
+			public const int LI_Activity_User_ListItem = 2130903250;
+			
+			// aapt resource value: 0x7f0300d3
+			public const int LINE_ASSET_OUT = 2130903251;
+			
+			// aapt resource value: 0x7f0300d4
+			public const int LINE_TELEPHONE = 2130903252;
+			
+			// aapt resource value: 0x7f0300d5
+			public const int main = 2130903253;
+			
+			// aapt resource value: 0x7f0300d6
+			public const int MAIN_MENU = 2130903254;
+			
+			// aapt resource value: 0x7f0300d7
+			public const int MAIN_MENU_CONTEXT1 = 2130903255;
+			
+			// aapt resource value: 0x7f0300d8
+			public const int MAIN_MENU_CONTEXT2 = 2130903256;
+			
+			// aapt resource value: 0x7f0300d9
+			public const int main_menu_JOB_Layout = 2130903257;
+			
+			// aapt resource value: 0x7f0300da
+			public const int main_menu_layout = 2130903258;
+			
+			// aapt resource value: 0x7f0300db
+			public const int main_menu_NO_JOB_Context = 2130903259;
+			
+			// aapt resource value: 0x7f0300dc
+			public const int main_menu_WITHOUT_JOB_layout = 2130903260;
+			
+			// aapt resource value: 0x7f0300dd
+			public const int ment_menu_layout = 2130903261;
+			
+			// aapt resource value: 0x7f0300de
+			public const int MENU = 2130903262;
+			
+			// aapt resource value: 0x7f0300df
+			public const int menu = 2130903263;
+			
+			// aapt resource value: 0x7f0300e0
+			public const int MENU1 = 2130903264;
+			
+			// aapt resource value: 0x7f0300e1
+			public const int MENU2 = 2130903265;
+			
+			// aapt resource value: 0x7f0300e2
+			public const int MENU_1 = 2130903266;
+			
+			// aapt resource value: 0x7f0300e3
+			public const int MENU_ALL = 2130903267;
+			
+			// aapt resource value: 0x7f0300e4
+			public const int MENU_BMC_COLOR = 2130903268;
+			
+			// aapt resource value: 0x7f0300e5
+			public const int menu_btn = 2130903269;
+			
+			// aapt resource value: 0x7f0300e6
+			public const int menu_btn1 = 2130903270;
+			
+			// aapt resource value: 0x7f0300e7
+			public const int menu_btn2 = 2130903271;
+			
+			// aapt resource value: 0x7f0300e8
+			public const int menu_btn3 = 2130903272;
+			
+			// aapt resource value: 0x7f0300e9
+			public const int menu_btn4 = 2130903273;
+			
+			// aapt resource value: 0x7f0300ea
+			public const int menu_btn5 = 2130903274;
+			
+			// aapt resource value: 0x7f0300eb
+			public const int MENU_CONTEXT = 2130903275;
+			
+			// aapt resource value: 0x7f0300ec
+			public const int MENU_CONTEXT1 = 2130903276;
+			
+			// aapt resource value: 0x7f0300ed
+			public const int MENU_CONTEXT1_CONTEXT2_DOUBLE_ARROW = 2130903277;
+			
+			// aapt resource value: 0x7f0300ee
+			public const int MENU_CONTEXT2 = 2130903278;
+			
+			// aapt resource value: 0x7f0300ef
+			public const int MENU_CONTEXT2_ACTIVITY_LIST = 2130903279;
+			
+			// aapt resource value: 0x7f0300f0
+			public const int MENU_CONTEXT2_MESSAGE_COMPOSE = 2130903280;
+			
+			// aapt resource value: 0x7f0300f1
+			public const int MENU_CONTEXT_1 = 2130903281;
+			
+			// aapt resource value: 0x7f0300f2
+			public const int MENU_CONTEXT_2 = 2130903282;
+			
+			// aapt resource value: 0x7f0300f3
+			public const int MENU_CONTEXT_3 = 2130903283;
+			
+			// aapt resource value: 0x7f0300f4
+			public const int MENU_CONTEXT_ACTIVITY_LIST = 2130903284;
+			
+			// aapt resource value: 0x7f0300f5
+			public const int menu_context_empty = 2130903285;
+			
+			// aapt resource value: 0x7f0300f6
+			public const int menu_context_expense = 2130903286;
+			
+			// aapt resource value: 0x7f0300f7
+			public const int menu_context_help = 2130903287;
+			
+			// aapt resource value: 0x7f0300f8
+			public const int menu_context_help2 = 2130903288;
+			
+			// aapt resource value: 0x7f0300f9
+			public const int MENU_CONTEXT_MESSAGE_DETAILS = 2130903289;
+			
+			// aapt resource value: 0x7f0300fa
+			public const int MENU_CONTEXT_MESSAGE_DETAILS_2 = 2130903290;
+			
+			// aapt resource value: 0x7f0300fb
+			public const int MENU_CONTEXT_MESSAGE_DETAILS_SMT = 2130903291;
+			
+			// aapt resource value: 0x7f0300fc
+			public const int MENU_CONTEXT_MESSAGE_LIST = 2130903292;
+			
+			// aapt resource value: 0x7f0300fd
+			public const int MENU_CONTEXT_MESSAGE_LIST_2 = 2130903293;
+			
+			// aapt resource value: 0x7f0300fe
+			public const int MENU_CONTEXT_MESSAGE_LIST_SMT = 2130903294;
+			
+			// aapt resource value: 0x7f0300ff
+			public const int MENU_CONTEXT_ONLY = 2130903295;
+			
+			// aapt resource value: 0x7f030100
+			public const int menu_context_ressoucerow = 2130903296;
+			
+			// aapt resource value: 0x7f030101
+			public const int MENU_CONTEXT_TABLET = 2130903297;
+			
+			// aapt resource value: 0x7f030102
+			public const int MENU_FASTCHECK = 2130903298;
+			
+			// aapt resource value: 0x7f030103
+			public const int MENU_FASTCHECK_BACK = 2130903299;
+			
+			// aapt resource value: 0x7f030104
+			public const int MENU_Footer = 2130903300;
+			
+			// aapt resource value: 0x7f030105
+			public const int MENU_FooterPage1 = 2130903301;
+			
+			// aapt resource value: 0x7f030106
+			public const int MENU_FooterPage2 = 2130903302;
+			
+			// aapt resource value: 0x7f030107
+			public const int menu_help_context = 2130903303;
+			
+			// aapt resource value: 0x7f030108
+			public const int MENU_JOBLIST = 2130903304;
+			
+			// aapt resource value: 0x7f030109
+			public const int MENU_JOBLIST_CONTEXT1 = 2130903305;
+			
+			// aapt resource value: 0x7f03010a
+			public const int MENU_JOBLIST_CONTEXT2 = 2130903306;
+			
+			// aapt resource value: 0x7f03010b
+			public const int MENU_JOBLIST_CONTEXTGLOBAL = 2130903307;
+			
+			// aapt resource value: 0x7f03010c
+			public const int MENU_MAIN = 2130903308;
+			
+			// aapt resource value: 0x7f03010d
+			public const int MENU_ONLY_DOUBLE_ARROW = 2130903309;
+			
+			// aapt resource value: 0x7f03010e
+			public const int menu_ressorce_response_context = 2130903310;
+			
+			// aapt resource value: 0x7f03010f
+			public const int MENU_TABLET = 2130903311;
+			
+			// aapt resource value: 0x7f030110
+			public const int MENUMAIN = 2130903312;
+			
+			// aapt resource value: 0x7f030111
+			public const int MenuSlide = 2130903313;
+			
+			// aapt resource value: 0x7f030112
+			public const int MESSAGE_COMPOSE = 2130903314;
+			
+			// aapt resource value: 0x7f030113
+			public const int MESSAGE_COMPOSE_NAME_ROW = 2130903315;
+			
+			// aapt resource value: 0x7f030114
+			public const int MESSAGE_DETAILS = 2130903316;
+			
+			// aapt resource value: 0x7f030115
+			public const int MESSAGE_LIST = 2130903317;
+			
+			// aapt resource value: 0x7f030116
+			public const int MESSAGE_LIST_RAW = 2130903318;
+			
+			// aapt resource value: 0x7f030117
+			public const int NEW_CONTACT = 2130903319;
+			
+			// aapt resource value: 0x7f030118
+			public const int NUMBER_PICKER = 2130903320;
+			
+			// aapt resource value: 0x7f030119
+			public const int Number_Picker = 2130903321;
+			
+			// aapt resource value: 0x7f03011a
+			public const int Phone_Book_LIST = 2130903322;
+			
+			// aapt resource value: 0x7f03011b
+			public const int PICKER = 2130903323;
+			
+			// aapt resource value: 0x7f03011c
+			public const int Picture_Edit = 2130903324;
+			
+			// aapt resource value: 0x7f03011d
+			public const int ROW_EXPENSE_LIST = 2130903325;
+			
+			// aapt resource value: 0x7f03011e
+			public const int Setting = 2130903326;
+			
+			// aapt resource value: 0x7f03011f
+			public const int Setting_Orientation = 2130903327;
+			
+			// aapt resource value: 0x7f030120
+			public const int Signature = 2130903328;
+			
+			// aapt resource value: 0x7f030121
+			public const int simple_spinner_item1 = 2130903329;
+			
+			// aapt resource value: 0x7f030122
+			public const int SLIDINGMENU_6 = 2130903330;
+			
+			// aapt resource value: 0x7f030123
+			public const int slidingmenumenu = 2130903331;
+			
+			// aapt resource value: 0x7f030124
+			public const int slidingmenumenu_context1 = 2130903332;
+			
+			// aapt resource value: 0x7f030125
+			public const int slidingmenumenu_context2 = 2130903333;
+			
+			// aapt resource value: 0x7f030126
+			public const int SPIN1 = 2130903334;
+			
+			// aapt resource value: 0x7f030127
+			public const int SPINNER_LAYOUT = 2130903335;
+			
+			// aapt resource value: 0x7f030128
+			public const int SPINNER_SIMPLE = 2130903336;
+			
+			// aapt resource value: 0x7f030129
+			public const int spinnerrow = 2130903337;
+			
+			// aapt resource value: 0x7f03012a
+			public const int ST_CUST = 2130903338;
+			
+			// aapt resource value: 0x7f03012b
+			public const int STOCK_DETAILS = 2130903339;
+			
+			// aapt resource value: 0x7f03012c
+			public const int STOCK_LIST_ITEM = 2130903340;
+			
+			// aapt resource value: 0x7f03012d
+			public const int support_simple_spinner_dropdown_item = 2130903341;
+			
+			// aapt resource value: 0x7f03012e
+			public const int Top_Header_Template1 = 2130903342;
+			
+			// aapt resource value: 0x7f03012f
+			public const int USER_CONTEXT_NEW_SMALL = 2130903343;
+			
+			// aapt resource value: 0x7f030130
+			public const int VAN_CS4 = 2130903344;
+			
+			// aapt resource value: 0x7f030131
+			public const int VAN_STOCK_LIST = 2130903345;
+			
+			// aapt resource value: 0x7f030132
+			public const int WC_DETAILS = 2130903346;
+			
+			// aapt resource value: 0x7f030133
+			public const int WORKSHEET_CONTEXT = 2130903347;
+			
+			// aapt resource value: 0x7f030134
+			public const int WORKSHEET_CONTEXT_OTHER = 2130903348;
+			
+			// aapt resource value: 0x7f030135
+			public const int WORKSHEET_CONTEXTBOOL = 2130903349;
+			
+			// aapt resource value: 0x7f030136
+			public const int WORKSHEET_CONTEXTSIGN = 2130903350;
+			
+			// aapt resource value: 0x7f030137
+			public const int WORKSHEET_LIST_ITEMS = 2130903351;
+			
+			// aapt resource value: 0x7f030138
+			public const int WORKSHEET_SIGN = 2130903352;
 			
 			static Layout()
 			{
@@ -4590,6 +7182,702 @@ namespace ELRIZA
 			// aapt resource value: 0x7f0500d1
 			public const int ySTERDAY = 2131034321;
 			
+			// aapt resource value: 0x7f05016c
+			public const int activity_driver_scoring = 2131034476;
+			
+			// aapt resource value: 0x7f05016d
+			public const int ACTIVITY_LIST = 2131034477;
+			
+			// aapt resource value: 0x7f05016e
+			public const int AddNew = 2131034478;
+			
+			// aapt resource value: 0x7f05016f
+			public const int addpictaskonly = 2131034479;
+			
+			// aapt resource value: 0x7f050170
+			public const int ALERT_NO = 2131034480;
+			
+			// aapt resource value: 0x7f050171
+			public const int ALERT_OK = 2131034481;
+			
+			// aapt resource value: 0x7f050172
+			public const int ALERT_YES = 2131034482;
+			
+			// aapt resource value: 0x7f050173
+			public const int alertError = 2131034483;
+			
+			// aapt resource value: 0x7f050174
+			public const int alertNO = 2131034484;
+			
+			// aapt resource value: 0x7f050175
+			public const int alertOK = 2131034485;
+			
+			// aapt resource value: 0x7f050176
+			public const int alertWarning = 2131034486;
+			
+			// aapt resource value: 0x7f050177
+			public const int alertYES = 2131034487;
+			
+			// aapt resource value: 0x7f050178
+			public const int All = 2131034488;
+			
+			// aapt resource value: 0x7f050179
+			public const int AllOpen = 2131034489;
+			
+			// aapt resource value: 0x7f05017a
+			public const int ApproveExp = 2131034490;
+			
+			// aapt resource value: 0x7f05017b
+			public const int AS_ResDetails = 2131034491;
+			
+			// aapt resource value: 0x7f05017c
+			public const int ASSET_COMPLETE = 2131034492;
+			
+			// aapt resource value: 0x7f05017d
+			public const int asset_ressources_lower = 2131034493;
+			
+			// aapt resource value: 0x7f05017e
+			public const int asset_ressources_uper = 2131034494;
+			
+			// aapt resource value: 0x7f05017f
+			public const int ATTACHMENT_PICTURE = 2131034495;
+			
+			// aapt resource value: 0x7f050180
+			public const int BACK = 2131034496;
+			
+			// aapt resource value: 0x7f050181
+			public const int Bool_false = 2131034497;
+			
+			// aapt resource value: 0x7f050182
+			public const int Bool_true = 2131034498;
+			
+			// aapt resource value: 0x7f050183
+			public const int Booleannno = 2131034499;
+			
+			// aapt resource value: 0x7f050184
+			public const int Booleannyes = 2131034500;
+			
+			// aapt resource value: 0x7f050185
+			public const int BT_SIGN = 2131034501;
+			
+			// aapt resource value: 0x7f050186
+			public const int BTN_OK = 2131034502;
+			
+			// aapt resource value: 0x7f050187
+			public const int BUT_JOB_DONE2 = 2131034503;
+			
+			// aapt resource value: 0x7f050188
+			public const int BUT_SUSPEND = 2131034504;
+			
+			// aapt resource value: 0x7f050189
+			public const int Cancel = 2131034505;
+			
+			// aapt resource value: 0x7f05018a
+			public const int CHANGEDJOB = 2131034506;
+			
+			// aapt resource value: 0x7f05018b
+			public const int CHECK_END_TIME = 2131034507;
+			
+			// aapt resource value: 0x7f05018c
+			public const int close = 2131034508;
+			
+			// aapt resource value: 0x7f05018d
+			public const int confirmasset = 2131034509;
+			
+			// aapt resource value: 0x7f05018e
+			public const int Confirmation = 2131034510;
+			
+			// aapt resource value: 0x7f05018f
+			public const int confirmTitle = 2131034511;
+			
+			// aapt resource value: 0x7f050190
+			public const int Contact_Details = 2131034512;
+			
+			// aapt resource value: 0x7f050191
+			public const int Contact_Exist_Create = 2131034513;
+			
+			// aapt resource value: 0x7f050192
+			public const int CONTACT_FIND = 2131034514;
+			
+			// aapt resource value: 0x7f050193
+			public const int CONTACT_NEW_JOB_Label = 2131034515;
+			
+			// aapt resource value: 0x7f050194
+			public const int CONTINUE = 2131034516;
+			
+			// aapt resource value: 0x7f050195
+			public const int continue_text = 2131034517;
+			
+			// aapt resource value: 0x7f050196
+			public const int Create_this_job = 2131034518;
+			
+			// aapt resource value: 0x7f050197
+			public const int DATA_ERROR = 2131034519;
+			
+			// aapt resource value: 0x7f050198
+			public const int Date_Time = 2131034520;
+			
+			// aapt resource value: 0x7f050199
+			public const int Dialog_Ok = 2131034521;
+			
+			// aapt resource value: 0x7f05019a
+			public const int driver_date_range_last_24_hours = 2131034522;
+			
+			// aapt resource value: 0x7f05019b
+			public const int driver_date_range_last_two_weeks = 2131034523;
+			
+			// aapt resource value: 0x7f05019c
+			public const int driver_date_range_last_week = 2131034524;
+			
+			// aapt resource value: 0x7f05019d
+			public const int driver_date_range_today = 2131034525;
+			
+			// aapt resource value: 0x7f05019e
+			public const int Edit_message = 2131034526;
+			
+			// aapt resource value: 0x7f05019f
+			public const int End_Activity = 2131034527;
+			
+			// aapt resource value: 0x7f0501a0
+			public const int End_Break = 2131034528;
+			
+			// aapt resource value: 0x7f0501a1
+			public const int ENO_DTG = 2131034529;
+			
+			// aapt resource value: 0x7f0501a2
+			public const int ENTER_MANDATORY_FIELD = 2131034530;
+			
+			// aapt resource value: 0x7f0501a3
+			public const int Enterpassword = 2131034531;
+			
+			// aapt resource value: 0x7f0501a4
+			public const int ERROR1 = 2131034532;
+			
+			// aapt resource value: 0x7f0501a5
+			public const int ERROR_CANTISFINISH = 2131034533;
+			
+			// aapt resource value: 0x7f0501a6
+			public const int Error_createing_job = 2131034534;
+			
+			// aapt resource value: 0x7f0501a7
+			public const int ERROR_DOCUMENT = 2131034535;
+			
+			// aapt resource value: 0x7f0501a8
+			public const int ERROR_FILLFORM = 2131034536;
+			
+			// aapt resource value: 0x7f0501a9
+			public const int ERROR_FINISMESSSAGE = 2131034537;
+			
+			// aapt resource value: 0x7f0501aa
+			public const int ERROR_ISFINISH = 2131034538;
+			
+			// aapt resource value: 0x7f0501ab
+			public const int ERROR_MAXCHAR = 2131034539;
+			
+			// aapt resource value: 0x7f0501ac
+			public const int error_message = 2131034540;
+			
+			// aapt resource value: 0x7f0501ad
+			public const int ERROR_SCANITEM = 2131034541;
+			
+			// aapt resource value: 0x7f0501ae
+			public const int ERROR_TOOFAR = 2131034542;
+			
+			// aapt resource value: 0x7f0501af
+			public const int ERROR_WORKORDER1 = 2131034543;
+			
+			// aapt resource value: 0x7f0501b0
+			public const int ERROR_WORKORDER2 = 2131034544;
+			
+			// aapt resource value: 0x7f0501b1
+			public const int ERRORLOGIN = 2131034545;
+			
+			// aapt resource value: 0x7f0501b2
+			public const int EXIT = 2131034546;
+			
+			// aapt resource value: 0x7f0501b3
+			public const int Expense_Details = 2131034547;
+			
+			// aapt resource value: 0x7f0501b4
+			public const int Expense_req_lit = 2131034548;
+			
+			// aapt resource value: 0x7f0501b5
+			public const int Expense_req_miles = 2131034549;
+			
+			// aapt resource value: 0x7f0501b6
+			public const int Expense_require_amount = 2131034550;
+			
+			// aapt resource value: 0x7f0501b7
+			public const int Expense_require_ref = 2131034551;
+			
+			// aapt resource value: 0x7f0501b8
+			public const int EXPENSESheets = 2131034552;
+			
+			// aapt resource value: 0x7f0501b9
+			public const int FORMS = 2131034553;
+			
+			// aapt resource value: 0x7f0501ba
+			public const int GOTO_CHECK = 2131034554;
+			
+			// aapt resource value: 0x7f0501bb
+			public const int GOTO_TIMESHEET = 2131034555;
+			
+			// aapt resource value: 0x7f0501bc
+			public const int GPS_WAP_CLOCK_ON = 2131034556;
+			
+			// aapt resource value: 0x7f0501bd
+			public const int help_text = 2131034557;
+			
+			// aapt resource value: 0x7f0501be
+			public const int ID20 = 2131034558;
+			
+			// aapt resource value: 0x7f0501bf
+			public const int ID4 = 2131034559;
+			
+			// aapt resource value: 0x7f0501c0
+			public const int ID5 = 2131034560;
+			
+			// aapt resource value: 0x7f0501c1
+			public const int ID7 = 2131034561;
+			
+			// aapt resource value: 0x7f0501c2
+			public const int ID9 = 2131034562;
+			
+			// aapt resource value: 0x7f0501c3
+			public const int id_arrival = 2131034563;
+			
+			// aapt resource value: 0x7f0501c4
+			public const int id_departure = 2131034564;
+			
+			// aapt resource value: 0x7f0501c5
+			public const int ID_MESSAGE_POPUP = 2131034565;
+			
+			// aapt resource value: 0x7f0501c6
+			public const int ID_MESSAGE_POPUP_ANSWER = 2131034566;
+			
+			// aapt resource value: 0x7f0501c7
+			public const int ID_MESSAGE_POPUP_DELETE = 2131034567;
+			
+			// aapt resource value: 0x7f0501c8
+			public const int ID_NON = 2131034568;
+			
+			// aapt resource value: 0x7f0501c9
+			public const int ID_OUI = 2131034569;
+			
+			// aapt resource value: 0x7f0501ca
+			public const int Information = 2131034570;
+			
+			// aapt resource value: 0x7f0501cb
+			public const int JOB_DETAIL_ALERT_JOB_SUSPEND = 2131034571;
+			
+			// aapt resource value: 0x7f0501cc
+			public const int JOB_DETAIL_LOCATION = 2131034572;
+			
+			// aapt resource value: 0x7f0501cd
+			public const int JOB_DETAIL_LOCATION_ACCEPT = 2131034573;
+			
+			// aapt resource value: 0x7f0501ce
+			public const int JOB_DETAIL_LOCATION_ASSET = 2131034574;
+			
+			// aapt resource value: 0x7f0501cf
+			public const int JOB_DETAIL_LOCATION_DECLINE = 2131034575;
+			
+			// aapt resource value: 0x7f0501d0
+			public const int JOB_DETAIL_LOCATION_SHOW = 2131034576;
+			
+			// aapt resource value: 0x7f0501d1
+			public const int JOB_DETAIL_LOCATION_WORKSHEET = 2131034577;
+			
+			// aapt resource value: 0x7f0501d2
+			public const int job_problems = 2131034578;
+			
+			// aapt resource value: 0x7f0501d3
+			public const int Job_Start = 2131034579;
+			
+			// aapt resource value: 0x7f0501d4
+			public const int Job_stop = 2131034580;
+			
+			// aapt resource value: 0x7f0501d5
+			public const int JOBLIST = 2131034581;
+			
+			// aapt resource value: 0x7f0501d6
+			public const int Kind_Outlet = 2131034582;
+			
+			// aapt resource value: 0x7f0501d7
+			public const int L_ASSETHEADER = 2131034583;
+			
+			// aapt resource value: 0x7f0501d8
+			public const int L_ASSIGNASSET = 2131034584;
+			
+			// aapt resource value: 0x7f0501d9
+			public const int L_CHOSEASSET = 2131034585;
+			
+			// aapt resource value: 0x7f0501da
+			public const int L_GROUP_NA = 2131034586;
+			
+			// aapt resource value: 0x7f0501db
+			public const int L_NOREG = 2131034587;
+			
+			// aapt resource value: 0x7f0501dc
+			public const int L_OK = 2131034588;
+			
+			// aapt resource value: 0x7f0501dd
+			public const int L_OKB1 = 2131034589;
+			
+			// aapt resource value: 0x7f0501de
+			public const int L_OPERATIONFAILED0 = 2131034590;
+			
+			// aapt resource value: 0x7f0501df
+			public const int LIST_ADD = 2131034591;
+			
+			// aapt resource value: 0x7f0501e0
+			public const int LOGCONTINUE = 2131034592;
+			
+			// aapt resource value: 0x7f0501e1
+			public const int MAINAPP = 2131034593;
+			
+			// aapt resource value: 0x7f0501e2
+			public const int ManConSTOCK = 2131034594;
+			
+			// aapt resource value: 0x7f0501e3
+			public const int MENU_BT_SIGNOUT = 2131034595;
+			
+			// aapt resource value: 0x7f0501e4
+			public const int MENU_BT_SITE = 2131034596;
+			
+			// aapt resource value: 0x7f0501e5
+			public const int MESSAGE_AMOUNT = 2131034597;
+			
+			// aapt resource value: 0x7f0501e6
+			public const int MESSAGE_ANSWER_NO = 2131034598;
+			
+			// aapt resource value: 0x7f0501e7
+			public const int MESSAGE_ANSWER_YES = 2131034599;
+			
+			// aapt resource value: 0x7f0501e8
+			public const int MESSAGE_QTY = 2131034600;
+			
+			// aapt resource value: 0x7f0501e9
+			public const int Message_SignOff12 = 2131034601;
+			
+			// aapt resource value: 0x7f0501ea
+			public const int Message_SignOff17 = 2131034602;
+			
+			// aapt resource value: 0x7f0501eb
+			public const int MESSAGE_TOTAL = 2131034603;
+			
+			// aapt resource value: 0x7f0501ec
+			public const int MESSAGE_VAT = 2131034604;
+			
+			// aapt resource value: 0x7f0501ed
+			public const int Mileage = 2131034605;
+			
+			// aapt resource value: 0x7f0501ee
+			public const int MY_LIST_TILE_DRIVER_AVERAGE = 2131034606;
+			
+			// aapt resource value: 0x7f0501ef
+			public const int MY_LIST_TILE_DRIVER_AVERAGE_HOME_STATED = 2131034607;
+			
+			// aapt resource value: 0x7f0501f0
+			public const int MY_LIST_TILE_DRIVER_SCORE_AWAY = 2131034608;
+			
+			// aapt resource value: 0x7f0501f1
+			public const int MY_LIST_TILE_DRIVER_SCORE_DEL = 2131034609;
+			
+			// aapt resource value: 0x7f0501f2
+			public const int MY_LIST_TILE_DRIVER_SCORE_HOME = 2131034610;
+			
+			// aapt resource value: 0x7f0501f3
+			public const int MY_LIST_TILE_DRIVER_SCORE_HOUR = 2131034611;
+			
+			// aapt resource value: 0x7f0501f4
+			public const int MY_LIST_TILE_DRIVER_SCORE_LAST = 2131034612;
+			
+			// aapt resource value: 0x7f0501f5
+			public const int MY_LIST_TILE_DRIVER_SCORE_MEM = 2131034613;
+			
+			// aapt resource value: 0x7f0501f6
+			public const int MY_LIST_TILE_DRIVER_SCORE_ORG = 2131034614;
+			
+			// aapt resource value: 0x7f0501f7
+			public const int MY_LIST_TILE_DRIVER_SCORE_PER = 2131034615;
+			
+			// aapt resource value: 0x7f0501f8
+			public const int MY_LIST_TILE_DRIVER_SCORE_PERSONAL = 2131034616;
+			
+			// aapt resource value: 0x7f0501f9
+			public const int new_job_message = 2131034617;
+			
+			// aapt resource value: 0x7f0501fa
+			public const int new_message = 2131034618;
+			
+			// aapt resource value: 0x7f0501fb
+			public const int NEWJOB = 2131034619;
+			
+			// aapt resource value: 0x7f0501fc
+			public const int NEWMESSAGE = 2131034620;
+			
+			// aapt resource value: 0x7f0501fd
+			public const int next = 2131034621;
+			
+			// aapt resource value: 0x7f0501fe
+			public const int No = 2131034622;
+			
+			// aapt resource value: 0x7f0501ff
+			public const int no = 2131034623;
+			
+			// aapt resource value: 0x7f050200
+			public const int NO_EDIT = 2131034624;
+			
+			// aapt resource value: 0x7f050201
+			public const int NO_FIXED_ASSET = 2131034625;
+			
+			// aapt resource value: 0x7f050202
+			public const int NO_MILEAGE = 2131034626;
+			
+			// aapt resource value: 0x7f050203
+			public const int NO_REG = 2131034627;
+			
+			// aapt resource value: 0x7f050204
+			public const int NoItemInStock = 2131034628;
+			
+			// aapt resource value: 0x7f050205
+			public const int nosignature = 2131034629;
+			
+			// aapt resource value: 0x7f050206
+			public const int NOT_AUTHORISED_BREAK = 2131034630;
+			
+			// aapt resource value: 0x7f050207
+			public const int NOT_AUTHORISED_SIGN_OFF = 2131034631;
+			
+			// aapt resource value: 0x7f050208
+			public const int not_have_stock = 2131034632;
+			
+			// aapt resource value: 0x7f050209
+			public const int NOT_YET_PASSED = 2131034633;
+			
+			// aapt resource value: 0x7f05020a
+			public const int NOT_YET_PASSED_TITLE = 2131034634;
+			
+			// aapt resource value: 0x7f05020b
+			public const int OK = 2131034635;
+			
+			// aapt resource value: 0x7f05020c
+			public const int Ok = 2131034636;
+			
+			// aapt resource value: 0x7f05020d
+			public const int ok = 2131034637;
+			
+			// aapt resource value: 0x7f05020e
+			public const int phonebook_lower = 2131034638;
+			
+			// aapt resource value: 0x7f05020f
+			public const int Pickup_Item = 2131034639;
+			
+			// aapt resource value: 0x7f050210
+			public const int PLEASE_ENTER_ACTIVITY_START_DATE = 2131034640;
+			
+			// aapt resource value: 0x7f050211
+			public const int PLEASE_ENTER_ACTIVITY_START_TIME = 2131034641;
+			
+			// aapt resource value: 0x7f050212
+			public const int POSITIVEBUTTONSTRING = 2131034642;
+			
+			// aapt resource value: 0x7f050213
+			public const int prev = 2131034643;
+			
+			// aapt resource value: 0x7f050214
+			public const int previousCheckTitle = 2131034644;
+			
+			// aapt resource value: 0x7f050215
+			public const int QUESTION_DRIVE = 2131034645;
+			
+			// aapt resource value: 0x7f050216
+			public const int Resume = 2131034646;
+			
+			// aapt resource value: 0x7f050217
+			public const int Resume_Scanning = 2131034647;
+			
+			// aapt resource value: 0x7f050218
+			public const int Scan = 2131034648;
+			
+			// aapt resource value: 0x7f050219
+			public const int scan = 2131034649;
+			
+			// aapt resource value: 0x7f05021a
+			public const int Scan_Barcode = 2131034650;
+			
+			// aapt resource value: 0x7f05021b
+			public const int Select_job_type = 2131034651;
+			
+			// aapt resource value: 0x7f05021c
+			public const int Select_Time = 2131034652;
+			
+			// aapt resource value: 0x7f05021d
+			public const int Sign = 2131034653;
+			
+			// aapt resource value: 0x7f05021e
+			public const int sign_AAA = 2131034654;
+			
+			// aapt resource value: 0x7f05021f
+			public const int Sign_off = 2131034655;
+			
+			// aapt resource value: 0x7f050220
+			public const int SignOff = 2131034656;
+			
+			// aapt resource value: 0x7f050221
+			public const int SignRequired = 2131034657;
+			
+			// aapt resource value: 0x7f050222
+			public const int SPECIFIC_FAULT = 2131034658;
+			
+			// aapt resource value: 0x7f050223
+			public const int SPECIFIC_FAULT_NOTES = 2131034659;
+			
+			// aapt resource value: 0x7f050224
+			public const int Start_Break = 2131034660;
+			
+			// aapt resource value: 0x7f050225
+			public const int STCOK_DETAILS = 2131034661;
+			
+			// aapt resource value: 0x7f050226
+			public const int stock = 2131034662;
+			
+			// aapt resource value: 0x7f050227
+			public const int Stock_Alert = 2131034663;
+			
+			// aapt resource value: 0x7f050228
+			public const int Stock_Alert_Invalid = 2131034664;
+			
+			// aapt resource value: 0x7f050229
+			public const int Stock_Alert_Success = 2131034665;
+			
+			// aapt resource value: 0x7f05022a
+			public const int Stock_Barcode = 2131034666;
+			
+			// aapt resource value: 0x7f05022b
+			public const int stock_not_found__try_again = 2131034667;
+			
+			// aapt resource value: 0x7f05022c
+			public const int Stock_Rescan = 2131034668;
+			
+			// aapt resource value: 0x7f05022d
+			public const int StockItems = 2131034669;
+			
+			// aapt resource value: 0x7f05022e
+			public const int StockList = 2131034670;
+			
+			// aapt resource value: 0x7f05022f
+			public const int System_Date_Time = 2131034671;
+			
+			// aapt resource value: 0x7f050230
+			public const int Time_taken = 2131034672;
+			
+			// aapt resource value: 0x7f050231
+			public const int Title = 2131034673;
+			
+			// aapt resource value: 0x7f050232
+			public const int title_DROPOFF = 2131034674;
+			
+			// aapt resource value: 0x7f050233
+			public const int title_DROPOFF_has_been_created = 2131034675;
+			
+			// aapt resource value: 0x7f050234
+			public const int title_DROPOFF_to = 2131034676;
+			
+			// aapt resource value: 0x7f050235
+			public const int TITLE_INFO = 2131034677;
+			
+			// aapt resource value: 0x7f050236
+			public const int title_joblist_address = 2131034678;
+			
+			// aapt resource value: 0x7f050237
+			public const int title_PICKUP = 2131034679;
+			
+			// aapt resource value: 0x7f050238
+			public const int title_PICKUP_stock = 2131034680;
+			
+			// aapt resource value: 0x7f050239
+			public const int title_stockitem_list_QTY = 2131034681;
+			
+			// aapt resource value: 0x7f05023a
+			public const int title_stockitem_list_USAGE = 2131034682;
+			
+			// aapt resource value: 0x7f05023b
+			public const int title_TIMELINE_PICKUP_error = 2131034683;
+			
+			// aapt resource value: 0x7f05023c
+			public const int title_TIMELINE_PICKUP_success = 2131034684;
+			
+			// aapt resource value: 0x7f05023d
+			public const int title_VAN_STOCK_KEIN = 2131034685;
+			
+			// aapt resource value: 0x7f05023e
+			public const int title_VAN_STOCK_KFR = 2131034686;
+			
+			// aapt resource value: 0x7f05023f
+			public const int title_VAN_STOCK_KIV = 2131034687;
+			
+			// aapt resource value: 0x7f050240
+			public const int TodayOpen = 2131034688;
+			
+			// aapt resource value: 0x7f050241
+			public const int top10 = 2131034689;
+			
+			// aapt resource value: 0x7f050242
+			public const int TOTAL = 2131034690;
+			
+			// aapt resource value: 0x7f050243
+			public const int txt_confirmation_Job_Changed = 2131034691;
+			
+			// aapt resource value: 0x7f050244
+			public const int txt_confirmation_New_Job = 2131034692;
+			
+			// aapt resource value: 0x7f050245
+			public const int txt_confirmation_New_Message = 2131034693;
+			
+			// aapt resource value: 0x7f050246
+			public const int update_job_message = 2131034694;
+			
+			// aapt resource value: 0x7f050247
+			public const int UPDATE_OSA_FAILED_COMMUNICATION = 2131034695;
+			
+			// aapt resource value: 0x7f050248
+			public const int UPDATE_OSA_FAILED_ERROR = 2131034696;
+			
+			// aapt resource value: 0x7f050249
+			public const int UPDATE_OSA_FAILED_RIGHTS = 2131034697;
+			
+			// aapt resource value: 0x7f05024a
+			public const int UPDATE_OSA_OK = 2131034698;
+			
+			// aapt resource value: 0x7f05024b
+			public const int USERCANNOTUNDERSTAND = 2131034699;
+			
+			// aapt resource value: 0x7f05024c
+			public const int Warning = 2131034700;
+			
+			// aapt resource value: 0x7f05024d
+			public const int What_is_your_current_activity = 2131034701;
+			
+			// aapt resource value: 0x7f05024e
+			public const int Workflow = 2131034702;
+			
+			// aapt resource value: 0x7f05024f
+			public const int Worksheet = 2131034703;
+			
+			// aapt resource value: 0x7f050250
+			public const int Write_message = 2131034704;
+			
+			// aapt resource value: 0x7f050251
+			public const int Wrongpassword = 2131034705;
+			
+			// aapt resource value: 0x7f050252
+			public const int Yes = 2131034706;
+			
+			// aapt resource value: 0x7f050253
+			public const int yes = 2131034707;
+			
 			static String()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -4695,6 +7983,80 @@ namespace ELRIZA
 			}
 			
 			private Styleable()
+			{
+			}
+		}
+		
+		public class WCDetails
+		{
+			
+			public const int bt_bigbt = global::ELRIZA.Resource.Id.bt_bigbt;
+			
+			public const int edtNotes = global::ELRIZA.Resource.Id.edtNotes;
+			
+			public const int edtNotesTxt = global::ELRIZA.Resource.Id.edtNotesTxt;
+			
+			public const int edtWCQ = global::ELRIZA.Resource.Id.edtWCQ;
+			
+			public const int lbl_Desc = global::ELRIZA.Resource.Id.lbl_Desc;
+			
+			public const int lblCapt = global::ELRIZA.Resource.Id.lblCapt;
+			
+			public const int lblWS_DATE = global::ELRIZA.Resource.Id.lblWS_DATE;
+			
+			public const int NotesEdt = global::ELRIZA.Resource.Id.NotesEdt;
+			
+			public const int NotesView = global::ELRIZA.Resource.Id.NotesView;
+			
+			public const int Photo = global::ELRIZA.Resource.Id.Photo;
+			
+			public const int PhotoPic = global::ELRIZA.Resource.Id.PhotoPic;
+			
+			public const int QR_txt = global::ELRIZA.Resource.Id.QR_txt;
+			
+			public const int signaturebut = global::ELRIZA.Resource.Id.signaturebut;
+			
+			public const int spnlist = global::ELRIZA.Resource.Id.spnlist;
+			
+			public const int ViewSwitcher01 = global::ELRIZA.Resource.Id.ViewSwitcher01;
+			
+			public const int ViewSwitcher02 = global::ELRIZA.Resource.Id.ViewSwitcher02;
+			
+			public const int Ynbuttonrow = global::ELRIZA.Resource.Id.Ynbuttonrow;
+			
+			private WCDetails()
+			{
+			}
+		}
+		
+		public class MENU2
+		{
+			
+			public const int menubt = global::ELRIZA.Resource.Id.menubt;
+			
+			public const int settbt = global::ELRIZA.Resource.Id.settbt;
+			
+			private MENU2()
+			{
+			}
+		}
+		
+		public class ST_CUST
+		{
+			
+			public const int bt_No = global::ELRIZA.Resource.Id.bt_No;
+			
+			public const int bt_Yes = global::ELRIZA.Resource.Id.bt_Yes;
+			
+			public const int lblAnsw = global::ELRIZA.Resource.Id.lblAnsw;
+			
+			public const int lblTxt = global::ELRIZA.Resource.Id.lblTxt;
+			
+			public const int Notes = global::ELRIZA.Resource.Id.Notes;
+			
+			public const int quest_bool = global::ELRIZA.Resource.Id.quest_bool;
+			
+			private ST_CUST()
 			{
 			}
 		}
