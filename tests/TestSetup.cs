@@ -20,6 +20,8 @@ namespace ELRIZA.Tests
             Home = Path.Combine(Path.GetTempPath(), "elriza-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Home);
             Environment.SetEnvironmentVariable("HOME", Home);
+            // SpecialFolder.Personal is $HOME/Documents on Linux, and "" (the working folder) while it is missing.
+            Directory.CreateDirectory(Path.Combine(Home, "Documents"));
         }
 
         /// <summary>

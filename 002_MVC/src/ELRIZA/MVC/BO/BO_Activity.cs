@@ -45,6 +45,28 @@ namespace ELRIZA.MVC.BO
         }
 
         /// <summary>
+        /// One activity, keyed by its server id (Bo_Id = OutboxObjectId). It is stored under the
+        /// group of the user it came to, since GetAll lists by group.
+        /// </summary>
+        internal static void ProcessData(BO_Inbox Message)
+        {
+            BO_Activity A = GetByID(Message.OutboxObjectId);
+            if (Message.OutboxEventType == BO_Inbox_EventType.Delete)
+            {
+                if (A != null)
+                    A.Delete();
+                return;
+            }
+            JObject jo = JObject.Parse(Message.OutboxJSON);
+            if (A == null)
+                A = new BO_Activity();
+            A.Bo_Id = Message.OutboxObjectId;
+            A.User_ID = BO_User.GetCurrent().Group_ID;
+            A.Name = (string)jo["Name"];
+            A.Save();
+        }
+
+        /// <summary>
         /// Filters by the current user's Group_ID and sorts by name, so every member of a group
         /// sees the same list.
         /// </summary>

@@ -94,6 +94,32 @@ namespace ELRIZA.MVC.BO
             SQL.MyDataBase.SaveItem<BO_Asset>(this);
         }
 
+        /// <summary>
+        /// One asset, keyed by its server id (BO_ID = OutboxObjectId). LAST_MESSAGE_ID (the
+        /// asset's inbox cursor) and LASTCHECK belong to the device and stay.
+        /// </summary>
+        internal static void ProcessData(BO_Inbox Message)
+        {
+            BO_Asset A = GetByID(Message.OutboxObjectId);
+            if (Message.OutboxEventType == BO_Inbox_EventType.Delete)
+            {
+                if (A != null)
+                    A.Delete();
+                return;
+            }
+            Newtonsoft.Json.Linq.JObject jo = Newtonsoft.Json.Linq.JObject.Parse(Message.OutboxJSON);
+            if (A == null)
+                A = new BO_Asset();
+            A.BO_ID = Message.OutboxObjectId;
+            A.REG = (string)jo["REG"];
+            A.ASSET_TYPE = (int)jo["ASSET_TYPE"];
+            A.DEFECT = (string)jo["DEFECT"] ?? "";
+            A.ASSET_CALAMP_STORE = (long?)jo["ASSET_CALAMP_STORE"] ?? 0;
+            if (jo["MILEAGE"] != null)
+                A.MILEAGE = (int)jo["MILEAGE"];
+            A.Save();
+        }
+
         public override string ToString()
         {
             // A null REG gives an empty string.

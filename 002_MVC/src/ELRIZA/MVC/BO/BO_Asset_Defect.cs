@@ -67,6 +67,34 @@ namespace ELRIZA.MVC.BO
            }
        }
 
+       /// <summary>
+       /// The check types of one defect group (OutboxObjectId) come whole, as a list of {TypeId,
+       /// GroupId, TypeName, GroupName, Photo, IsTrailer}, and replace the group's old ones.
+       /// </summary>
+       internal static void ProcessData(BO_Inbox Message)
+       {
+           int GROUP = Message.OutboxObjectId;
+           List<BO_Asset_Defect> Old;
+           lock (MyDataBase.locker)
+           {
+               Old = MyDataBase.me.Table<BO_Asset_Defect>().Where(i => i.GROUP_ID == GROUP).ToList();
+           }
+           foreach (BO_Asset_Defect D in Old)
+           {
+               D.Delete();
+           }
+           if (Message.OutboxEventType == BO_Inbox_EventType.Delete)
+               return;
+           foreach (JToken item in JArray.Parse(Message.OutboxJSON))
+           {
+               // The constructor saves the row; the picture and trailer flags are set after it.
+               BO_Asset_Defect D = new BO_Asset_Defect(item, 0);
+               D.Photo = (bool?)item["Photo"] ?? false;
+               D.IsTrailer = (bool?)item["IsTrailer"] ?? false;
+               D.Save();
+           }
+       }
+
        public static BO_Asset_Defect GetByGroup(string GROUP, int AssetID)
        {
            lock (MyDataBase.locker)

@@ -65,6 +65,36 @@ namespace ELRIZA.MVC.BO
         }
 
 
+        /// <summary>
+        /// The DEFECTOPEN reply for ASSETID: the list of its open defects (keys are this class's
+        /// property names), which replaces the asset's rows. ON_ASSET_REP says whether the list
+        /// came; it is raised on failure too, since the screen waits for it.
+        /// </summary>
+        static void DataRep(string Data, Android.Content.Context CT)
+        {
+            bool OK = false;
+            try
+            {
+                List<BO_Asset_Open_Defect> LI = JsonConvert.DeserializeObject<List<BO_Asset_Open_Defect>>(Data);
+                foreach (BO_Asset_Open_Defect D in GetAll(ASSETID))
+                {
+                    D.Delete();
+                }
+                foreach (BO_Asset_Open_Defect D in LI)
+                {
+                    D.ID = 0;
+                    D.Asset_Id = ASSETID;
+                    D.Save();
+                }
+                OK = true;
+            }
+            catch
+            {
+            }
+            if (gi != null)
+                gi(OK);
+        }
+
         #endregion
         public static BO_Asset_Open_Defect GetByID(int ID)
         {

@@ -84,6 +84,30 @@ namespace ELRIZA.MVC.BO
 			return curAttach;
 		}
 
+		/// <summary>
+		/// One attachment, keyed by its server id (BO_ID = OutboxObjectId). A new or changed one is
+		/// marked not downloaded, so DownloadFile fetches it from Url.
+		/// </summary>
+		internal static void ProcessData(BO_Inbox Message)
+		{
+			BO_Attach curAttach = GetByBOID (Message.OutboxObjectId);
+			if (Message.OutboxEventType == BO_Inbox_EventType.Delete) {
+				if (curAttach != null)
+					curAttach.Delete ();
+				return;
+			}
+			Newtonsoft.Json.Linq.JObject jo = Newtonsoft.Json.Linq.JObject.Parse (Message.OutboxJSON);
+			if (curAttach == null)
+				curAttach = new BO_Attach ();
+			curAttach.BO_ID = Message.OutboxObjectId;
+			curAttach.EntityType = (int)jo ["EntityType"];
+			curAttach.EntityIds = (long)jo ["EntityIds"];
+			curAttach.Name = (string)jo ["Name"];
+			curAttach.Url = (string)jo ["Url"];
+			curAttach.IsDownload = false;
+			curAttach.Save ();
+		}
+
 		public static BO_Attach GetNonDown()
 		{
 			BO_Attach curAttach = new BO_Attach ();

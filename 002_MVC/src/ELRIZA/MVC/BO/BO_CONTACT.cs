@@ -237,6 +237,43 @@ namespace ELRIZA.MVC.BO
 		public delegate void CONTACT_SEARCH_REP (List<BO_CONTACT> LI);
 		public static event CONTACT_SEARCH_REP ON_CONTACT_SEARCH_REP;
 
+		/// <summary>
+		/// The CONTACTLIST reply: a list of contacts in the CONTACTDETAIL shape. A contact stored
+		/// already keeps its local ID and use count; nothing is saved here. The listeners get an
+		/// empty list when the search failed, since the screen waits for the answer.
+		/// </summary>
+		static void HandleOnGetDataResponse (string Data, Context CT)
+		{
+			List<BO_CONTACT> LI = new List<BO_CONTACT> ();
+			try {
+				foreach (JToken result in JArray.Parse (Data)) {
+					BO_CONTACT C 			= new BO_CONTACT ();
+					var existing			= GetByBOID ((int)result ["ContactId"]);
+					if (existing != null) {
+						C.ID 				= existing.ID;
+						C.ContactUsed 		= existing.ContactUsed;
+					}
+					C.ContactId 			= (int)result["ContactId"];
+					C.ContactName 			= result["ContactName"] 		!= null ? (string)result["ContactName"] : "";
+					C.ContactStreet 		= result["ContactStreet"] 		!= null ? (string)result["ContactStreet"] : "";
+					C.ContactPostCode 		= result["ContactPostCode"] 	!= null ? (string)result["ContactPostCode"] : "";
+					C.ContactTown 			= result["ContactTown"] 		!= null ? (string)result["ContactTown"] : "";
+					C.ContactCountry 		= result["ContactCountry"] 		!= null ? (string)result["ContactCountry"] : "";
+					C.ContactPerson 		= result["ContactPerson"] 		!= null ? (string)result["ContactPerson"] : "";
+					C.ContactPhone 			= result["ContactPhone"] 		!= null ? (string)result["ContactPhone"] : "";
+					C.ContactEmail 			= result["ContactEmail"] 		!= null ? (string)result["ContactEmail"] : "";
+					C.ContactExtr 			= result["ContactExtra"] 		!= null ? (string)result["ContactExtra"] : "";
+					C.ContactCenter_Latitude 	= (double)result["ContactCenter"]["Latitude"];
+					C.ContactCenter_Longitude 	= (double)result["ContactCenter"]["Longitude"];
+					LI.Add (C);
+				}
+			} catch {
+				LI.Clear ();
+			}
+			if (ON_CONTACT_SEARCH_REP != null)
+				ON_CONTACT_SEARCH_REP (LI);
+		}
+
 		public void 			Delete() {
 			MyDataBase.DeleteItem<BO_CONTACT> (this.ID);
 		}

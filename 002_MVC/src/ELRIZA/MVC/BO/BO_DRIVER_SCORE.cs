@@ -30,6 +30,22 @@ namespace ELRIZA.MVC.BO
                 DataRep2("",CT);
             }
         }
+        /// <summary>
+        /// Asks the server for the driver's score over NBDAYS days (M=DRIVERSCORE). The reply goes
+        /// to DataRep with SC set to the score kept for this device and period, so a reply with a
+        /// score is kept there and any other reply (no network, "Error", {}) shows the kept one.
+        /// ON_DRIVER_SCORE_REP is raised once either way.
+        /// </summary>
+        static public void DataRep2(string Data, Android.Content.Context CT)
+        {
+            WebHelper w = new WebHelper();
+            w.OnGetDataResponse += (Rep, C) =>
+            {
+                SC = BO_Score.GetByID(BO_Device.GetCurrent().DeviceID, NBDAYS);
+                DataRep(Rep, C);
+            };
+            w.GetDataFromWeb(string.Format("device.example/s01.ashx?M=DRIVERSCORE&C={0}&D={1}&R={2}&days={3}", BO_Device.GetCurrent().CustomerID, BO_Device.GetCurrent().DeviceID, BO_User.GetCurrent().User_ID, NBDAYS), CT);
+        }
         public static double score30 = 0;
         public static List<double> SCOREWEEK;
         /// <summary>

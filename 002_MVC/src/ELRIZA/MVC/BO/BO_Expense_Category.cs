@@ -46,6 +46,30 @@ namespace ELRIZA.MVC.BO
             ELRIZA.MVC.SQL.MyDataBase.SaveItem<BO_Expense_Category>(this);
         }
         /// <summary>
+        /// One category, keyed by its server id (BO_ID = OutboxObjectId).
+        /// </summary>
+        internal static void ProcessData(BO_Inbox Message)
+        {
+            BO_Expense_Category C = GetByID(Message.OutboxObjectId);
+            if (Message.OutboxEventType == BO_Inbox_EventType.Delete)
+            {
+                if (C != null)
+                    C.Delete();
+                return;
+            }
+            Newtonsoft.Json.Linq.JObject jo = Newtonsoft.Json.Linq.JObject.Parse(Message.OutboxJSON);
+            if (C == null)
+                C = new BO_Expense_Category();
+            C.BO_ID = Message.OutboxObjectId;
+            C.GroupName = (string)jo["GroupName"];
+            C.Name = (string)jo["Name"];
+            C.VAT = (double)jo["VAT"];
+            C.IsFuel = (bool)jo["IsFuel"];
+            C.DefaultValue = (double)jo["DefaultValue"];
+            C.ReadOnly = (bool)jo["ReadOnly"];
+            C.Save();
+        }
+        /// <summary>
         /// Returns one entry per distinct GroupName, so categories sharing a group name collapse to
         /// a single entry.
         /// </summary>

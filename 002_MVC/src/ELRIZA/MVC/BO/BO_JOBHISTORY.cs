@@ -46,6 +46,24 @@ namespace ELRIZA.MVC.BO
         public delegate void DataReady();
         public static event DataReady OnDataReady;
         /// <summary>
+        /// The JOBHISTO reply: a list of entries whose keys are this class's property names. LI is
+        /// emptied when the request failed, and OnDataReady is raised either way, since the screen
+        /// waits for it.
+        /// </summary>
+        static void HandleOnGetDataResponse(string Data, Android.Content.Context CT)
+        {
+            try
+            {
+                LI = Newtonsoft.Json.JsonConvert.DeserializeObject<List<BO_JOBHISTORY>>(Data) ?? new List<BO_JOBHISTORY>();
+            }
+            catch
+            {
+                LI = new List<BO_JOBHISTORY>();
+            }
+            if (OnDataReady != null)
+                OnDataReady();
+        }
+        /// <summary>
         /// Null becomes empty text and all other text is HTML-encoded, so server fields cannot
         /// inject markup into the page.
         /// </summary>

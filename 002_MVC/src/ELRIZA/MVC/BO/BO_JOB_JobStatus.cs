@@ -20,6 +20,17 @@ namespace ELRIZA.MVC.BO
 		JobDrivingTo=3,
 		JobStarted=4,
 		JobSuspended=5,
-		JobFinished=6
+		JobFinished=6,
+
+		// The names the job screens use (JOB_LISTL, JOB_DETAILSL), same values.
+		OPEN = NewJob,
+		PENDING = NewJob,
+		ACCEPTED = JobAccepted,
+		DOCK = JobDrivingTo,
+		LOADING = JobStarted,
+		SUSPEND = JobSuspended,
+		FINISH = JobFinished,
+		// Waiting for an assistant; a state of its own, set by nothing in the app yet.
+		WAITFOR_ASSIST = 7
 	}
 }

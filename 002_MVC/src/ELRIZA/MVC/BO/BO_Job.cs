@@ -248,9 +248,9 @@ namespace ELRIZA.MVC.BO
                             }
                         }
                     }
-                    // The worksheet answers are removed by Message.OutboxId, even when no job row
+                    // The worksheet answers are removed by the job's server id, even when no job row
                     // matched.
-                    BO_WorkSheetReponse.DeleteBO_WorksheetQuestion(Message.OutboxId);
+                    BO_WorkSheetReponse.DeleteBO_WorksheetQuestion(Message.OutboxObjectId);
                     if (OnJobChanged != null)
                     {
                         OnJobChanged(null, 3);
@@ -328,6 +328,106 @@ namespace ELRIZA.MVC.BO
                     }
                     break;
             }
+        }
+
+        /// <summary>
+        /// Fills this job from the server's job JSON (an inbox Job message, or a JOBNEW reply) and
+        /// saves it. The keys are the column names, the contact nested as JobContact in the
+        /// CONTACTDETAIL shape. A job already on the device keeps its local JobStatus. Then the
+        /// stock lines (Stock) are updated or added, each with its From and To contacts, and the
+        /// job's lines the server no longer sends are removed.
+        /// </summary>
+        public void LoadJob(string JSON)
+        {
+            Newtonsoft.Json.Linq.JObject jo = Newtonsoft.Json.Linq.JObject.Parse(JSON);
+            Newtonsoft.Json.Linq.JToken CT = jo["JobContact"];
+            this.JobId = (int)jo["JobId"];
+            this.JobResourceId = BO_User.GetCurrent().User_ID;
+            this.JobStart = ((DateTime)jo["JobStart"]).ToUniversalTime();
+            this.JobType = (string)jo["JobType"];
+            this.JobTypeId = (int)jo["JobTypeId"];
+            this.JobReference = (string)jo["JobReference"] ?? "";
+            this.JobDescription = (string)jo["JobDescription"] ?? "";
+            this.JobDurationMinute = (double?)jo["JobDurationMinute"] ?? 0;
+            this.JobCurrentStatusId = (int?)jo["JobCurrentStatusId"] ?? 0;
+            this.JobResultsPos = (string)jo["JobResultsPos"] ?? "";
+            this.JobResultsNeg = (string)jo["JobResultsNeg"] ?? "";
+            this.JobResults = this.JobResultsNeg + this.JobResultsPos;
+            this.JobCustom = (string)jo["JobCustom"] ?? "";
+            this.JobWorksheet = (string)jo["JobWorksheet"] ?? "";
+            this.IsAttendant = (bool?)jo["IsAttendant"] ?? false;
+            this.AttendantName = (string)jo["AttendantName"] ?? "";
+            if (this.ID == 0)
+            {
+                this.JobStatus = (int?)jo["JobStatus"] ?? 0;
+            }
+            this.JobContactId = (int)CT["ContactId"];
+            this.JobContact_ContactName = (string)CT["ContactName"] ?? "";
+            this.JobContact_ContactStreet = (string)CT["ContactStreet"] ?? "";
+            this.JobContact_ContactPostCode = (string)CT["ContactPostCode"] ?? "";
+            this.JobContact_ContactTown = (string)CT["ContactTown"] ?? "";
+            this.JobContact_ContactCountry = (string)CT["ContactCountry"] ?? "";
+            this.JobContact_ContactPerson = (string)CT["ContactPerson"] ?? "";
+            this.JobContact_ContactPhone = (string)CT["ContactPhone"] ?? "";
+            this.JobContact_ContactEmail = (string)CT["ContactEmail"] ?? "";
+            this.JobContact_ContactExtr = (string)CT["ContactExtra"] ?? "";
+            this.JobContact_ContactCenter_Latitude = (double?)CT["ContactCenter"]["Latitude"];
+            this.JobContact_ContactCenter_Longitude = (double?)CT["ContactCenter"]["Longitude"];
+            this.Save();
+
+            int JOBID = this.JobId;
+            BO_STOCK.UpdateST(JOBID);
+            if (jo["Stock"] != null)
+            {
+                foreach (Newtonsoft.Json.Linq.JToken S in jo["Stock"])
+                {
+                    int JST = (int)S["JST_ID"];
+                    int STOCKID = (int)S["STOCK_ID"];
+                    BO_STOCK ST;
+                    lock (MyDataBase.locker)
+                    {
+                        ST = MyDataBase.me.Table<BO_STOCK>().Where(i => i.JOB_ID == JOBID && i.JST_ID == JST && i.STOCK_ID == STOCKID).FirstOrDefault();
+                    }
+                    if (ST == null)
+                    {
+                        ST = new BO_STOCK();
+                    }
+                    ST.JOB_ID = JOBID;
+                    ST.JST_ID = JST;
+                    ST.STOCK_ID = STOCKID;
+                    ST.JST_QTY = (int?)S["JST_QTY"] ?? 1;
+                    ST.JST_Consumable = (bool?)S["JST_Consumable"] ?? false;
+                    ST.Move = (int)S["Move"];
+                    ST.TYPE_ID = (int?)S["TYPE_ID"] ?? STOCKID;
+                    ST.Type = (string)S["Type"] ?? "";
+                    ST.Name = (string)S["Name"] ?? "";
+                    ST.Ref = (string)S["Ref"] ?? "";
+                    ST.Usage = (double?)S["Usage"] ?? 0;
+                    ST.UsedIn = S["UsedIn"] == null ? null : S["UsedIn"].ToString(Newtonsoft.Json.Formatting.None);
+                    ST.UPDATE = 0;
+                    ST.Save(false);
+                    // The line's contacts are sent again with it, so its old ones go first.
+                    int STID = ST.ID;
+                    List<BO_CONTACT> OldContacts;
+                    lock (MyDataBase.locker)
+                    {
+                        OldContacts = MyDataBase.me.Table<BO_CONTACT>().Where(i => i.JOB_ID == JOBID && i.STOCK_ID == STID).ToList();
+                    }
+                    foreach (BO_CONTACT C in OldContacts)
+                    {
+                        C.Delete();
+                    }
+                    if (S["From"] != null)
+                    {
+                        BO_CONTACT.NewContact(S["From"], 1, ST);
+                    }
+                    if (S["To"] != null)
+                    {
+                        BO_CONTACT.NewContact(S["To"], 2, ST);
+                    }
+                }
+            }
+            BO_STOCK.UpdateSTU(JOBID);
         }
 
         public void Save()

@@ -170,5 +170,40 @@ namespace ELRIZA.MVC.BO
         {
             MyDataBase.SaveItem<BO_JobTYpe>(this);
         }
+        /// <summary>
+        /// One job type, keyed by its server id (BO_ID = OutboxObjectId). Jobs name their type by
+        /// LABEL.
+        /// </summary>
+        internal static void ProcessData(BO_Inbox Message)
+        {
+            BO_JobTYpe T = GetByID(Message.OutboxObjectId);
+            if (Message.OutboxEventType == BO_Inbox_EventType.Delete)
+            {
+                if (T != null)
+                    MyDataBase.DeleteItem<BO_JobTYpe>(T.ID);
+                return;
+            }
+            Newtonsoft.Json.Linq.JObject jo = Newtonsoft.Json.Linq.JObject.Parse(Message.OutboxJSON);
+            if (T == null)
+                T = new BO_JobTYpe();
+            T.BO_ID = Message.OutboxObjectId;
+            T.LABEL = (string)jo["LABEL"];
+            T.Create = (bool)jo["Create"];
+            T.Silent = (bool)jo["Silent"];
+            T.Accept = (bool)jo["Accept"];
+            T.Refuse = (bool)jo["Refuse"];
+            T.Drive = (bool)jo["Drive"];
+            T.SatNav = (bool)jo["SatNav"];
+            T.Start = (bool)jo["Start"];
+            T.Suspend = (bool)jo["Suspend"];
+            T.CancelDrive = (bool)jo["CancelDrive"];
+            T.Edit = (bool)jo["Edit"];
+            T.SheetStart = (bool)jo["SheetStart"];
+            T.EndOnRes = (bool)jo["EndOnRes"];
+            T.JobResOK = (string)jo["JobResOK"];
+            T.JobResNOK = (string)jo["JobResNOK"];
+            T.WS = (string)jo["WS"];
+            T.Save();
+        }
     }
 }

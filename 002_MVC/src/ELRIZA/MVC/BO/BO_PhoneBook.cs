@@ -44,6 +44,26 @@ namespace ELRIZA.MVC.BO
         }
 
         /// <summary>
+        /// The current user's phone book comes whole, as a list of {PhoneBookName,
+        /// PhoneBookMobile}, and replaces the old entries.
+        /// </summary>
+        internal static void ProcessData(BO_Inbox Message)
+        {
+            DeleteAll();
+            if (Message.OutboxEventType == BO_Inbox_EventType.Delete)
+                return;
+            int user = BO_User.GetCurrent().User_ID;
+            foreach (Newtonsoft.Json.Linq.JToken P in Newtonsoft.Json.Linq.JArray.Parse(Message.OutboxJSON))
+            {
+                BO_PhoneBook B = new BO_PhoneBook();
+                B.USER_ID = user;
+                B.PhoneBookName = (string)P["PhoneBookName"];
+                B.PhoneBookMobile = (string)P["PhoneBookMobile"];
+                B.Save();
+            }
+        }
+
+        /// <summary>
         /// Scoped to the current user and sorted by name; the user is read before the database lock
         /// is taken.
         /// </summary>

@@ -155,6 +155,30 @@ namespace ELRIZA.MVC.BO
             }
         }
 
+        /// <summary>
+        /// The STOCKSEARCH reply: a list of {Make, Model, Number, StockId}. The listeners get an
+        /// empty list when the search failed, since the screen waits for the answer.
+        /// </summary>
+        private static void RepSerial(string Data, Context CT)
+        {
+            List<BO_STOCK_ITEM_SERIAL> LI = new List<BO_STOCK_ITEM_SERIAL>();
+            try
+            {
+                foreach (JToken S in JArray.Parse(Data))
+                {
+                    LI.Add(new BO_STOCK_ITEM_SERIAL() { Make = (string)S["Make"], Model = (string)S["Model"], Number = (string)S["Number"], StockId = (int)S["StockId"] });
+                }
+            }
+            catch
+            {
+                LI.Clear();
+            }
+            if (ON_SERIAL_SEARCH_ITEM != null)
+            {
+                ON_SERIAL_SEARCH_ITEM(LI);
+            }
+        }
+
         internal static void ProcessData(BO_Inbox Message)
         {
             // Qty decides the kind of record: above zero is a consumable held on the van and keyed

@@ -158,6 +158,44 @@ namespace ELRIZA.MVC.BO
         {
             MyDataBase.SaveItem(this);
         }
+
+        /// <summary>
+        /// The STOCKITEMGETFIELDS reply {ItemId, Fields:[{Id, Value}]}: the item's answers take the
+        /// server's values, a yes/no field coming as "1"/"0" as SendAnswer sends it. OnNewValue is
+        /// raised in every case, since the screen waits for it.
+        /// </summary>
+        private static void HandleOnGetDataResponse(string Data, Android.Content.Context CT)
+        {
+            try
+            {
+                Newtonsoft.Json.Linq.JObject jo = Newtonsoft.Json.Linq.JObject.Parse(Data);
+                int ITEM = (int)jo["ItemId"];
+                foreach (Newtonsoft.Json.Linq.JToken F in jo["Fields"])
+                {
+                    int FIELD = (int)F["Id"];
+                    STOCKCUSTANSWER A;
+                    lock (MyDataBase.locker)
+                    {
+                        A = MyDataBase.me.Table<STOCKCUSTANSWER>().Where(i => i.STOCK_JST_ID == ITEM && i.BOID == FIELD).FirstOrDefault();
+                    }
+                    if (A == null)
+                    {
+                        STOCKCUST T = STOCKCUST.GetByID(FIELD);
+                        if (T == null)
+                            continue;
+                        A = new STOCKCUSTANSWER() { LABEL = T.Text, DEFUALT = T.Default, TYPE = T.Type, MANDATORY = T.Mandatory, BOID = FIELD, STOCK_JST_ID = ITEM, NOTES = "" };
+                    }
+                    A.ANSWER = (string)F["Value"];
+                    if (A.TYPE == 0)
+                        A.ANSWER = A.ANSWER == "1" ? "YES" : "NO";
+                    A.IS_SEND = true;
+                    A.Save();
+                }
+            }
+            catch { }
+            if (OnNewValue != null)
+                OnNewValue();
+        }
     }
     /// <summary>
     /// Field names are the JSON keys of the upload payload, so renaming them changes the wire
@@ -200,6 +238,29 @@ namespace ELRIZA.MVC.BO
         {
             MyDataBase.SaveItem(this);
         }
+
+        /// <summary>
+        /// One stock custom-field template, keyed by its server id (BOId = OutboxObjectId).
+        /// </summary>
+        internal static void ProcessData(BO_Inbox Message)
+        {
+            STOCKCUST C = GetByID(Message.OutboxObjectId);
+            if (Message.OutboxEventType == BO_Inbox_EventType.Delete)
+            {
+                if (C != null) MyDataBase.DeleteItem<STOCKCUST>(C.ID);
+                return;
+            }
+            Newtonsoft.Json.Linq.JObject jo = Newtonsoft.Json.Linq.JObject.Parse(Message.OutboxJSON);
+            if (C == null) C = new STOCKCUST();
+            C.BOId = Message.OutboxObjectId;
+            C.Text = (string)jo["Text"];
+            C.Type = (int)jo["Type"];
+            C.Extra = (string)jo["Extra"];
+            C.Mandatory = (bool)jo["Mandatory"];
+            C.Default = (string)jo["Default"];
+            C.STID = (int)jo["STID"];
+            C.Save();
+        }
     }
     public class BO_STOCK_CONS : IBusinessEntity
     {
@@ -218,6 +279,32 @@ namespace ELRIZA.MVC.BO
         public void Save()
         {
             MyDataBase.SaveItem(this);
+        }
+        /// <summary>
+        /// One catalogue entry (what the Make, Model and Number pickers offer), keyed by its server
+        /// id (BoId = OutboxObjectId).
+        /// </summary>
+        internal static void ProcessData(BO_Inbox Message)
+        {
+            int ID = Message.OutboxObjectId;
+            BO_STOCK_CONS C;
+            lock (MyDataBase.locker)
+            {
+                C = MyDataBase.me.Table<BO_STOCK_CONS>().Where(i => i.BoId == ID).FirstOrDefault();
+            }
+            if (Message.OutboxEventType == BO_Inbox_EventType.Delete)
+            {
+                if (C != null) MyDataBase.DeleteItem<BO_STOCK_CONS>(C.ID);
+                return;
+            }
+            Newtonsoft.Json.Linq.JObject jo = Newtonsoft.Json.Linq.JObject.Parse(Message.OutboxJSON);
+            if (C == null) C = new BO_STOCK_CONS();
+            C.BoId = ID;
+            C.Category = (string)jo["Category"];
+            C.Make = (string)jo["Make"];
+            C.Model = (string)jo["Model"];
+            C.Number = (string)jo["Number"];
+            C.Save();
         }
         public static List<string> GetAllMake()
         {

@@ -44,6 +44,25 @@ namespace ELRIZA.MVC.BO
 		/// Static event: subscribers stay attached across searches until they unsubscribe.
 		/// </summary>
 		public static event SearchStock_REP ON_CONTACT_SEARCH_REP { add { searchStockRep += value; } remove { searchStockRep -= value; } }
+
+		/// <summary>
+		/// The STOCKITEMCONTACT reply: a list of {ItemID, StockId, Make, Model, Number, Reference}.
+		/// The listeners get an empty list when the search failed, since the screen waits.
+		/// </summary>
+		static void HandleOnGetDataResponse (string Data, Context CT)
+		{
+			List<BO_STOCK_CONTACT> LI = new List<BO_STOCK_CONTACT> ();
+			try {
+				foreach (Newtonsoft.Json.Linq.JToken S in Newtonsoft.Json.Linq.JArray.Parse (Data)) {
+					LI.Add (new BO_STOCK_CONTACT () { ItemID = (int)S ["ItemID"], StockId = (int)S ["StockId"], Make = (string)S ["Make"],
+						Model = (string)S ["Model"], Number = (string)S ["Number"], Reference = (string)S ["Reference"] });
+				}
+			} catch {
+				LI.Clear ();
+			}
+			if (searchStockRep != null)
+				searchStockRep (LI);
+		}
 	}
 
 }

@@ -119,6 +119,77 @@ namespace ELRIZA.MVC.BO
 		}
 
 		/// <summary>
+		/// Gives the job one response row per question of the worksheet, seeded from the question
+		/// and its default. A question that already has its row is left alone, so this can run on
+		/// every job update.
+		/// </summary>
+		public static void LoadWithBO_WorksheetQuestion(int JOBID, int WORKSHEETID)
+		{
+			foreach (BO_WorksheetQuestion Q in BO_WorksheetQuestion.ListQuestionByBoID(WORKSHEETID))
+			{
+				int QID = Q.BO_ID;
+				BO_WorkSheetReponse R;
+				lock (MyDataBase.locker)
+				{
+					R = MyDataBase.me.Table<BO_WorkSheetReponse>().Where(i => (i.JOB_ID == JOBID) && (i.WORKSHEET_QUESTION_ID == QID)).FirstOrDefault();
+				}
+				if (R == null)
+				{
+					R = new BO_WorkSheetReponse();
+					R.JOB_ID = JOBID;
+					R.WORKSHEET_ID = WORKSHEETID;
+					R.WORKSHEET_QUESTION_ID = QID;
+					R.QUESTION_TYPE = Q.QUESTION_TYPE;
+					R.QUESTION_MANDATORY = Q.QUESTION_MANDATORY;
+					R.QUESTION_TEXT = Q.QUESTION_TEXT;
+					R.QUESTION_EXTRA = Q.QUESTION_EXTRA;
+					R.WORKSHEET_REPONSE_ANSWER = Q.QUESTION_DEFAULT == null ? "" : Q.QUESTION_DEFAULT;
+					R.SaveBis(false);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Answers the office puts on a job, in the shape the device sends them (WORKSHEET):
+		/// {_JOB_ID, _ANSWERS:[{_QUESTION_ID, _ANSWER, _NOTE, _POD, _QTY, _AMOUNTHT, _VATPERCENT,
+		/// _AMOUNTTTC, _PICTURE}]}. A yes/no answer comes as "true"/"false". Questions the job does
+		/// not have are skipped; SaveBis keeps the answers from being sent back.
+		/// </summary>
+		internal static void ProcessData(BO_Inbox Message)
+		{
+			if (Message.OutboxEventType == BO_Inbox_EventType.Delete)
+				return;
+			Newtonsoft.Json.Linq.JObject jo = Newtonsoft.Json.Linq.JObject.Parse(Message.OutboxJSON);
+			int JOBID = (int)jo["_JOB_ID"];
+			foreach (Newtonsoft.Json.Linq.JToken An in jo["_ANSWERS"])
+			{
+				BO_WorkSheetReponse R;
+				try
+				{
+					R = GetWithJobIDandWQId(JOBID, (int)An["_QUESTION_ID"]);
+				}
+				catch (InvalidOperationException)
+				{
+					continue;
+				}
+				if ((string)An["_ANSWER"] != null)
+				{
+					R.WORKSHEET_REPONSE_ANSWER = (string)An["_ANSWER"];
+					if (R.QUESTION_TYPE == 0)
+						R.WORKSHEET_REPONSE_ANSWER = string.Equals(R.WORKSHEET_REPONSE_ANSWER, "true", StringComparison.OrdinalIgnoreCase) ? "YES" : "NO";
+				}
+				if ((string)An["_NOTE"] != null) R.WORKSHEET_REPONSE_NOTE = (string)An["_NOTE"];
+				if ((string)An["_POD"] != null) R.WORKSHEET_REPONSE_PODBO = (string)An["_POD"];
+				if ((double?)An["_QTY"] != null) R.WORKSHEET_REPONSE_QTY = (double)An["_QTY"];
+				if ((double?)An["_AMOUNTHT"] != null) R.WORKSHEET_AMOUNTHT = (double)An["_AMOUNTHT"];
+				if ((double?)An["_VATPERCENT"] != null) R.WORKSHEET_VATPERCENT = (double)An["_VATPERCENT"];
+				if ((double?)An["_AMOUNTTTC"] != null) R.WORKSHEET_AMOUNTTTC = (double)An["_AMOUNTTTC"];
+				if ((string)An["_PICTURE"] != null) R.PICTURE = (byte[])An["_PICTURE"];
+				R.SaveBis(false);
+			}
+		}
+
+		/// <summary>
 		/// Stores as-is. UpdateDate is ignored, and neither UPDATEDATE nor TOSEND is touched.
 		/// </summary>
 		public void SaveBis(bool UpdateDate)

@@ -29,7 +29,7 @@ namespace ELRIZA.MVC.SQL
 {
 	public class ServerHelperBis
 	{
-		private string Server = "https://api.fleetdata.example/S01.ashx";
+		private string Server { get { return BO_Outbox.Server; } }
 		public bool IsRun = false;
 		public bool IsSerialServer = false;
 		public Context Context = null;

@@ -31,7 +31,7 @@ namespace ELRIZA.MVC.SQL
             Context = CT;
             lock (Locker)
             {
-                URL = string.Format("https://{0}", url);
+                URL = BO.BO_Outbox.Server + url.Substring(url.IndexOf('?'));
                 new System.Threading.Thread(new System.Threading.ThreadStart(GetData)).Start();
 
             }
