@@ -9,7 +9,6 @@ using Android.Views;
 
 using Android.Widget;
 using Android.OS;
-using ELRIZA.MVC.DM;
 using ELRIZA.MVC.BO;
 
 using Android.Graphics.Drawables;

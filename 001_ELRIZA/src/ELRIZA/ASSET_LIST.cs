@@ -13,7 +13,6 @@ using Android.Webkit;
 using Android.Widget;
 using ELRIZA.MVC;
 using ELRIZA.MVC.BO;
-using Whitebyte.SlidingMenu;
 using Newtonsoft.Json;
 
 namespace ELRIZA

@@ -7,10 +7,7 @@ using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using Android.Views.InputMethods;
-using Android.Support.V4.Widget;
 using ELRIZA.MVC.BO;
-using InputMethod = Android.Views.InputMethods.InputMethod;
 
 
 namespace ELRIZA
@@ -41,15 +38,15 @@ namespace ELRIZA
              View inner = View.Inflate(this, Resource.Layout.inner_asset_responses, null);
             ((ViewGroup)this.FindViewById<ViewSwitcher>(Resource.Id.SwitcherMenu)).AddView(inner);
             BT = this.FindViewById<ImageButton>(Resource.Id.MENU);
-            LoadMenu(Resource.Drawable.MENU_TABLET);
+            LoadMenu(Resource.Layout.MENU_TABLET);
             if (this.FindViewById<ViewSwitcher>(Resource.Id.Switcher) != null){
-                LoadMenuContext(Resource.Drawable.MENU_CONTEXT_TABLET);  
+                LoadMenuContext(Resource.Layout.MENU_CONTEXT_TABLET);  
                  this.SetMainButtonImage(Resource.Drawable.BT_NOMENU_TABLET); 
                  this.OnMenuBtClick += new MENU_BT_CLICK(HandleOnMenuBtClick);
             }
             else{
-                LoadMenuContext1(Resource.Drawable.MENU_CONTEXT_1);  
-                LoadMenuContext2(Resource.Drawable.MENU_CONTEXT_2);  
+                LoadMenuContext1(Resource.Layout.MENU_CONTEXT_1);  
+                LoadMenuContext2(Resource.Layout.MENU_CONTEXT_2);  
                 this.OnKeyDownF +=new KeyDownF(HandleOnKeyDownF); 
             }
          
@@ -127,17 +124,17 @@ namespace ELRIZA
             View inner = View.Inflate(this, Resource.Layout.inner_asset_responses, null);
             ((ViewGroup)this.FindViewById<ViewSwitcher>(Resource.Id.SwitcherMenu)).AddView(inner);
             BT = this.FindViewById<ImageButton>(Resource.Id.MENU);
-            LoadMenu(Resource.Drawable.MENU_TABLET);
+            LoadMenu(Resource.Layout.MENU_TABLET);
             if (this.FindViewById<ViewSwitcher>(Resource.Id.Switcher) != null)
             {
-                LoadMenuContext(Resource.Drawable.MENU_CONTEXT_TABLET);
+                LoadMenuContext(Resource.Layout.MENU_CONTEXT_TABLET);
                 this.SetMainButtonImage(Resource.Drawable.BT_NOMENU_TABLET);
                 this.OnMenuBtClick += new MENU_BT_CLICK(HandleOnMenuBtClick);
             }
             else
             {
-                LoadMenuContext1(Resource.Drawable.MENU_CONTEXT_1);
-                LoadMenuContext2(Resource.Drawable.MENU_CONTEXT_2);
+                LoadMenuContext1(Resource.Layout.MENU_CONTEXT_1);
+                LoadMenuContext2(Resource.Layout.MENU_CONTEXT_2);
                 this.OnKeyDownF += new KeyDownF(HandleOnKeyDownF);
             }
            

@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 
 using Micronet.Hardware;
-using Micronet.Hardware.Interface;
 using ELRIZA.MVC.BO;
 
 namespace ELRIZA

@@ -7,7 +7,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Java.Util;
-using Org.Json;
 using ELRIZA.MVC.BO;
 using ELRIZA.MVC;
 using Newtonsoft.Json;
@@ -232,7 +231,7 @@ namespace ELRIZA
                 
                 Out1.JSON = JsonConvert.SerializeObject(o);
 
-                string u = "https://device.fieldservice.example/S01.ashx";
+                string u = BO_Outbox.Server;
 
 
                 // The query names the customer, device, user and message type, with O fixed at 0.

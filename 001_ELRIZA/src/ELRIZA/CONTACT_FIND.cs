@@ -9,13 +9,10 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using Android.Gestures;
 using Android.Support.V4.App;
 using ELRIZA.MVC.BO;
 using System.Collections;
-using Android.Views.InputMethods;
 using Android.Text;
-using ELRIZA.MVC.DAO;
 using Newtonsoft.Json;
 namespace ELRIZA
 {

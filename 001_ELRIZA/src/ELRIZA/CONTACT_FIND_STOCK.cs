@@ -9,7 +9,6 @@ using System.Collections;
 using System.Collections.Generic;
 using ELRIZA.MVC.BO;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Media;
 using Android.Text;
 using Android.Graphics;

@@ -6,29 +6,20 @@ using Android.Content.Res;
 using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Runtime;
-using Android.Text.Method;
 using Android.Text;
-using Android.Text.Format;
 using Android.Util;
-using Android.Views.InputMethods;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using ELRIZA.MVC.BO;
-using ELRIZA.MVC.REST;
-using ELRIZA.MVC.SSP;
-using ELRIZA.MVC.TOOLS;
 using Java.IO;
 using Java.Lang;
 using Java.Text;
-using Java.Util.Jar;
 using Java.Util.Zip;
 using Java.Util;
-using ELRIZA.MVC.BO.LST;
 using Newtonsoft.Json;
 using SlidingMenuSharp;
 using Android.Locations;
-using Android.Database.Sqlite;
 
 namespace ELRIZA
 {

@@ -12,13 +12,10 @@ using SlidingMenuSharp.App;
 using Java.Lang;
 
 
-using ELRIZA.MVC.CTL;
 using ELRIZA.MVC.BO;
 using Android.Graphics;
 using Android.Util;
 using Android.Graphics.Drawables;
-using Android.Graphics.Drawables.Shapes;
-using Android.Graphics.Drawables.Shapes;
 using Android.Content.PM;
 
 namespace ELRIZA

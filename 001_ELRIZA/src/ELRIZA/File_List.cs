@@ -15,7 +15,6 @@ using Android.Widget;
 using ELRIZA.MVC.BO;
 using Java.IO;
 using Java.Util;
-using Java.Nio.Channels;
 using Android.Content.PM;
 using Android.Webkit;
 using Android.Net;

@@ -10,7 +10,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using ELRIZA.MVC.BO;
 using Java.IO;
-using Android.Database;
 using Android.Provider;
 using Android.Net;
 using Newtonsoft.Json;

@@ -10,8 +10,6 @@ using Android.Widget;
 
 using ELRIZA.MVC;
 using ELRIZA.MVC.BO;
-using Android.Speech;
-using Android.Hardware;
 using Android.Util;
 
 
@@ -259,11 +257,11 @@ namespace ELRIZA
 		{
 			// The open jobs are copied into a separate list first, so changing a job's status
 			// inside the loop does not change the list being walked.
-			List<BO_Job> L = BO_Job.GetAll ().FindAll (x => x.JobStatus ==BO_JOB_JobStatus.OPEN);
+			List<BO_Job> L = BO_Job.GetAll ().FindAll (x => x.JobStatus ==(int)BO_JOB_JobStatus.OPEN);
 
 			foreach (BO_Job Q in L)
 			{
-				if (Q.JobStatus == BO_JOB_JobStatus.OPEN)
+				if (Q.JobStatus == (int)BO_JOB_JobStatus.OPEN)
 				{
 					Q.SetStatus (BO_JOB_JobStatus.ACCEPTED);
 				}

@@ -9,7 +9,6 @@ using Android.Widget;
 using Xamarin.Geolocation;
 using ELRIZA.MVC;
 using ELRIZA.MVC.BO;
-using ELRIZA.MVC.BO.DAL;
 using Android.Content.PM;
 using Android.Runtime;
 

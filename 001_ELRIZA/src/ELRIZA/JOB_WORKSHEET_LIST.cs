@@ -12,7 +12,6 @@ using ELRIZA.MVC.BO;
 using SlidingMenuSharp;
 using System.Collections;
 using Android.Media;
-using Micronet.PowerManagement;
 using Micronet.Hardware;
 using Java.Lang;
 using Android.Net;
@@ -20,7 +19,6 @@ using Android.Graphics;
 using Android.Support.V4.App;
 using Android.Util;
 using Android.Graphics.Drawables;
-using ELRIZA.MVC.BO.WebService;
 namespace ELRIZA
 {
     [Activity(Label = "JOB_WORKSHEET_LIST",

@@ -10,7 +10,6 @@ using Android.Widget;
 using ELRIZA.MVC.BO;
 using ELRIZA.MVC.SQL;
 using Micronet.Hardware;
-using Mono.Data.Sqlite;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

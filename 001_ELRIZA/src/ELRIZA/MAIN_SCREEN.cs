@@ -13,8 +13,6 @@ using Android.Util;
 using Android.Net;
 using ELRIZA.MVC;
 using ELRIZA.MVC.BO;
-using ELRIZA.MVC.BO.DAL;
-using Android.App.Admin;
 using Xamarin.Geolocation;
 using Android.Telephony;
 

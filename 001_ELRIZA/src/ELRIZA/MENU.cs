@@ -8,14 +8,10 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Android.OS;
-using Android.Hardware;
 using Android.Graphics;
-using Android.Views.InputMethods;
 
-using SlidingMenuSharp.Shared.Extension;
 using SlidingMenuSharp;
 using SlidingMenuSharp.App;
-using com.scandit.client;
 
 using ELRIZA.MVC.SQL;
 using ELRIZA.MVC.BO;
@@ -145,7 +141,7 @@ namespace ELRIZA
         {
             // The crash report URL carries customer, device and user ids. It needs current device
             // and user records, and if those lookups throw inside the handler, the report is lost.
-            var URLCall = @"http://device.example/S01.ashx?M=Error&C=" + BO_Device.GetCurrent().CustomerID + "&D=" + BO_Device.GetCurrent().DeviceID+"&R="+BO_User.GetCurrent().User_ID;
+            var URLCall = BO_Outbox.Server + "?M=Error&C=" + BO_Device.GetCurrent().CustomerID + "&D=" + BO_Device.GetCurrent().DeviceID+"&R="+BO_User.GetCurrent().User_ID;
 
 
             SendError S = new  SendError();
@@ -1481,6 +1477,11 @@ namespace ELRIZA
         /// </summary>
         public ImageView Bat = null;
 
+        /// <summary>
+        /// Set by the owning screen when it shows the level as text ("74 %"); may stay null.
+        /// </summary>
+        public TextView BatLevel = null;
+
 
         protected int getPercent(int level, int scale)
         {
@@ -1506,9 +1507,17 @@ namespace ELRIZA
                 int scale = intent.GetIntExtra(BatteryManager.ExtraScale, 100);
                 if (Bat != null)
                 {
+                    // The extra holds a drawable resource id; 0 means none was supplied.
+                    int BatIcon = intent.GetIntExtra("icon-small", 0);
+                    Bat.SetImageResource(BatIcon);
                     // The image level is the raw battery level, not the percent, so the drawable's
                     // level ranges must match the device's scale.
                     Bat.SetImageLevel(level);
+                }
+                // Either view may be left unassigned, so each is updated only when set.
+                if (BatLevel != null)
+                {
+                    BatLevel.Text = level.ToString() + " %";
                 }
 
                 // ExtraPlugged is 0 only when running on battery. Any nonzero value means some

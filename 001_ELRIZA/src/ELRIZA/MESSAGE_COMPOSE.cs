@@ -8,11 +8,9 @@ using Android.Widget;
 using Android.OS;
 
 using ELRIZA.MVC.BO;
-using ELRIZA.MVC.DM;
 
 using Android.Graphics;
 using Android.Content.PM;
-using Micronet.MobileClient.Android.Host;
 
 namespace ELRIZA
 {

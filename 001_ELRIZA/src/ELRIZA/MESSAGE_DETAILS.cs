@@ -10,7 +10,6 @@ using Android.Views;
 using Android.Widget;
 
 using ELRIZA.MVC.BO;
-using ELRIZA.CONF;
 
 using Xamarin.Geolocation;
 

@@ -12,7 +12,6 @@ using Android.Views;
 using Android.Widget;
 
 using ELRIZA.MVC.BO;
-using ELRIZA.CONF;
 
 namespace ELRIZA
 {

@@ -11,7 +11,6 @@ using Android.Widget;
 using Java.Lang;
 
 using ELRIZA.MVC.BO;
-using ELRIZA.MVC.HTTP;
 
 namespace ELRIZA
 {

@@ -188,7 +188,7 @@ namespace ELRIZA
                 Data._LATITUDE = LAT;
                 Data._LONGITUDE = LONG;
 
-                page = string.Format("http://device.jobservice.example/S01.ashx?C={0}&U={1}&R={2}&M={3}",
+                page = string.Format(MVC.BO.BO_Outbox.Server + "?C={0}&U={1}&R={2}&M={3}",
                 MVC.BO.BO_Device.GetCurrent().CustomerID, MVC.BO.BO_User.GetCurrent().Web_User_ID, MVC.BO.BO_User.GetCurrent().User_ID, "CREATECONTACT");
 
                 string json = Newtonsoft.Json.JsonConvert.SerializeObject(Data);

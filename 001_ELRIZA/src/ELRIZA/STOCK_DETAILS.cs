@@ -11,17 +11,14 @@ using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Views.InputMethods;
 using Android.Widget;
 using ELRIZA.MVC;
 using ELRIZA.MVC.BO;
 using Micronet;
-using MonoDroid;
 using Newtonsoft.Json;
 using SlidingMenuSharp;
 using Xamarin;
 using Action = System.Action;
-using ScanBarMenu = ELRIZA.MVC.ScanBarMenu;
 
 namespace ELRIZA
 {

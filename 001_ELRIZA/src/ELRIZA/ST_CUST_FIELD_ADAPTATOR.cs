@@ -9,7 +9,6 @@ using Android.App;
 using Android.Content;
 using Android.Runtime;
 using ELRIZA.MVC.BO;
-using ELRIZA.MVC.DAL;
 
 namespace ELRIZA
 {

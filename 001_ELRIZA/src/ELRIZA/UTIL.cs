@@ -137,5 +137,23 @@ namespace ELRIZA
 		{
 			int brightness = Android.Provider.Settings.System.GetInt(CT.ContentResolver, "screen_brightness");
 		}
+
+		/// <summary>
+		/// Switches the Micronet unit's light on; the battery receiver calls it when external
+		/// power comes.
+		/// </summary>
+		public static void MicronetLightOn ()
+		{
+			Micronet.Hardware.MicronetHardware.Instance.SetLight (true);
+		}
+
+		/// <summary>
+		/// Switches the Micronet unit's light off; the battery receiver calls it when the unit
+		/// runs on battery.
+		/// </summary>
+		public static void MicronetLightOff ()
+		{
+			Micronet.Hardware.MicronetHardware.Instance.SetLight (false);
+		}
 	}
 }

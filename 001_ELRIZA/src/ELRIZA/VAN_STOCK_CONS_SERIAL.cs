@@ -14,7 +14,6 @@ using ELRIZA.MVC.SQL;
 using Android.Content.PM;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Org.Json;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 namespace ELRIZA
@@ -187,7 +186,7 @@ namespace ELRIZA
 		{
 			if (FindViewById<Spinner>(Resource.Id.SP_SELECT1).SelectedItemPosition >= 0)
 			{
-				string URL = String.Format("https://device.jobserver.example/S01.ashx?C={0}&R={1}&M={2}&U={3}", BO_Device.GetCurrent().CustomerID, BO_User.GetCurrent().User_ID, "STOCKITEMCREATE", BO_User.GetCurrent().Web_User_ID);
+				string URL = String.Format(BO_Outbox.Server + "?C={0}&R={1}&M={2}&U={3}", BO_Device.GetCurrent().CustomerID, BO_User.GetCurrent().User_ID, "STOCKITEMCREATE", BO_User.GetCurrent().Web_User_ID);
 				BO_STOCK_ITEM_SERIAL BSS = LO[FindViewById<Spinner>(Resource.Id.SP_SELECT1).SelectedItemPosition];
 				STOCK_NEW SN = new STOCK_NEW();
 				SN._CONTACT_ID = CONTACT_ID;

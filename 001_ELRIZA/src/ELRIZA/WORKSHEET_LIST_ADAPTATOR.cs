@@ -4,14 +4,12 @@ using Android.Views;
 using Android.Widget;
 using ELRIZA.MVC.BO;
 using System.Collections.Generic;
-using ELRIZA.MVC.AGENT;
 using System.Runtime;
 using System;
 
 using Android.Locations;
 
 
-using Android.Database;
 using Android.Provider;
 using Android.Graphics;
 

@@ -10,7 +10,6 @@ using Android.Content;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using Android.Bluetooth;
 using Android.OS;
 using TaskRunner = System.Threading.Tasks.Task;
 

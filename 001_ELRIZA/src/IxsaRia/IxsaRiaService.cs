@@ -13,6 +13,8 @@ using ELRIZA;
 using ELRIZA.MVC.BO;
 using ELRIZA.MVC.SQL;
 using ELRIZA.MVC;
+// The app's ids; the data layer's ELRIZA.MVC.Resource has the same name.
+using Resource = ELRIZA.Resource;
 
 namespace IxsaRia
 {

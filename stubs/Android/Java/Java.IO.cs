@@ -4,7 +4,26 @@ using System.IO;
 
 namespace Java.IO
 {
-    public class File : Java.Lang.Object
+    public class IOException : Java.Lang.Exception
+    {
+        public IOException() { }
+        public IOException(string message) : base(message) { }
+    }
+
+    public class FileNotFoundException : IOException
+    {
+        public FileNotFoundException() { }
+        public FileNotFoundException(string message) : base(message) { }
+    }
+
+    /// <summary>
+    /// A Java object that can travel in an intent's extras.
+    /// </summary>
+    public interface ISerializable
+    {
+    }
+
+    public class File : Java.Lang.Object, ISerializable
     {
         public static readonly string Separator = "/";
 
@@ -29,6 +48,30 @@ namespace Java.IO
         public string Name { get { return System.IO.Path.GetFileName(Path.TrimEnd('/')); } }
         public bool IsFile { get { return System.IO.File.Exists(Path); } }
         public bool IsDirectory { get { return Directory.Exists(Path); } }
+
+        public File ParentFile
+        {
+            get
+            {
+                string parent = System.IO.Path.GetDirectoryName(Path.TrimEnd('/'));
+                return string.IsNullOrEmpty(parent) ? null : new File(parent);
+            }
+        }
+
+        /// <summary>
+        /// Creates the empty file; false when it is already there.
+        /// </summary>
+        public bool CreateNewFile()
+        {
+            if (Exists())
+            {
+                return false;
+            }
+            using (System.IO.File.Create(Path))
+            {
+            }
+            return true;
+        }
 
         /// <summary>
         /// Milliseconds since 1970 (UTC).

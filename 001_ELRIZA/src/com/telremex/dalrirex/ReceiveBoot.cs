@@ -5,7 +5,6 @@ using Android.Runtime;
 using Android.OS;
 using Android.Widget;
 using ELRIZA.MVC.BO;
-using ELRIZA.MVC.DAL;
 namespace com.telremex.dalrirex
 {
     /// <summary>
