@@ -65,7 +65,6 @@ namespace DeviceStandIn
         static readonly List<Activity> stack = new List<Activity>();
         static readonly Dictionary<Activity, List<Action>> pendingResults = new Dictionary<Activity, List<Action>>();
         static readonly Dictionary<Type, Service> services = new Dictionary<Type, Service>();
-        static readonly Dictionary<IServiceConnection, Service> connections = new Dictionary<IServiceConnection, Service>();
         static readonly List<KeyValuePair<BroadcastReceiver, IntentFilter>> receivers = new List<KeyValuePair<BroadcastReceiver, IntentFilter>>();
         static readonly Dictionary<BroadcastReceiver, Context> receiverContexts = new Dictionary<BroadcastReceiver, Context>();
         static Intent stickyBattery;
@@ -92,7 +91,7 @@ namespace DeviceStandIn
             {
                 if (manifest == null)
                 {
-                    string folder = appAssembly != null ? Path.GetDirectoryName(appAssembly.Location) : AppContext.BaseDirectory;
+                    string folder = appAssembly != null && appAssembly.Location != "" ? Path.GetDirectoryName(appAssembly.Location) : AppContext.BaseDirectory;
                     manifest = AppManifest.Load(folder);
                 }
                 return manifest;
@@ -125,11 +124,6 @@ namespace DeviceStandIn
             if (!Device.RunningProcesses.Contains(Manifest.PackageName))
             {
                 Device.RunningProcesses.Add(Manifest.PackageName);
-            }
-            if (application == null)
-            {
-                application = new Application();
-                Post(application.OnCreate);
             }
         }
 
@@ -220,14 +214,8 @@ namespace DeviceStandIn
 
         internal static void Pump()
         {
-            if (uiThread == null)
-            {
-                uiThread = Thread.CurrentThread;
-            }
-            else if (!OnUiThread)
-            {
-                throw new InvalidOperationException("Only the device's thread runs the UI queue");
-            }
+            // Whoever drives the device runs its UI thread.
+            uiThread = Thread.CurrentThread;
             while (true)
             {
                 Action next;
@@ -591,7 +579,7 @@ namespace DeviceStandIn
             stack.Remove(activity);
             if (activity.ResultTo != null && activity.RequestCode >= 0 && stack.Contains(activity.ResultTo))
             {
-                AddResult(activity.ResultTo, activity.RequestCode, activity.ResultCode, activity.ResultData);
+                AddResult(activity.ResultTo, activity.RequestCode, Result.Canceled, null);
             }
             if (wasTop && Top != null)
             {
@@ -668,7 +656,6 @@ namespace DeviceStandIn
             if (activity.State != ActivityState.Destroyed)
             {
                 activity.State = ActivityState.Destroyed;
-                activity.IsDestroyed = true;
                 activity.PerformDestroy();
             }
         }
@@ -687,13 +674,11 @@ namespace DeviceStandIn
                 foreach (Activity activity in stack)
                 {
                     activity.IsFinishing = true;
-                    activity.IsDestroyed = true;
                     activity.State = ActivityState.Destroyed;
                 }
                 stack.Clear();
                 pendingResults.Clear();
                 services.Clear();
-                connections.Clear();
                 lock (receivers)
                 {
                     receivers.Clear();
@@ -844,10 +829,6 @@ namespace DeviceStandIn
                 }
                 service = ServiceInstance(type);
             }
-            lock (services)
-            {
-                connections[connection] = service;
-            }
             Post(() =>
             {
                 IBinder binder = service.OnBind(intent);
@@ -857,17 +838,6 @@ namespace DeviceStandIn
                 }
             });
             return true;
-        }
-
-        internal static void UnbindService(IServiceConnection connection)
-        {
-            lock (services)
-            {
-                if (!connections.Remove(connection))
-                {
-                    throw new Java.Lang.IllegalArgumentException("Service not registered: " + connection);
-                }
-            }
         }
 
         // ---- Broadcasts ----

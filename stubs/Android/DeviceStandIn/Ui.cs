@@ -378,7 +378,7 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// A finger's tap on the view: a text field takes the focus; the touch goes down and up on the view
+        /// A finger's tap on the view: a text field or a web view takes the focus; the touch goes down and up on the view
         /// (a clickable view clicks; a custom view gets its touches).
         /// </summary>
         public static void Tap(View v)
@@ -388,7 +388,7 @@ namespace DeviceStandIn
             float x = v.Width / 2f, y = v.Height / 2f;
             Runtime.Run(() =>
             {
-                if (v is EditText)
+                if (v is EditText || v is WebView)
                 {
                     v.RequestFocus();
                 }
@@ -620,22 +620,22 @@ namespace DeviceStandIn
         // ---- The runtime's hooks ----
 
         /// <summary>
-        /// A key goes to the top dialog first (Back cancels a cancelable one; it takes the others), then to the
-        /// focused view of the screen. True when one of them took it; otherwise the activity gets it.
+        /// A key goes to the screen's focused view first (its KeyPress subscribers); true when it took it,
+        /// otherwise the activity gets it.
         /// </summary>
-        internal static bool OfferKey(View content, Keycode code)
+        internal static bool KeyToFocus(Keycode code)
         {
-            var dialog = TopDialog;
-            if (dialog != null)
+            foreach (var root in Device.ScreenViews)
             {
-                if (code == Keycode.Back)
+                var focus = root.FindFocus();
+                if (focus != null)
                 {
-                    dialog.OnBackPressed();
+                    bool down = focus.DispatchKeyEvent(new KeyEvent(KeyEventActions.Down, code));
+                    bool up = focus.DispatchKeyEvent(new KeyEvent(KeyEventActions.Up, code));
+                    return down || up;
                 }
-                return true;
             }
-            var focus = content == null ? null : content.FindFocus();
-            return focus != null && focus.DispatchKeyEvent(new KeyEvent(KeyEventActions.Down, code)) | focus.DispatchKeyEvent(new KeyEvent(KeyEventActions.Up, code));
+            return false;
         }
 
         /// <summary>

@@ -51,7 +51,6 @@ namespace Java.Lang
         readonly int value;
         public Integer(int value) { this.value = value; }
         object IBoxed.Value { get { return value; } }
-        public int IntValue() { return value; }
         public override string ToString() { return value.ToString(); }
         public override bool Equals(object obj) { var o = obj as Integer; return o != null && o.value == value; }
         public override int GetHashCode() { return value.GetHashCode(); }

@@ -18,11 +18,6 @@ namespace Java.Util
         public static Locale Default { get { return new Locale(CultureInfo.CurrentCulture); } }
 
         internal CultureInfo Culture { get { return culture; } }
-
-        public override string ToString()
-        {
-            return culture.Name.Replace('-', '_');
-        }
     }
 
     public static class Arrays

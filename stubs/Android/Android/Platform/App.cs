@@ -29,8 +29,6 @@ namespace Android.App
 
         public bool IsFinishing { get; internal set; }
 
-        public bool IsDestroyed { get; internal set; }
-
         public Android.Content.PM.ScreenOrientation RequestedOrientation { get; set; } = Android.Content.PM.ScreenOrientation.Unspecified;
 
         public Application Application
@@ -64,8 +62,6 @@ namespace Android.App
         internal DeviceStandIn.ActivityState State;
         internal Activity ResultTo;
         internal int RequestCode = -1;
-        internal Result ResultCode = Result.Canceled;
-        internal Intent ResultData;
 
         /// <summary>
         /// The root of what SetContentView put on the screen, or null.
@@ -112,18 +108,6 @@ namespace Android.App
         public virtual void StartActivityForResult(Intent intent, int requestCode)
         {
             DeviceStandIn.Runtime.StartActivity(this, intent, requestCode);
-        }
-
-        public void SetResult(Result resultCode)
-        {
-            ResultCode = resultCode;
-            ResultData = null;
-        }
-
-        public void SetResult(Result resultCode, Intent data)
-        {
-            ResultCode = resultCode;
-            ResultData = data;
         }
 
         public virtual void Finish()
@@ -276,31 +260,19 @@ namespace Android.App
     {
         public string Label { get; set; }
         public string Icon { get; set; }
-        public string Name { get; set; }
-        public string Theme { get; set; }
         public bool MainLauncher { get; set; }
-        public bool NoHistory { get; set; }
         public Android.Content.PM.LaunchMode LaunchMode { get; set; }
         public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
-        public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
     public sealed class ServiceAttribute : Attribute
     {
-        public string Name { get; set; }
-        public string Label { get; set; }
-        public bool Enabled { get; set; }
-        public bool Exported { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
     public sealed class BroadcastReceiverAttribute : Attribute
     {
-        public string Name { get; set; }
-        public string Label { get; set; }
-        public bool Enabled { get; set; }
-        public bool Exported { get; set; }
     }
 
     /// <summary>
@@ -317,7 +289,6 @@ namespace Android.App
         public string[] Actions { get; private set; }
         public string[] Categories { get; set; }
         public int Priority { get; set; }
-        public string DataScheme { get; set; }
     }
 
     /// <summary>
@@ -359,31 +330,9 @@ namespace Android.App
     /// </summary>
     public class NotificationManager : Java.Lang.Object
     {
-        readonly Dictionary<int, Notification> shown = new Dictionary<int, Notification>();
-
         public void Notify(int id, Notification notification)
         {
-            lock (shown)
-            {
-                shown[id] = notification;
-            }
             DeviceStandIn.Device.Log("notification " + id + ": " + notification);
-        }
-
-        public void Cancel(int id)
-        {
-            lock (shown)
-            {
-                shown.Remove(id);
-            }
-        }
-
-        public void CancelAll()
-        {
-            lock (shown)
-            {
-                shown.Clear();
-            }
         }
     }
 
@@ -392,18 +341,11 @@ namespace Android.App
     /// </summary>
     public class PendingIntent : Java.Lang.Object
     {
-        Context context;
-
         public Intent Intent { get; private set; }
 
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags)
         {
-            return new PendingIntent { context = context, Intent = intent };
-        }
-
-        public void Send()
-        {
-            DeviceStandIn.Runtime.StartActivity(context, Intent, -1);
+            return new PendingIntent { Intent = intent };
         }
     }
 

@@ -12,7 +12,6 @@ namespace Android.Content
         public const string ActivityService = "activity";
         public const string AudioService = "audio";
         public const string ConnectivityService = "connectivity";
-        public const string LayoutInflaterService = "layout_inflater";
         public const string LocationService = "location";
         public const string NotificationService = "notification";
         public const string PowerService = "power";
@@ -80,8 +79,6 @@ namespace Android.Content
                     return DeviceStandIn.Runtime.AudioManager;
                 case ConnectivityService:
                     return new Android.Net.ConnectivityManager();
-                case LayoutInflaterService:
-                    return new Android.Views.LayoutInflater(this);
                 case LocationService:
                     return DeviceStandIn.Runtime.LocationManager;
                 case NotificationService:
@@ -117,11 +114,6 @@ namespace Android.Content
             return DeviceStandIn.Runtime.BindService(service, conn, flags);
         }
 
-        public virtual void UnbindService(IServiceConnection conn)
-        {
-            DeviceStandIn.Runtime.UnbindService(conn);
-        }
-
         /// <summary>
         /// Returns the sticky broadcast that matches (the last battery state), which the receiver also gets.
         /// </summary>
@@ -133,11 +125,6 @@ namespace Android.Content
         public virtual void UnregisterReceiver(BroadcastReceiver receiver)
         {
             DeviceStandIn.Runtime.UnregisterReceiver(receiver);
-        }
-
-        public virtual void SendBroadcast(Intent intent)
-        {
-            DeviceStandIn.Runtime.Broadcast(intent);
         }
     }
 
@@ -183,16 +170,6 @@ namespace Android.Content
         public string Type { get; set; }
         public ComponentName Component { get; set; }
 
-        public string DataString { get { return Data == null ? null : Data.ToString(); } }
-
-        public Bundle Extras { get { return extras == null ? null : new Bundle(extras); } }
-
-        public Intent SetAction(string action)
-        {
-            Action = action;
-            return this;
-        }
-
         public Intent SetData(Android.Net.Uri data)
         {
             Data = data;
@@ -225,12 +202,6 @@ namespace Android.Content
             return this;
         }
 
-        public Intent SetComponent(ComponentName component)
-        {
-            Component = component;
-            return this;
-        }
-
         public static Intent CreateChooser(Intent target, string title)
         {
             var chooser = new Intent(ActionChooser);
@@ -253,26 +224,10 @@ namespace Android.Content
 
         public Intent PutExtra(string name, string value) { Bundle.Put(name, value); return this; }
         public Intent PutExtra(string name, int value) { Bundle.Put(name, value); return this; }
-        public Intent PutExtra(string name, long value) { Bundle.Put(name, value); return this; }
-        public Intent PutExtra(string name, bool value) { Bundle.Put(name, value); return this; }
-        public Intent PutExtra(string name, double value) { Bundle.Put(name, value); return this; }
-        public Intent PutExtra(string name, float value) { Bundle.Put(name, value); return this; }
-        public Intent PutExtra(string name, string[] value) { Bundle.Put(name, value); return this; }
         public Intent PutExtra(string name, Java.IO.ISerializable value) { Bundle.Put(name, value); return this; }
         public Intent PutExtra(string name, IParcelable value) { Bundle.Put(name, value); return this; }
-        public Intent PutExtras(Bundle bundle) { Bundle.PutAll(bundle); return this; }
-
-        public bool HasExtra(string name)
-        {
-            return extras != null && extras.ContainsKey(name);
-        }
-
         public string GetStringExtra(string name) { return extras == null ? null : extras.GetString(name); }
         public int GetIntExtra(string name, int defaultValue) { return extras == null ? defaultValue : extras.GetInt(name, defaultValue); }
-        public long GetLongExtra(string name, long defaultValue) { return extras == null ? defaultValue : extras.GetLong(name, defaultValue); }
-        public bool GetBooleanExtra(string name, bool defaultValue) { return extras == null ? defaultValue : extras.GetBoolean(name, defaultValue); }
-        public double GetDoubleExtra(string name, double defaultValue) { return extras == null ? defaultValue : extras.GetDouble(name, defaultValue); }
-        public string[] GetStringArrayExtra(string name) { return extras == null ? null : extras.GetStringArray(name); }
         public Java.IO.ISerializable GetSerializableExtra(string name) { return extras == null ? null : extras.GetSerializable(name); }
         public Java.Lang.Object GetParcelableExtra(string name) { return extras == null ? null : extras.GetParcelable(name) as Java.Lang.Object; }
 

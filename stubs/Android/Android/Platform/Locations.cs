@@ -71,14 +71,6 @@ namespace Android.Locations
             }
         }
 
-        public void RemoveUpdates(ILocationListener listener)
-        {
-            lock (listeners)
-            {
-                listeners.RemoveAll(p => p.Value == listener);
-            }
-        }
-
         public Location GetLastKnownLocation(string provider)
         {
             var fix = DeviceStandIn.Device.LastLocation;
@@ -87,11 +79,6 @@ namespace Android.Locations
                 return null;
             }
             return new Location(provider) { Latitude = fix.Latitude, Longitude = fix.Longitude, Accuracy = fix.Accuracy, Speed = fix.Speed, Bearing = fix.Bearing, Time = fix.Time };
-        }
-
-        public bool IsProviderEnabled(string provider)
-        {
-            return provider == GpsProvider || provider == NetworkProvider;
         }
 
         /// <summary>

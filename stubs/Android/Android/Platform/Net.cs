@@ -32,15 +32,6 @@ namespace Android.Net
             }
         }
 
-        public string SchemeSpecificPart
-        {
-            get
-            {
-                int colon = text.IndexOf(':');
-                return colon > 0 ? text.Substring(colon + 1) : text;
-            }
-        }
-
         /// <summary>
         /// The path of a file uri.
         /// </summary>
@@ -52,17 +43,6 @@ namespace Android.Net
         public override string ToString()
         {
             return text;
-        }
-
-        public override bool Equals(object obj)
-        {
-            var other = obj as Uri;
-            return other != null && other.text == text;
-        }
-
-        public override int GetHashCode()
-        {
-            return text.GetHashCode();
         }
     }
 

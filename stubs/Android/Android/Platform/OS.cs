@@ -59,28 +59,12 @@ namespace Android.OS
     {
     }
 
-    public class Binder : Java.Lang.Object, IBinder
-    {
-    }
-
     /// <summary>
     /// A map of values by key, as intents and messages carry them.
     /// </summary>
     public class Bundle : Java.Lang.Object
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
-
-        public Bundle()
-        {
-        }
-
-        public Bundle(Bundle b)
-        {
-            if (b != null)
-            {
-                PutAll(b);
-            }
-        }
 
         internal void Put(string key, object value)
         {
@@ -93,31 +77,10 @@ namespace Android.OS
             return values.TryGetValue(key, out value) && value is T ? (T)value : defaultValue;
         }
 
-        public bool ContainsKey(string key) { return values.ContainsKey(key); }
-        public ICollection<string> KeySet() { return values.Keys.ToList(); }
-        public int Size() { return values.Count; }
-
-        public void PutAll(Bundle bundle)
-        {
-            foreach (var pair in bundle.values)
-            {
-                values[pair.Key] = pair.Value;
-            }
-        }
-
         public void PutString(string key, string value) { Put(key, value); }
-        public void PutInt(string key, int value) { Put(key, value); }
-        public void PutLong(string key, long value) { Put(key, value); }
-        public void PutBoolean(string key, bool value) { Put(key, value); }
-        public void PutDouble(string key, double value) { Put(key, value); }
 
         public string GetString(string key) { return Get<string>(key, null); }
         public int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
-        public int GetInt(string key) { return Get(key, 0); }
-        public long GetLong(string key, long defaultValue) { return Get(key, defaultValue); }
-        public bool GetBoolean(string key, bool defaultValue) { return Get(key, defaultValue); }
-        public double GetDouble(string key, double defaultValue) { return Get(key, defaultValue); }
-        public string[] GetStringArray(string key) { return Get<string[]>(key, null); }
         public Java.IO.ISerializable GetSerializable(string key) { return Get<Java.IO.ISerializable>(key, null); }
         public IParcelable GetParcelable(string key) { return Get<IParcelable>(key, null); }
 

@@ -522,8 +522,8 @@ namespace Android.Graphics
         {
             get
             {
-                var r = sk.LocalClipBounds;
-                return new Rect((int)Math.Round(r.Left), (int)Math.Round(r.Top), (int)Math.Round(r.Right), (int)Math.Round(r.Bottom));
+                var r = sk.DeviceClipBounds;
+                return new Rect(r.Left, r.Top, r.Right, r.Bottom);
             }
         }
 

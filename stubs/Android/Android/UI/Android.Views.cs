@@ -22,7 +22,7 @@ namespace Android.Views
         void RequestDisallowInterceptTouchEvent(bool disallowIntercept);
     }
 
-    public partial class View : Java.Lang.Object
+    public class View : Java.Lang.Object
     {
         public const int NoId = -1;
 
@@ -61,7 +61,7 @@ namespace Android.Views
 
         public bool Clickable { get; set; }
 
-        public bool Focusable { get; set; } = true;
+        public bool Focusable { get; set; }
 
         public bool HasFocus { get { return focused; } }
 

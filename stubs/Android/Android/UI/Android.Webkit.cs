@@ -5,18 +5,20 @@ using Android.Views;
 
 namespace Android.Webkit
 {
-    public partial class WebView : ViewGroup
+    public class WebView : ViewGroup
     {
         public WebView(Context context)
             : base(context)
         {
             Settings = new WebSettings();
+            Focusable = true;
         }
 
         public WebView(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
             Settings = new WebSettings();
+            Focusable = true;
         }
 
         public WebSettings Settings { get; private set; }

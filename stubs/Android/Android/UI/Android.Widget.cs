@@ -28,7 +28,7 @@ namespace Android.Widget
         }
 
         /// <summary>
-        /// Setting the text raises TextChanged (as a user's typing does) and keeps it to the length filter.
+        /// Setting the text raises TextChanged (as a user's typing does); a length filter cuts it to its length.
         /// </summary>
         public virtual string Text
         {
@@ -97,7 +97,6 @@ namespace Android.Widget
         public void SetFilters(IInputFilter[] filters)
         {
             this.filters = filters ?? new IInputFilter[0];
-            Text = text;
         }
 
         public void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom)
@@ -115,9 +114,7 @@ namespace Android.Widget
 
         public enum BufferType
         {
-            Normal = 0,
-            Spannable = 1,
-            Editable = 2
+            Normal = 0
         }
     }
 
@@ -127,12 +124,14 @@ namespace Android.Widget
             : base(context)
         {
             Clickable = true;
+            Focusable = true;
         }
 
         public EditText(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
             Clickable = true;
+            Focusable = true;
         }
     }
 
