@@ -11,7 +11,7 @@ namespace ELRIZA.MVC.SQLite
         {
         }
 
-        public new global::SQLite.CreateTableResult CreateTable<T>()
+        public global::SQLite.CreateTableResult CreateTable<T>()
         {
             return base.CreateTable<T>(global::SQLite.CreateFlags.ImplicitPK | global::SQLite.CreateFlags.AutoIncPK);
         }
