@@ -657,6 +657,7 @@ namespace DeviceStandIn
             {
                 activity.State = ActivityState.Destroyed;
                 activity.PerformDestroy();
+                Ui.DismissDialogsOf(activity);
             }
         }
 
@@ -679,6 +680,11 @@ namespace DeviceStandIn
                 stack.Clear();
                 pendingResults.Clear();
                 services.Clear();
+                // The process's windows go with it.
+                lock (Device.Dialogs)
+                {
+                    Device.Dialogs.Clear();
+                }
                 lock (receivers)
                 {
                     receivers.Clear();

@@ -118,6 +118,11 @@ namespace Java.IO
 
         public bool RenameTo(File dest)
         {
+            // Renaming onto itself succeeds when the file exists, as rename(2) does.
+            if (System.IO.Path.GetFullPath(Path) == System.IO.Path.GetFullPath(dest.Path))
+            {
+                return Exists();
+            }
             try
             {
                 if (Directory.Exists(Path))
@@ -130,7 +135,7 @@ namespace Java.IO
                 }
                 return true;
             }
-            catch (IOException)
+            catch (System.IO.IOException)
             {
                 return false;
             }
