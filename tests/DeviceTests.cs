@@ -32,6 +32,16 @@ namespace ELRIZA.Tests
                 Ui.Tap(Ui.Find("NEXTBUTTON"));
                 Assert.True(Device.WaitUntil(() => Device.Top is MAIN_SCREEN, 15));
 
+                // A PIN the server does not know is refused with the alert; the pad is cleared for the next try.
+                foreach (string key in new[] { "btp9", "btp9", "btp9", "btp9", "btnlogin" })
+                {
+                    Ui.Tap(Ui.Find(key));
+                }
+                Assert.True(Device.WaitUntil(() => Ui.TopDialog is AlertDialog && !(Ui.TopDialog is ProgressDialog), 15), Ui.Screen());
+                Assert.Contains("Wrong password", Ui.Screen());
+                Ui.Press(DialogButtonType.Positive);
+                Assert.IsType<MAIN_SCREEN>(Device.Top);
+
                 foreach (string key in new[] { "btp1", "btp2", "btp3", "btp4", "btnlogin" })
                 {
                     Ui.Tap(Ui.Find(key));

@@ -463,7 +463,7 @@ namespace IxsaRia
 
         private void HandleOnJobChanged(ELRIZA.MVC.BO.BO_Job J, int State)
         {
-            // Only states below 3 notify; state 2 shows the new-job text, others the update text.
+            // Only states below 3 notify; state 1 (insert) shows the new-job text, others the update text.
             if (State < 3)
             {
                 try
@@ -481,12 +481,12 @@ namespace IxsaRia
                     PendingIntent pendingIntent = PendingIntent.GetActivity(this, 0, intent, PendingIntentFlags.UpdateCurrent);
                     Android.Support.V4.App.NotificationCompat.Builder notifyer = new Android.Support.V4.App.NotificationCompat.Builder(ApplicationContext).SetContentIntent(pendingIntent)
                             .SetSmallIcon(Resource.Drawable.icon)
-                            .SetTicker(Resources.GetString(State == 2 ? Resource.String.new_job_message : Resource.String.update_job_message))
+                            .SetTicker(Resources.GetString(State == 1 ? Resource.String.new_job_message : Resource.String.update_job_message))
                             .SetWhen(Java.Lang.JavaSystem.CurrentTimeMillis())
                             .SetAutoCancel(true)
                             .SetSound(notification)
 
-                            .SetContentTitle(Resources.GetString(State == 2 ? Resource.String.new_job_message : Resource.String.update_job_message))
+                            .SetContentTitle(Resources.GetString(State == 1 ? Resource.String.new_job_message : Resource.String.update_job_message))
                             .SetContentText(J.JobContact_ContactName);
 
                     Android.App.Notification n = notifyer.Build();
