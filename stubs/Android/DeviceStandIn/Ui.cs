@@ -435,6 +435,27 @@ namespace DeviceStandIn
         }
 
         /// <summary>
+        /// The first view under a row that has a click handler, or null.
+        /// </summary>
+        static View Answering(View v)
+        {
+            var group = v as ViewGroup;
+            for (int i = 0; group != null && i < group.ChildCount; i++)
+            {
+                View child = group.GetChildAt(i);
+                if (child.Visibility == ViewStates.Visible)
+                {
+                    View found = child.HasClickHandlers ? child : Answering(child);
+                    if (found != null)
+                    {
+                        return found;
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Row N of a list as the adapter builds it (GetView).
         /// </summary>
         public static View Row(AdapterView list, int position)
@@ -466,7 +487,14 @@ namespace DeviceStandIn
             else
             {
                 var row = Row(view, position);
-                if (row.Clickable || row.HasClickHandlers)
+                // A clickable row with no handler of its own answers only where a child of it takes the click
+                // (the finger lands on that child).
+                var part = row.Clickable && !row.HasClickHandlers ? Answering(row) : null;
+                if (part != null)
+                {
+                    Tap(part);
+                }
+                else if (row.Clickable || row.HasClickHandlers)
                 {
                     Tap(row);
                 }
