@@ -37,8 +37,9 @@ namespace Java.IO
         {
         }
 
+        // A null parent is the child alone, as in Java.
         public File(File parent, string child)
-            : this(System.IO.Path.Combine(parent.Path, child))
+            : this(parent == null ? child : System.IO.Path.Combine(parent.Path, child))
         {
         }
 
