@@ -70,5 +70,18 @@ namespace ELRIZA.Tests
             Assert.Equal(before, MyDataBase.GetItems<BO_User>().Count());
             Assert.DoesNotContain(MyDataBase.GetItems<BO_User>(), u => u.Code == "L-REFUSED");
         }
+
+        [Fact]
+        public void TheCurrentUsersExpenseSheetIsFoundAgainAndAnnouncedOnce()
+        {
+            Register();
+            Assert.True(Login("L-EXP", Reply));
+            int headers = MyDataBase.GetItems<BO_Outbox>().Count(o => o.MessageType == "EXPENSEHEADER");
+
+            var sheet = BO_Expense_Main.GetCurrent();
+
+            Assert.Equal(sheet.ID, BO_Expense_Main.GetCurrent().ID);
+            Assert.Equal(headers + 1, MyDataBase.GetItems<BO_Outbox>().Count(o => o.MessageType == "EXPENSEHEADER"));
+        }
     }
 }
