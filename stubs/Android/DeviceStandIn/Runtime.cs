@@ -857,7 +857,8 @@ namespace DeviceStandIn
                 receiverContexts[receiver] = context;
                 if (filter.HasAction(Intent.ActionBatteryChanged))
                 {
-                    sticky = stickyBattery;
+                    // The battery state is always sticky on Android: before any battery command the device reports a full one.
+                    sticky = stickyBattery ?? (stickyBattery = BatteryIntent(100, Device.BatteryPlugged));
                 }
             }
             if (sticky != null)
@@ -914,17 +915,23 @@ namespace DeviceStandIn
 
         internal static void Battery(int level, bool plugged)
         {
+            var intent = BatteryIntent(level, plugged);
+            lock (receivers)
+            {
+                stickyBattery = intent;
+            }
+            Broadcast(intent);
+        }
+
+        static Intent BatteryIntent(int level, bool plugged)
+        {
             var intent = new Intent(Intent.ActionBatteryChanged);
             intent.PutExtra(BatteryManager.ExtraLevel, level);
             intent.PutExtra(BatteryManager.ExtraScale, 100);
             intent.PutExtra(BatteryManager.ExtraPlugged, plugged ? (int)BatteryPlugged.Ac : 0);
             intent.PutExtra(BatteryManager.ExtraStatus, (int)(level >= 100 ? BatteryStatus.Full : plugged ? BatteryStatus.Charging : BatteryStatus.Discharging));
             intent.PutExtra(BatteryManager.ExtraIconSmall, 0);
-            lock (receivers)
-            {
-                stickyBattery = intent;
-            }
-            Broadcast(intent);
+            return intent;
         }
 
         // ---- Scanner ----
