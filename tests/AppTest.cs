@@ -1,0 +1,147 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using Android.App;
+using Android.Content;
+using Android.Widget;
+using DeviceStandIn;
+using ELRIZA.MVC.BO;
+using ELRIZA.MVC.SQL;
+using ELRIZA.Server;
+using Xunit;
+
+namespace ELRIZA.Tests
+{
+    /// <summary>
+    /// A test of the app on the device stand-in, driven as a user does, against its own server replacement
+    /// (stubs/Server/data.json, fresh for each test), on a wiped phone.
+    /// </summary>
+    public abstract class AppTest : IDisposable
+    {
+        /// <summary>
+        /// The sample's phone, which the server registers by itself.
+        /// </summary>
+        public const string SamplePhone = "356938035643809";
+
+        protected readonly S01Server Server;
+        readonly List<string> requests = new List<string>();
+        bool booted;
+
+        protected AppTest()
+        {
+            Server = new S01Server(Path.Combine(AppContext.BaseDirectory, "data.json"));
+            Server.Trace = line => { lock (requests) { requests.Add(line); } };
+            Server.Start(0);
+            BO_Outbox.Server = Server.Url;
+            Wipe();
+        }
+
+        public void Dispose()
+        {
+            if (booted)
+            {
+                ShutDown();
+            }
+            Server.Stop();
+        }
+
+        /// <summary>
+        /// Boots the app on a phone with that IMEI.
+        /// </summary>
+        protected void Boot(string phone)
+        {
+            Device.PhoneDeviceId = phone;
+            booted = true;
+            Device.Boot(typeof(MAIN_SCREEN).Assembly);
+        }
+
+        /// <summary>
+        /// Boots the app on the sample phone, logs in with the PIN and waits until the user's inbox is drained.
+        /// </summary>
+        protected void LogIn(string pin)
+        {
+            Boot(SamplePhone);
+            Assert.True(Device.WaitUntil(() => Device.Top is MAIN_SCREEN && Ui.TopDialog == null, 15), Ui.Screen());
+            foreach (char key in pin)
+            {
+                Ui.Tap(Ui.Find("btp" + key));
+            }
+            Ui.Tap(Ui.Find("btnlogin"));
+            Assert.True(Device.WaitUntil(() => !(Device.Top is MAIN_SCREEN), 15), Ui.Screen());
+            Assert.True(Device.WaitUntil(() => Requested("GET M=getMessage -> {}"), 30), "the inbox was not drained");
+        }
+
+        /// <summary>
+        /// True when the server answered such a request (the start of its trace line).
+        /// </summary>
+        protected bool Requested(string start)
+        {
+            lock (requests)
+            {
+                return requests.Exists(r => r.StartsWith(start, StringComparison.Ordinal));
+            }
+        }
+
+        /// <summary>
+        /// Waits until the condition holds, letting the app run; fails with the screen when it does not.
+        /// </summary>
+        protected static void Until(Func<bool> condition, double seconds = 15)
+        {
+            Assert.True(Device.WaitUntil(condition, seconds), Ui.Screen());
+        }
+
+        /// <summary>
+        /// Presses the open dialog's button, once the dialog is up.
+        /// </summary>
+        protected static void Press(DialogButtonType which)
+        {
+            Until(() => Ui.TopDialog is AlertDialog && !(Ui.TopDialog is ProgressDialog));
+            Ui.Press(which);
+        }
+
+        protected static string Text(string id)
+        {
+            var view = Ui.Find(id) as TextView;
+            return view == null ? null : view.Text;
+        }
+
+        class Table
+        {
+            public string name { get; set; }
+        }
+
+        /// <summary>
+        /// Empties every table, as a fresh install's database is.
+        /// </summary>
+        protected static void Wipe()
+        {
+            foreach (var table in MyDataBase.GetList<Table>("SELECT name FROM sqlite_master WHERE type = 'table'"))
+            {
+                MyDataBase.ExecuteQuery("DELETE FROM \"" + table.name + "\"");
+            }
+            TestSetup.ForgetCurrent();
+        }
+
+        /// <summary>
+        /// The test process outlives the app: the tracking service's sync loop is stopped (it ends after its
+        /// 5 s pause) and may start again on the next boot, the app is killed and its data wiped.
+        /// </summary>
+        static void ShutDown()
+        {
+            var services = (IDictionary)typeof(Device).Assembly.GetType("DeviceStandIn.Runtime")
+                .GetField("services", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            foreach (object service in services.Values)
+            {
+                var sync = service.GetType().GetField("Server", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(service) as ServerHelperBis;
+                sync?.StopServer();
+            }
+            typeof(IxsaRia.IxsaRiaService).GetField("IsStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            Device.Wait(6);
+            Device.Kill();
+            Device.Pump();
+            Wipe();
+        }
+    }
+}
