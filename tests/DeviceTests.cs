@@ -42,6 +42,5 @@ namespace ELRIZA.Tests
             Assert.True(Device.WaitUntil(() => Device.Top is MAIN_APP_SCREEN && Text("Main_Screen_Count") == "2", 30), Ui.Screen());
             Assert.Equal("Alice Driver", Text("Main_Screen_ID"));
         }
-
     }
 }
