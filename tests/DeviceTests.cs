@@ -20,6 +20,23 @@ namespace ELRIZA.Tests
             Assert.Contains("This company ID is not known.", Ui.Screen());
             Ui.Press(DialogButtonType.Positive);
 
+            // Back before registering: the PIN screen, without an error; opening the app again asks again.
+            Device.Back();
+            Assert.IsType<MAIN_SCREEN>(Device.Top);
+            Assert.Null(Ui.TopDialog);
+            Device.Back();
+            Device.Launch();
+            Assert.IsType<MAIN_COMPANY>(Device.Top);
+            Assert.True(Device.WaitUntil(() => Ui.TopDialog is AlertDialog && !(Ui.TopDialog is ProgressDialog), 15));
+            Ui.Press(DialogButtonType.Positive);
+
+            // A code the server does not know: one try, one alert.
+            Ui.Type(Ui.Find("COMPANYID"), "NOPE01");
+            Ui.Tap(Ui.Find("NEXTBUTTON"));
+            Assert.True(Device.WaitUntil(() => Ui.TopDialog is AlertDialog && !(Ui.TopDialog is ProgressDialog), 15));
+            Ui.Press(DialogButtonType.Positive);
+            Assert.Null(Ui.TopDialog);
+
             Ui.Type(Ui.Find("COMPANYID"), "DEMO01");
             Ui.Tap(Ui.Find("NEXTBUTTON"));
             Assert.True(Device.WaitUntil(() => Device.Top is MAIN_SCREEN, 15));

@@ -77,10 +77,6 @@ namespace ELRIZA
 			intent.SetData (uri);
 			StartActivity(intent);
 		}
-		/// <summary>
-		/// Each verification request adds DataRep to the static response event again. A response is
-		/// therefore delivered once per request made so far.
-		/// </summary>
 		private void Main_Company_Button_Click(object sender, EventArgs e)
 		{
 				BO_Device.OnVerifyDeviceIDResponse+=new BO_Device.VerifyDeviceIDResponse(DataRep);
@@ -92,10 +88,12 @@ namespace ELRIZA
 		}
 		/// <summary>
 		/// A true result closes this screen. A false result keeps it open behind an alert so the
-		/// user can try another company ID.
+		/// user can try another company ID. Each request adds DataRep to the static response
+		/// event; its answer takes it off again.
 		/// </summary>
 		private void DataRep(Boolean Rep)
 		{
+			BO_Device.OnVerifyDeviceIDResponse-=new BO_Device.VerifyDeviceIDResponse(DataRep);
 			dialog.Cancel();
 				if(Rep)
 				{

@@ -305,13 +305,12 @@ namespace ELRIZA
             ELRIZA.MVC.GpsHelper.CurLongitude = e.Position.Longitude;
         }
 
-        // Orientation is applied again after a restart; unlike OnCreate there is no null check on
-        // the current device here.
+        // Orientation is applied again after a restart, once a device is registered.
         protected override void OnRestart()
         {
             base.OnRestart();
 
-            if (!Android.OS.Build.Manufacturer.ToUpper().Contains("MICRONET"))
+            if (ELRIZA.MVC.BO.BO_Device.GetCurrent() != null && !Android.OS.Build.Manufacturer.ToUpper().Contains("MICRONET"))
             {
                 if (ELRIZA.MVC.BO.BO_Device.GetCurrent().DeivceOrientation == 1 | ELRIZA.MVC.BO.BO_Device.GetCurrent().DeivceOrientation == 0)
                 {
