@@ -30,11 +30,6 @@ namespace ELRIZA
 	public class MAIN_APP_SCREEN : MENU
 	{
 		ImageButton BT;
-		/// <summary>
-		/// Set by the first OnStart so that Load, already run from OnCreate, is not run a second
-		/// time on first start. Later OnStart calls reload the screen.
-		/// </summary>
-		bool isload = false;
 		Thread TRUPDATETIME;
 		protected override void OnCreate (Bundle bundle)
 		{
@@ -201,17 +196,6 @@ namespace ELRIZA
 			}
 		}
 
-		protected override void OnStart()
-		{
-			base.OnStart();
-			if(!isload)
-			{
-				isload=true;
-				return;
-			}
-            Load();
-			
-		}
 		private void Load()
 		{
 			
