@@ -449,8 +449,10 @@ namespace ELRIZA
 
 
 
-            // Function keys map to menu buttons by clicking them. A missing button is skipped, so
-            // each screen only reacts to keys its layout provides.
+            // Function keys map to menu buttons by clicking them, on screens without their own key
+            // handler. A missing button is skipped, so each screen only reacts to keys its layout
+            // provides.
+            if (OnKeyDownF == null)
             switch (keyCode)
             {
                 case Keycode.F1:
