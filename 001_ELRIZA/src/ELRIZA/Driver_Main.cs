@@ -147,7 +147,7 @@ namespace ELRIZA
                         FindViewById<LinearLayout>(Resource.Id.LAYOUT_DRIVER_OVERALL_3).Visibility = ViewStates.Visible;
                         FindViewById<LinearLayout>(Resource.Id.LAYOUT_DRIVER_OVERALL_4).Visibility = ViewStates.Visible;
 
-                        // Eleven items means the compliance score at index 10 is present. Any
+                        // Eleven items means the fuel consumption at index 10 is present. Any
                         // other count hides its row but keeps its space, as Invisible rather than
                         // Gone.
                         if (DATA.Count == 11)
@@ -222,7 +222,7 @@ namespace ELRIZA
         protected IList<BO_DRIVER_SCORE_ITEM> Scores;
         /// <summary>
         /// NBDAY is the period in days: 0 today, 1 last 24 hours, 7 last week. Any other value,
-        /// such as the 30 sent by Click4, is labelled as two weeks. The header is updated before
+        /// such as the 14 sent by Click4, is labelled as two weeks. The header is updated before
         /// the request, and the progress dialog stays up until DriverReceive cancels it.
         /// </summary>
         private void LoadData(int NBDAY)
@@ -297,9 +297,7 @@ namespace ELRIZA
         private void Click4(object sender, EventArgs e)
         {
             HideContextMenu();
-            // Thirty days is passed to GetData, while the header labels it as two weeks through
-            // LoadData's default case.
-            LoadData(30);
+            LoadData(14);
         }
 
         private void Click1(object sender, EventArgs e)
@@ -323,11 +321,11 @@ namespace ELRIZA
 
         #region Populate
         /// <summary>
-        /// Fills the detail rows from fixed positions in Scores: 1 is a class split at '/', 2 the
-        /// response speed, 3 timekeeping, 4 driving, 5 harsh braking, 6 cornering, 7 speeding, 8 a
-        /// frequency, 10 compliance. Any parse or index error is swallowed by the empty catch. The
-        /// steps after the failure point are then skipped, including Inva and ShowNext, so the
-        /// switcher stays on its current child.
+        /// Fills the detail rows from fixed positions in Scores: 1 is the rank split at '/', 2 the
+        /// group average, 3 speeding, 4 idling, 5 harsh braking, 6 acceleration, 7 cornering, 8
+        /// the distance, 10 the fuel consumption. Any parse or index error is swallowed by the
+        /// empty catch. The steps after the failure point are then skipped, including Inva and
+        /// ShowNext, so the switcher stays on its current child.
         /// </summary>
         private void PopulateTable()
         {
@@ -361,8 +359,8 @@ namespace ELRIZA
                 FindViewById<TextView>(Resource.Id.response_solid_state_freq_decimal).Visibility = ViewStates.Visible;
                 FindViewById<TextView>(Resource.Id.response_solid_state_freq_decimal).Text = Scores[8].ITTEXT.Split('.').Length > 1 ? "." + Scores[8].ITTEXT.Split('.')[1] : ".0";
 
-                // Compliance is only shown when the eleventh item exists. In that case its decimal
-                // part is written but kept hidden, and only the whole part is displayed.
+                // Fuel consumption is only shown when the eleventh item exists. In that case its
+                // decimal part is written but kept hidden, and only the whole part is displayed.
                 if (Scores.Count == 11)
                 {
                     FindViewById<TextView>(Resource.Id.over_all_compliance_score).Text = Scores[10].ITTEXT.Split('.')[0];
