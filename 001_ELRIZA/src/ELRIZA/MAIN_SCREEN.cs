@@ -361,9 +361,9 @@ namespace ELRIZA
                     break;
             }
         }
-        // A successful login sets tracking on for profiles 1 and 3. Asset 0 sends the user to pick
-        // an asset; otherwise the fixed asset opens the main screen straight away. Errors in this
-        // path are swallowed.
+        // A successful login sets tracking on for profiles 1 and 3 and starts the tracking service
+        // for the user. Asset 0 sends the user to pick an asset; otherwise the fixed asset opens
+        // the main screen straight away. Errors in this path are swallowed.
         void VerifyUserRep(bool Rep)
         {
             if (Rep)
@@ -371,6 +371,7 @@ namespace ELRIZA
                 try
                 {
                     Util.SCOREDATA = null;
+                    ApplicationContext.StartService(new Intent("com.xamarin.IxsaRiaServiceBis"));
                     if (BO_User.GetCurrent().TrackProfile == 3 | BO_User.GetCurrent().TrackProfile == 1)
                     {
                         Util.IsTrack = true;

@@ -67,6 +67,8 @@ namespace Android.Locations
         {
             lock (listeners)
             {
+                // A listener asking again for the same provider replaces its earlier request.
+                listeners.RemoveAll(p => p.Key == provider && p.Value == listener);
                 listeners.Add(new KeyValuePair<string, ILocationListener>(provider, listener));
             }
         }
