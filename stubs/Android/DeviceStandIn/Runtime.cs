@@ -68,6 +68,8 @@ namespace DeviceStandIn
         static readonly List<KeyValuePair<BroadcastReceiver, IntentFilter>> receivers = new List<KeyValuePair<BroadcastReceiver, IntentFilter>>();
         static readonly Dictionary<BroadcastReceiver, Context> receiverContexts = new Dictionary<BroadcastReceiver, Context>();
         static Intent stickyBattery;
+        // The framework's battery drawable (a level list) that the battery broadcast names as its small icon.
+        const int BatteryIcon = 0x01080100;
         static int startId;
 
         static Assembly appAssembly;
@@ -930,7 +932,7 @@ namespace DeviceStandIn
             intent.PutExtra(BatteryManager.ExtraScale, 100);
             intent.PutExtra(BatteryManager.ExtraPlugged, plugged ? (int)BatteryPlugged.Ac : 0);
             intent.PutExtra(BatteryManager.ExtraStatus, (int)(level >= 100 ? BatteryStatus.Full : plugged ? BatteryStatus.Charging : BatteryStatus.Discharging));
-            intent.PutExtra(BatteryManager.ExtraIconSmall, 0);
+            intent.PutExtra(BatteryManager.ExtraIconSmall, BatteryIcon);
             return intent;
         }
 
