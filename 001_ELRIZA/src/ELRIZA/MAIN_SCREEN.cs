@@ -305,13 +305,12 @@ namespace ELRIZA
             ELRIZA.MVC.GpsHelper.CurLongitude = e.Position.Longitude;
         }
 
-        // Orientation is applied again after a restart; unlike OnCreate there is no null check on
-        // the current device here.
+        // Orientation is applied again after a restart, once a device is registered.
         protected override void OnRestart()
         {
             base.OnRestart();
 
-            if (!Android.OS.Build.Manufacturer.ToUpper().Contains("MICRONET"))
+            if (ELRIZA.MVC.BO.BO_Device.GetCurrent() != null && !Android.OS.Build.Manufacturer.ToUpper().Contains("MICRONET"))
             {
                 if (ELRIZA.MVC.BO.BO_Device.GetCurrent().DeivceOrientation == 1 | ELRIZA.MVC.BO.BO_Device.GetCurrent().DeivceOrientation == 0)
                 {
@@ -362,9 +361,9 @@ namespace ELRIZA
                     break;
             }
         }
-        // A successful login sets tracking on for profiles 1 and 3. Asset 0 sends the user to pick
-        // an asset; otherwise the fixed asset opens the main screen straight away. Errors in this
-        // path are swallowed.
+        // A successful login sets tracking on for profiles 1 and 3 and starts the tracking service
+        // for the user. Asset 0 sends the user to pick an asset; otherwise the fixed asset opens
+        // the main screen straight away. Errors in this path are swallowed.
         void VerifyUserRep(bool Rep)
         {
             if (Rep)
@@ -372,6 +371,7 @@ namespace ELRIZA
                 try
                 {
                     Util.SCOREDATA = null;
+                    ApplicationContext.StartService(new Intent("com.xamarin.IxsaRiaServiceBis"));
                     if (BO_User.GetCurrent().TrackProfile == 3 | BO_User.GetCurrent().TrackProfile == 1)
                     {
                         Util.IsTrack = true;
