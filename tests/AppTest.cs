@@ -64,13 +64,21 @@ namespace ELRIZA.Tests
         {
             Boot(SamplePhone);
             Assert.True(Device.WaitUntil(() => Device.Top is MAIN_SCREEN && Ui.TopDialog == null, 15), Ui.Screen());
+            Pin(pin);
+            Assert.True(Device.WaitUntil(() => !(Device.Top is MAIN_SCREEN), 15), Ui.Screen());
+            Assert.True(Device.WaitUntil(() => Requested("GET M=getMessage -> {}"), 30), "the inbox was not drained");
+        }
+
+        /// <summary>
+        /// Types the PIN on the PIN screen's pad and taps Login.
+        /// </summary>
+        protected static void Pin(string pin)
+        {
             foreach (char key in pin)
             {
                 Ui.Tap(Ui.Find("btp" + key));
             }
             Ui.Tap(Ui.Find("btnlogin"));
-            Assert.True(Device.WaitUntil(() => !(Device.Top is MAIN_SCREEN), 15), Ui.Screen());
-            Assert.True(Device.WaitUntil(() => Requested("GET M=getMessage -> {}"), 30), "the inbox was not drained");
         }
 
         /// <summary>
@@ -99,6 +107,18 @@ namespace ELRIZA.Tests
         {
             Until(() => Ui.TopDialog is AlertDialog && !(Ui.TopDialog is ProgressDialog));
             Ui.Press(which);
+        }
+
+        /// <summary>
+        /// Continues past the pop-ups of the jobs and messages the sync brought.
+        /// </summary>
+        protected static void Dismiss()
+        {
+            Device.Pump();
+            while (Ui.TopDialog is AlertDialog && !(Ui.TopDialog is ProgressDialog))
+            {
+                Ui.Press(DialogButtonType.Positive);
+            }
         }
 
         protected static string Text(string id)
@@ -138,6 +158,8 @@ namespace ELRIZA.Tests
                 sync?.StopServer();
             }
             typeof(IxsaRia.IxsaRiaService).GetField("IsStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            // As in a new process, no PIN screen of this run of the app hears the next logins.
+            typeof(BO_User).GetField("OnVerifyUserResponse", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Device.Wait(6);
             Device.Kill();
             Device.Pump();

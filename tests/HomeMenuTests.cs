@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using Android.App;
 using Android.Content;
@@ -18,33 +17,6 @@ namespace ELRIZA.Tests
     /// </summary>
     public class HomeMenuTests : AppTest
     {
-        public HomeMenuTests()
-        {
-            // As in a new process, no PIN screen of an earlier run of the app hears the logins.
-            typeof(BO_User).GetField("OnVerifyUserResponse", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        }
-
-        static void Pin(string pin)
-        {
-            foreach (char key in pin)
-            {
-                Ui.Tap(Ui.Find("btp" + key));
-            }
-            Ui.Tap(Ui.Find("btnlogin"));
-        }
-
-        /// <summary>
-        /// Continues past the pop-ups of the jobs and messages the sync brought.
-        /// </summary>
-        static void Dismiss()
-        {
-            Device.Pump();
-            while (Ui.TopDialog is AlertDialog && !(Ui.TopDialog is ProgressDialog))
-            {
-                Ui.Press(DialogButtonType.Positive);
-            }
-        }
-
         static int Open<T>()
         {
             return Device.BackStack.Count(a => a is T);
