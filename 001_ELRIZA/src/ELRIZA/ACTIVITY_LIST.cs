@@ -357,13 +357,13 @@ namespace ELRIZA
                     if(E != null)
                     {
                         // A new activity needs the chosen time to be after the current activity's
-                        // end. The activity starts without DT1 being passed.
+                        // end.
                         if (DT1 > E.End_Date)
                         {
                             BO_Activity_User M3 = new BO_Activity_User();
                             // SELITEM is the position picked in the dialog and indexes
                             // BO_Activity.GetAll, the same order as GetAllName gives.
-                            M3.Start(BO_Activity.GetAll()[SELITEM].Bo_Id);
+                            M3.Start(BO_Activity.GetAll()[SELITEM].Bo_Id, DT1);
                         }
                         else
                         {
@@ -382,7 +382,7 @@ namespace ELRIZA
                     else
                     {
                         BO_Activity_User M3 = new BO_Activity_User();
-                        M3.Start( BO_Activity.GetAll()[SELITEM].Bo_Id);
+                        M3.Start( BO_Activity.GetAll()[SELITEM].Bo_Id, DT1);
                     }
                 }
 
