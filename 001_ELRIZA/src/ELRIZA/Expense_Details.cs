@@ -48,10 +48,10 @@ namespace ELRIZA
             base.OnCreate (bundle);
 
             Expense_ID = Intent.GetIntExtra("EXPENSE",0);
-            Load ();
-            // Clears any photo left over from an earlier screen. It runs after Load, so a photo
-            // path set while loading an existing expense is cleared here as well.
+            // Clears any photo left over from an earlier screen. It runs before Load, so the photo
+            // path set while loading an existing expense is kept.
             Util._file = null;
+            Load ();
             this.Window.SetSoftInputMode (SoftInput.AdjustPan  | SoftInput.StateAlwaysHidden);
         }
         void Load()
@@ -462,7 +462,7 @@ namespace ELRIZA
             // non-fuel categories, and mileage and litres are required for fuel ones.
             if (FindViewById<EditText> (Resource.Id.expref).Text == "")
                 resouceid = Resource.String.Expense_require_ref;
-            else if (FindViewById<EditText> (Resource.Id.other).Text =="0" && !cat.IsFuel)
+            else if ((FindViewById<EditText> (Resource.Id.other).Text == "" ? 0 : double.Parse (FindViewById<EditText> (Resource.Id.other).Text)) == 0 && !cat.IsFuel)
                 resouceid = Resource.String.Expense_require_amount;
             else if (cat.IsFuel && FindViewById<EditText> (Resource.Id.expmile).Text == "")
                 resouceid = Resource.String.Expense_req_miles;
