@@ -575,16 +575,16 @@ namespace ELRIZA
             // mean some item is still unchecked.
             if (!Bo_Asset_Defect_Response.IsAllCheck(BO_ASSET_DEFECT_HEADER.GetCurrent(Responses[(int)((ImageButton)sender).Tag].ASSET_ID).ID))
             {
-                context.FindViewById<Button>(Resource.Id.TextView1).Text = "";
-                context.FindViewById<Button>(Resource.Id.TextView1).SetCompoundDrawables(null, null, null, null);
-                context.FindViewById<Button>(Resource.Id.TextView1).Tag = 0;
+                context.FindViewById<Button>(Resource.Id.BT_SIGN).Text = "";
+                context.FindViewById<Button>(Resource.Id.BT_SIGN).SetCompoundDrawables(null, null, null, null);
+                context.FindViewById<Button>(Resource.Id.BT_SIGN).Tag = 0;
                 
             }
             else
             {
-                context.FindViewById<Button>(Resource.Id.TextView1).Text = context.Resources.GetText(Resource.String.L_OK);
-                context.FindViewById<Button>(Resource.Id.TextView1).SetCompoundDrawablesWithIntrinsicBounds(null, context.Resources.GetDrawable(Resource.Drawable.TICK), null, null);
-                context.FindViewById<Button>(Resource.Id.TextView1).Tag = 1;
+                context.FindViewById<Button>(Resource.Id.BT_SIGN).Text = context.Resources.GetText(Resource.String.L_OK);
+                context.FindViewById<Button>(Resource.Id.BT_SIGN).SetCompoundDrawablesWithIntrinsicBounds(null, context.Resources.GetDrawable(Resource.Drawable.TICK), null, null);
+                context.FindViewById<Button>(Resource.Id.BT_SIGN).Tag = 1;
 
             }
         }

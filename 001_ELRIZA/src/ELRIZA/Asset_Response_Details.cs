@@ -99,6 +99,7 @@ namespace ELRIZA
                 intent.SetClass(this, typeof(Asset_Response_Edit));
                 intent.PutExtra("WID", RESPONSE_ID);
                 intent.PutExtra("PICTURE", Util._file);
+                intent.PutExtra("FORM", Intent.GetStringExtra("FORM"));
                 StartActivity(intent);
 
                 Finish();

@@ -87,6 +87,7 @@ namespace ELRIZA
                 Intent newpage = new Intent();
                 newpage.SetClass(this, typeof(Asset_Response_Details));
                 newpage.PutExtra("RESPONSE", WID);
+                newpage.PutExtra("FORM", Intent.GetStringExtra("FORM"));
                 StartActivity(newpage);
                 Finish();
             };
@@ -114,6 +115,7 @@ namespace ELRIZA
             Intent newpage = new Intent();
             newpage.SetClass(this, typeof(Asset_Response_Details));
             newpage.PutExtra("RESPONSE", WID);
+            newpage.PutExtra("FORM", Intent.GetStringExtra("FORM"));
             StartActivity(newpage);
             Finish();
         }
@@ -149,6 +151,7 @@ namespace ELRIZA
                 Intent newpage = new Intent();
                 newpage.SetClass(this, typeof(Asset_Response_Details));
                 newpage.PutExtra("RESPONSE", WID);
+                newpage.PutExtra("FORM", Intent.GetStringExtra("FORM"));
                 StartActivity(newpage);
                 Finish();
 
