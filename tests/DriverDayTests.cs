@@ -17,18 +17,13 @@ namespace ELRIZA.Tests
     public class DriverDayTests : AppTest
     {
         /// <summary>
-        /// On the sample phone, registered before (as the server knows it), logs Alice in, closes the
-        /// new-job alerts and opens the menu's screen.
+        /// Logs Alice in, closes the new-job alerts and opens the menu's screen.
         /// </summary>
         void Open(string menu)
         {
-            new BO_Device { CustomerID = "6F9619FF-8B86-D011-B42D-00C04FC964FF", DeviceID = "D-1001" }.save();
             LogIn("1234");
             Device.Wait(1);
-            while (Ui.TopDialog != null)
-            {
-                Ui.Press(DialogButtonType.Positive);
-            }
+            Dismiss();
             Ui.Tap(Ui.Find(menu));
         }
 

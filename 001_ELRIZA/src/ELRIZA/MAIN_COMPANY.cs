@@ -40,12 +40,11 @@ namespace ELRIZA
 			{
 				BO_Device.OnVerifyDeviceIDResponse+=new BO_Device.VerifyDeviceIDResponse(DataRep);
 				string serialNumber = Micronet.Hardware.Info.Instance.SerialNumber;
-				BO_Device.VerifyDeviceID(serialNumber,this);
-				
 				dialog = new ProgressDialog (this);
 				dialog.SetTitle ("Verifying..");
 				dialog.SetProgressStyle (ProgressDialogStyle.Spinner);
 				dialog.Show();
+				BO_Device.VerifyDeviceID(serialNumber,this);
 			}	
 			else
 			{
@@ -57,11 +56,11 @@ namespace ELRIZA
 				BO_Device.OnVerifyDeviceIDResponse+=new BO_Device.VerifyDeviceIDResponse(DataRep);
 				var view = (TelephonyManager)GetSystemService (Context.TelephonyService);
 			var deviceId = view.DeviceId;
-				BO_Device.VerifyDeviceID(deviceId,this);
 				dialog = new ProgressDialog (this);
 				dialog.SetTitle ("Verifying..");
 				dialog.SetProgressStyle (ProgressDialogStyle.Spinner);
 				dialog.Show();
+				BO_Device.VerifyDeviceID(deviceId,this);
 			}
 			catch
 			{
@@ -80,11 +79,11 @@ namespace ELRIZA
 		private void Main_Company_Button_Click(object sender, EventArgs e)
 		{
 				BO_Device.OnVerifyDeviceIDResponse+=new BO_Device.VerifyDeviceIDResponse(DataRep);
-				BO_Device.VerifyDeviceID(FindViewById<EditText>(Resource.Id.COMPANYID).Text,this);
 				dialog = new ProgressDialog (this);
 				dialog.SetTitle ("Verifying..");
 				dialog.SetProgressStyle (ProgressDialogStyle.Spinner);
 				dialog.Show();
+				BO_Device.VerifyDeviceID(FindViewById<EditText>(Resource.Id.COMPANYID).Text,this);
 		}
 		/// <summary>
 		/// A true result closes this screen. A false result keeps it open behind an alert so the
