@@ -511,9 +511,9 @@ namespace ELRIZA
 					break;
 
 				case BO_WorksheetQuestionType.DATETIME:
-					// DT is still its default (year 1) when no date was picked, so the current
-					// time is saved instead. The time-only base date uses 2015 and also passes
-					// this test.
+					// DT is still its default (year 1) when no date was stored or picked, so the
+					// current time is saved instead. The time-only base date uses 2015 and also
+					// passes this test.
 					if (DT.Year > 2000)
 					{
 						WK.WORKSHEET_REPONSE_ANSWER = DT.ToString("dd/MM/yyyy HH:mm");
@@ -524,7 +524,7 @@ namespace ELRIZA
 					}
 					break;
 				case BO_WorksheetQuestionType.TIME:
-					// With no time picked, the default DT formats as "00:00".
+					// With no time stored or picked, the default DT formats as "00:00".
 					WK.WORKSHEET_REPONSE_ANSWER = (DT.ToString("HH:mm"));
 					break;
 				case BO_WorksheetQuestionType.PRODUCT:
@@ -1195,6 +1195,11 @@ namespace ELRIZA
 					FindViewById<TextView>(Resource.Id.TV_DATE).SetText(Resource.String.Select_Time);
 					FindViewById<TextView>(Resource.Id.TV_DATE).Visibility = ViewStates.Visible;
 					FindViewById<TextView>(Resource.Id.TV_DATE).Tag = 1;
+					// A stored answer is shown and kept in DT, so saving again keeps it.
+					if (DateTime.TryParseExact(WK.WORKSHEET_REPONSE_ANSWER, "HH:mm", CultureInfo.CurrentCulture, DateTimeStyles.None, out DT))
+					{
+						FindViewById<TextView>(Resource.Id.TV_DATE).Text = WK.WORKSHEET_REPONSE_ANSWER;
+					}
 
 					FindViewById<EditText>(Resource.Id.editText).Visibility = ViewStates.Gone;
 
@@ -1203,6 +1208,10 @@ namespace ELRIZA
 					FindViewById<TextView>(Resource.Id.TV_DATE).SetText(Resource.String.Date_Time);
 					FindViewById<TextView>(Resource.Id.TV_DATE).Visibility = ViewStates.Visible;
 					FindViewById<TextView>(Resource.Id.TV_DATE).Tag = 0;
+					if (DateTime.TryParseExact(WK.WORKSHEET_REPONSE_ANSWER, "dd/MM/yyyy HH:mm", CultureInfo.CurrentCulture, DateTimeStyles.None, out DT))
+					{
+						FindViewById<TextView>(Resource.Id.TV_DATE).Text = WK.WORKSHEET_REPONSE_ANSWER;
+					}
 
 					FindViewById<EditText>(Resource.Id.editText).Visibility = ViewStates.Gone;
 
