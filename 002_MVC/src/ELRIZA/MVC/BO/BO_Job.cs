@@ -703,10 +703,7 @@ namespace ELRIZA.MVC.BO
                             }
                             if (!(fnd && BO_User.GetCurrent().WorkSheetOption))
                             {
-                                // In the status 6 branch, a signature question is listed when its
-                                // POD is not empty. This is the reverse of the test in the other
-                                // branches.
-                                if (Y.QUESTION_TYPE == 5 & Y.WORKSHEET_REPONSE_POD != "")
+                                if (Y.QUESTION_TYPE == 5 & Y.WORKSHEET_REPONSE_POD == "")
                                 {
                                     Rep += Environment.NewLine + T.Name + ":" + Y.QUESTION_TEXT;
                                 }
