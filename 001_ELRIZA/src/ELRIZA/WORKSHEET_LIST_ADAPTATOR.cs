@@ -342,16 +342,16 @@ namespace ELRIZA
 			
 				
 			
-			// K is the first index of the current page, assuming 4 items per page. For example,
-			// page 0 gives 0 and page 3 gives 12. It is set before LoadBT so the buttons are
-			// rebuilt for the same page.
+			// K is the first index of the current page, as JOB_WORKSHEET_LIST.Load computes it:
+			// page 0 gives 0, page 1 gives 5 and page 2 gives 9. It is set before LoadBT so the
+			// buttons are rebuilt for the same page.
 			if (((JOB_WORKSHEET_LIST)context).Page == 0)
 			{
 				((JOB_WORKSHEET_LIST)context).K=0;
 			}
 			else
 			{
-				((JOB_WORKSHEET_LIST)context).K=((JOB_WORKSHEET_LIST)context).Page * 4;
+				((JOB_WORKSHEET_LIST)context).K=5 + ((((JOB_WORKSHEET_LIST)context).Page - 1) * 4);
 			}
 				
 			
