@@ -697,6 +697,8 @@ namespace DeviceStandIn
                     Device.RunningProcesses.Remove(manifest.PackageName);
                 }
                 application = null;
+                Android.Runtime.AndroidEnvironment.Forget();
+                LocationManager.Forget();
             });
         }
 

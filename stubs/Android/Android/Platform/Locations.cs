@@ -84,6 +84,17 @@ namespace Android.Locations
         }
 
         /// <summary>
+        /// The process died: its listeners are gone.
+        /// </summary>
+        internal void Forget()
+        {
+            lock (listeners)
+            {
+                listeners.Clear();
+            }
+        }
+
+        /// <summary>
         /// Hands a fix to the listeners of its provider (on the UI thread).
         /// </summary>
         internal void Deliver(Location location)

@@ -56,6 +56,14 @@ namespace Android.Runtime
         public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
 
         /// <summary>
+        /// The process died: its handlers are gone.
+        /// </summary>
+        internal static void Forget()
+        {
+            UnhandledExceptionRaiser = null;
+        }
+
+        /// <summary>
         /// Offers the exception to the app's handlers; true when one of them handled it.
         /// </summary>
         internal static bool Raise(Exception e)
