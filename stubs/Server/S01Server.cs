@@ -349,7 +349,7 @@ namespace ELRIZA.Server
 
         byte[] GetFile(Dictionary<string, string> q)
         {
-            var file = List("Library").SelectMany(l => l["Files"].Children<JObject>()).FirstOrDefault(f => (int)f["Id"] == GetInt(q, "id"));
+            var file = List("Library").Concat(List("Jobs")).SelectMany(l => (l["Files"] ?? new JArray()).Children<JObject>()).FirstOrDefault(f => (int)f["Id"] == GetInt(q, "id"));
             return Encoding.UTF8.GetBytes(file == null ? "" : (string)file["Content"]);
         }
 
@@ -371,7 +371,7 @@ namespace ELRIZA.Server
         void BuildQueues()
         {
             // Order matters on the device: job types and worksheets before the jobs that name them,
-            // the library before its files, a job before the answers pushed onto it.
+            // the library before its files, a job before its files and the answers pushed onto it.
             var shared = new[] { ("JobTypes", 11), ("Worksheets", 9), ("JobCustFields", 20), ("StockCustFields", 15), ("ExpenseCategories", 8),
                                  ("Activities", 2), ("AddressBook", 10), ("Assets", 18), ("StockCatalogue", 12) };
             foreach (var user in List("Users"))
@@ -397,6 +397,8 @@ namespace ELRIZA.Server
                     if (job["StartInMinutes"] != null)
                         job["JobStart"] = DateTime.UtcNow.AddMinutes((int)job["StartInMinutes"]).ToString("yyyy-MM-ddTHH:mm:00Z");
                     q.Add(Envelope(1, (int)job["JobId"], job));
+                    foreach (var f in (job["Files"] ?? new JArray()).Children<JObject>())
+                        q.Add(Envelope(16, (int)f["Id"], new JObject { ["EntityType"] = 1, ["EntityIds"] = job["JobId"], ["Name"] = f["Name"], ["Url"] = Url + "?M=FILE&id=" + f["Id"] }));
                     foreach (var answer in List("WorkSheetAnswers").Where(a => (int)a["_JOB_ID"] == (int)job["JobId"]))
                         q.Add(Envelope(14, (int)job["JobId"], answer));
                 }

@@ -601,7 +601,7 @@ namespace ELRIZA
 			if (J.JobStatus == 4)
                 {
                     J.SetStatus( BO_JOB_JobStatus.SUSPEND);
-                    LoadMenu();
+                    LoadData();
                 }
             }
         }
@@ -1169,7 +1169,7 @@ namespace ELRIZA
                             builder.SetPositiveButton(Resource.String.yes, (Bsender1, Be1) =>
                             {
                                 J = BO_Job.GetByID(J.ID);
-                                // FinishJob codes handled here: 0 finished, 1 too far, 2 form
+                                // FinishJob codes handled here: 0 finished, 1 no result, 2 form
                                 // incomplete. Any other code shows nothing.
                                 REP1 = J.FinishJob();
 
@@ -1218,7 +1218,7 @@ namespace ELRIZA
                                             var builder2 = new Android.App.AlertDialog.Builder(this);
                                             builder2.SetTitle(Resource.String.Workflow);
                                             builder2.SetIcon(Android.Resource.Drawable.IcDialogInfo);
-                                            builder2.SetMessage(Resource.String.ERROR_TOOFAR);
+                                            builder2.SetMessage(Resource.String.ERROR_WORKORDER1);
                                             builder2.SetPositiveButton(Resource.String.yes, (Bsender3, Be3) => { return; });
                                             builder2.Show();
                                         }

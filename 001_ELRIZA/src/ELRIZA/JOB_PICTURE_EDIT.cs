@@ -120,18 +120,26 @@ namespace ELRIZA
         }
 
         /// <summary>
-        /// Takes the photo out of the job's JobImages (entry 0 stays the empty one), saves the
-        /// job, deletes the file, then goes back.
+        /// Deletes the file; the later photos' files move down one number each, so that entry n of
+        /// JobImages (entry 0 stays the empty one) is still JOB_{id}_n.jpg, and the last entry goes.
+        /// Saves the job, then goes back.
         /// </summary>
         private void DeletePic(object sender, EventArgs e)
         {
             BO_Job J = BO_Job.GetByID(JOB_ID);
             List<string> L = J.JobImages.Split('|').ToList();
-            L.Remove(FILE);
+            int n = L.IndexOf(FILE);
+            new Java.IO.File(FILE).Delete();
+            for (int i = n; i > 0 && i < L.Count - 1; i++)
+            {
+                new Java.IO.File(L[i + 1]).RenameTo(new Java.IO.File(L[i]));
+            }
+            if (n > 0)
+            {
+                L.RemoveAt(L.Count - 1);
+            }
             J.JobImages = string.Join("|", L);
             J.Save();
-
-            new Java.IO.File(FILE).Delete();
 
             Back();
         }
