@@ -18,14 +18,6 @@ namespace ELRIZA.Tests
     /// </summary>
     public class JobTests : AppTest
     {
-        public JobTests()
-        {
-            // A test without the device before this one may have left app work queued for it (a login
-            // reply starting an activity); the phone starts with none.
-            Device.Kill();
-            Device.Pump();
-        }
-
         static void Tap(string id)
         {
             Ui.Tap(Ui.Find(id));

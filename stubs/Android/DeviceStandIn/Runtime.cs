@@ -123,6 +123,16 @@ namespace DeviceStandIn
             System.Environment.SetEnvironmentVariable("HOME", Device.DataFolder);
             if (!Device.RunningProcesses.Contains(Manifest.PackageName))
             {
+                // A new process: nothing queued for its UI thread, no windows (what objects of a killed one
+                // still post or show is dropped).
+                lock (gate)
+                {
+                    queue.Clear();
+                }
+                lock (Device.Dialogs)
+                {
+                    Device.Dialogs.Clear();
+                }
                 Device.RunningProcesses.Add(Manifest.PackageName);
             }
         }
