@@ -175,7 +175,7 @@ namespace ELRIZA.Tests
             Ui.Tap(Ui.Find("BT_CALENDAR"));
             Until(() => Device.Top is JOB_RESULT);
             Ui.Tap(Ui.Find("JOB_RESULT_BACK_BT"));
-            Assert.Contains("This job is already finished.", Dialog());
+            Assert.Contains("Do you want to finish this job now?", Dialog());
         }
 
         [Fact]
