@@ -46,7 +46,8 @@ namespace Java.Lang
         object Value { get; }
     }
 
-    public sealed class Integer : Object, IBoxed
+    // Mono.Android's Integer is IConvertible, so Convert.ToInt32(view.Tag) reads the boxed number.
+    public sealed class Integer : Object, IBoxed, IConvertible
     {
         readonly int value;
         public Integer(int value) { this.value = value; }
@@ -54,6 +55,24 @@ namespace Java.Lang
         public override string ToString() { return value.ToString(); }
         public override bool Equals(object obj) { var o = obj as Integer; return o != null && o.value == value; }
         public override int GetHashCode() { return value.GetHashCode(); }
+
+        TypeCode IConvertible.GetTypeCode() { return TypeCode.Int32; }
+        bool IConvertible.ToBoolean(IFormatProvider provider) { return Convert.ToBoolean(value); }
+        byte IConvertible.ToByte(IFormatProvider provider) { return Convert.ToByte(value); }
+        char IConvertible.ToChar(IFormatProvider provider) { return Convert.ToChar(value); }
+        DateTime IConvertible.ToDateTime(IFormatProvider provider) { return Convert.ToDateTime(value); }
+        decimal IConvertible.ToDecimal(IFormatProvider provider) { return value; }
+        double IConvertible.ToDouble(IFormatProvider provider) { return value; }
+        short IConvertible.ToInt16(IFormatProvider provider) { return Convert.ToInt16(value); }
+        int IConvertible.ToInt32(IFormatProvider provider) { return value; }
+        long IConvertible.ToInt64(IFormatProvider provider) { return value; }
+        sbyte IConvertible.ToSByte(IFormatProvider provider) { return Convert.ToSByte(value); }
+        float IConvertible.ToSingle(IFormatProvider provider) { return value; }
+        string IConvertible.ToString(IFormatProvider provider) { return value.ToString(provider); }
+        object IConvertible.ToType(Type conversionType, IFormatProvider provider) { return Convert.ChangeType(value, conversionType, provider); }
+        ushort IConvertible.ToUInt16(IFormatProvider provider) { return Convert.ToUInt16(value); }
+        uint IConvertible.ToUInt32(IFormatProvider provider) { return Convert.ToUInt32(value); }
+        ulong IConvertible.ToUInt64(IFormatProvider provider) { return Convert.ToUInt64(value); }
     }
 
     public sealed class Long : Object, IBoxed
