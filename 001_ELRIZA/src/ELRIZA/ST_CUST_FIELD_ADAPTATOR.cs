@@ -164,11 +164,13 @@ namespace ELRIZA
 
         /// <summary>
         /// Tapping the lit thumb again clears the answer back to "". Tapping the other thumb, or
-        /// either thumb when the answer is empty, sets that value. Each change is saved at once.
+        /// either thumb when the answer is empty, sets that value. Each change is saved at once,
+        /// marked unsent as the field editor does.
         /// </summary>
         private void CLICKYENO(object sender, EventArgs e)
         {
 
+            this.Question[Convert.ToInt32((((ImageButton)sender)).Tag)].IS_SEND = false;
             if (((View)sender).Id == Resource.ST_CUST.bt_Yes)
             {
                 if (this.Question[Convert.ToInt32((((ImageButton)sender)).Tag)].ANSWER == "" | this.Question[Convert.ToInt32((((ImageButton)sender)).Tag)].ANSWER == context.Resources.GetString(Resource.String.Bool_false))
