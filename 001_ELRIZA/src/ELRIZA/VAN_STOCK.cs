@@ -102,8 +102,6 @@ namespace ELRIZA
             // An empty filter shows every stock item.
             PopulateTable(this.JOB_ID, "");
 
-            this.OnKeyDownF += this.HandleOnKeyDownF;
-
             this.Window.SetSoftInputMode(SoftInput.StateAlwaysHidden | SoftInput.AdjustPan);
 
             this.FindViewById<EditText>(Resource.Id.ET_Template_Filter).TextChanged += this.HandleTextChanged;
@@ -140,11 +138,11 @@ namespace ELRIZA
                 // The non-short-circuit | evaluates all three Contains calls for each item.
                 if (ssm.Name.ToUpper().Contains(barcode.ToUpper()) | ssm.Ref.ToUpper().Contains(barcode.ToUpper()) | ssm.Type.ToUpper().Contains(barcode.ToUpper()))
                 {
-                    // A consumable match opens the quantity dialog. It also clears check, so the
-                    // warning below is not shown, and sets fromscan for that dialog.
+                    // A match clears check, so the warning below is not shown. A consumable match
+                    // opens the quantity dialog and sets fromscan for that dialog.
+                    check = false;
                     if (ssm.JST_Consumable)
                     {
-                        check = false;
                         this.fromscan = true;
                     }
 
@@ -152,7 +150,7 @@ namespace ELRIZA
                 }
             }
 
-            // The warning appears only when no consumable item matched the code.
+            // The warning appears only when no item matched the code.
             if (check)
             {
                 AlertDialog.Builder alert = new AlertDialog.Builder(this);
@@ -223,6 +221,7 @@ namespace ELRIZA
                     intent.SetClass(this, typeof(VAN_SCAN));
                 }
 
+                intent.PutExtra("CONTACT_ID", this.CONTACT_ID);
                 this.StartActivity(intent);
                 this.Finish();
             }
@@ -508,6 +507,8 @@ namespace ELRIZA
                         Intent intent = new Intent();
                         intent.SetClass(this, typeof(STOCK_LIST));
                         intent.PutExtra("JOB", this.JOB_ID);
+                        this.StartActivity(intent);
+                        this.Finish();
                     }
                 };
                 dialog.Show();
@@ -523,6 +524,8 @@ namespace ELRIZA
                 Intent intent = new Intent();
                 intent.SetClass(this, typeof(STOCK_LIST));
                 intent.PutExtra("JOB", this.JOB_ID);
+                this.StartActivity(intent);
+                this.Finish();
             }
         }
     }

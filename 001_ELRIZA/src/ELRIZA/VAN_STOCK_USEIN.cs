@@ -114,6 +114,7 @@ namespace ELRIZA
 				{
 					in4.SetClass(this, typeof(VAN_SCAN));
 				}
+				in4.PutExtra("CONTACT_ID",CONTACT_ID);
 				StartActivity(in4);
 				Finish();
 			}

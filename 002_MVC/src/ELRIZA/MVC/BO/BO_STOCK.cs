@@ -1106,8 +1106,9 @@ namespace ELRIZA.MVC.BO
 
        
         /// <summary>
-        /// Status 0 lists the van. With STOCK 0 it lists everything on the current user's van
-        /// asset. Otherwise STOCK is a local row ID whose STOCK_ID selects the undropped van rows.
+        /// Status 0 lists the van. With STOCK 0 it lists the rows on the current user's van asset
+        /// that are on no job. Otherwise STOCK is a local row ID whose STOCK_ID selects the
+        /// undropped van rows.
         /// Any other Status is taken as a job id, and only rows with a matching BO_JOB row are
         /// listed.
         /// </summary>
@@ -1119,7 +1120,7 @@ namespace ELRIZA.MVC.BO
             {
                 if (STOCK == 0)
                 {
-                    var SQL = "Select S.JST_Consumable,S.JST_QTY,S.ID,S.JOB_ID,S.Name,S.Type,S.Ref,S.Usage,S.Move,S.PickupDone,S.Drop_Done,S.STOCK_ID from BO_STOCK as S  where S.JST_VAN = " + BO_User.GetCurrent().FixedAssetID;
+                    var SQL = "Select S.JST_Consumable,S.JST_QTY,S.ID,S.JOB_ID,S.Name,S.Type,S.Ref,S.Usage,S.Move,S.PickupDone,S.Drop_Done,S.STOCK_ID from BO_STOCK as S  where S.JST_VAN = " + BO_User.GetCurrent().FixedAssetID + " and S.JOB_ID = 0";
                     List<BO_STOCK_ITEM2> MyList = MyDataBase.GetList<BO_STOCK_ITEM2>(SQL);
                     return MyList;
                 }
