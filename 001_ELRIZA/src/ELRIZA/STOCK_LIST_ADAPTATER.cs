@@ -163,6 +163,7 @@ namespace ELRIZA
 						// on null or invalid text.
 						JObject JS = JObject.Parse(BSS.UsedIn);
 						BSI.L2 = context.Resources.GetString(Resource.String.title_joblist_address) +" " + (string)JS["Make"] + " " + (string)JS["Model"] + " " + (string)JS["Number"];
+						BSI.L3 = "";
 						if (ST.PickupDone)
 						{
 							BSI.L3 = context.Resources.GetString(Resource.String.title_TIMELINE_PICKUP_success) + " " + ST.PickupDoneDT.ToLocalTime().ToString("ddd dd MMM yyyy HH:mm");
