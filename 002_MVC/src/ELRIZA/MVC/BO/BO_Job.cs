@@ -180,6 +180,7 @@ namespace ELRIZA.MVC.BO
             {
                 this.uid = UID.ToUpper();
                 this.JobResourceId = BO_User.GetCurrent().User_ID;
+                this.JobContactId = C.ContactId;
                 this.JobContact_ContactName = C.ContactName;
                 this.JobContact_ContactPerson = C.ContactPerson;
                 this.JobReference = "";
