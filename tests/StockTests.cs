@@ -1,9 +1,12 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using Android.App;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
 using DeviceStandIn;
+using ELRIZA.MVC;
 using ELRIZA.MVC.BO;
 using Xunit;
 
@@ -12,8 +15,44 @@ namespace ELRIZA.Tests
     /// <summary>
     /// Job stock, van stock, stock at a contact, contacts and new jobs, as Alice (1234, van 501) uses them.
     /// </summary>
-    public class StockTests : AppTest
+    public class StockTests : AppTest, IDisposable
     {
+        public StockTests()
+        {
+            Forget();
+        }
+
+        void IDisposable.Dispose()
+        {
+            Dispose();
+            Forget();
+        }
+
+        /// <summary>
+        /// A killed process takes its statics with it; the test process keeps them. So the screens and
+        /// services of apps booted by tests leave their handlers on static events, which keep acting (a login
+        /// answer opens a screen, a job change shows a dialog): they are dropped, with what they queued for
+        /// the UI thread, and the phone's last position goes too.
+        /// </summary>
+        static void Forget()
+        {
+            var assemblies = new[] { typeof(MAIN_SCREEN).Assembly, typeof(BO_Job).Assembly, typeof(Activity).Assembly };
+            foreach (var field in assemblies.SelectMany(a => a.GetTypes()).Where(t => !t.ContainsGenericParameters)
+                .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                .Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType) && !f.IsLiteral && !f.IsInitOnly))
+            {
+                var handlers = field.GetValue(null) as Delegate;
+                if (handlers != null)
+                {
+                    field.SetValue(null, Delegate.Combine(handlers.GetInvocationList().Where(h => !(h.Target is Context)).ToArray()));
+                }
+            }
+            Device.Kill();
+            Device.Pump();
+            Device.LastLocation = null;
+            GpsHelper.CurLatitude = 0;
+        }
+
         /// <summary>
         /// Logs Alice in and opens the job list.
         /// </summary>
@@ -25,12 +64,12 @@ namespace ELRIZA.Tests
         }
 
         /// <summary>
-        /// Logs Alice in and opens the stock list of her job in that row (0: JOB-7001, 1: JOB-7002).
+        /// Logs Alice in and opens the stock list of her job at that contact.
         /// </summary>
-        void JobStock(int row)
+        void JobStock(string contact)
         {
             Jobs();
-            Ui.Pick((AdapterView)Ui.Find("joblist"), row);
+            Pick("joblist", contact);
             Ui.Tap(Ui.Find("BT_UPDATE"));
             Assert.IsType<STOCK_LIST>(Device.Top);
         }
@@ -71,7 +110,7 @@ namespace ELRIZA.Tests
         [Fact]
         public void AJobItemTakesItsFieldsUsageAndConfirmAndIsRemoved()
         {
-            JobStock(0);
+            JobStock("Acme Bakery");
             // The scanner opens in place of the list and finds the item by its serial.
             Ui.Tap(Ui.Find("scan"));
             Assert.True(Device.Scan("SN-4002"));
@@ -111,7 +150,7 @@ namespace ELRIZA.Tests
         [Fact]
         public void VanItemsMoveToAJobOnceAndTheVanListFollows()
         {
-            JobStock(1);
+            JobStock("Riverside Garage");
             Ui.Tap(Ui.Find("vanstock"));
             Assert.Equal("Acme M100 | M100-A(SN-4001)\nAcme Seal | Quantity:5", Rows("View1"));
 
@@ -163,7 +202,7 @@ namespace ELRIZA.Tests
         [Fact]
         public void AnItemAtTheJobsContactIsTakenOntoTheJob()
         {
-            JobStock(0);
+            JobStock("Acme Bakery");
             Ui.Tap(Ui.Find("jobstock"));
             Until(() => Rows("QuestionList") == "Volt V2 | V2-X SN-4003");
             Ui.Tap(Ui.Find("T2RIGHT"));
