@@ -59,7 +59,12 @@ namespace ELRIZA.Tests
         void Jobs()
         {
             LogIn("1234");
+            // The new-job alert; two jobs arriving together may each bring one.
             Press(DialogButtonType.Positive);
+            while (Ui.TopDialog != null)
+            {
+                Ui.Press(DialogButtonType.Positive);
+            }
             Ui.Tap(Ui.Find("MENU_BT_JOB"));
         }
 
@@ -113,7 +118,7 @@ namespace ELRIZA.Tests
             JobStock("Acme Bakery");
             // The scanner opens in place of the list and finds the item by its serial.
             Ui.Tap(Ui.Find("scan"));
-            Assert.True(Device.Scan("SN-4002"));
+            Assert.True(Device.Scan("SN-4002"), Ui.Screen());
             Assert.IsType<STOCK_DETAILS>(Device.Top);
             Fields();
             Ui.Pick((AdapterView)Ui.Find("listView_Question"), 1);
@@ -156,7 +161,7 @@ namespace ELRIZA.Tests
 
             // F8 opens the scanner; the scanned serial goes to the job, with no warning.
             Device.Key(Keycode.F8);
-            Assert.True(Device.Scan("SN-4001"));
+            Assert.True(Device.Scan("SN-4001"), Ui.Screen());
             Assert.IsType<STOCK_LIST>(Device.Top);
             Assert.Equal(4001, (int)Uploaded("STOCKMOVE")["_ITEM_ID"]);
 
@@ -190,7 +195,7 @@ namespace ELRIZA.Tests
             Assert.Contains("Acme Seal | Quantity:9", Rows("View1"));
 
             Ui.Tap(Ui.Find("buttonC"));
-            Assert.True(Device.Scan("SN-9999"));
+            Assert.True(Device.Scan("SN-9999"), Ui.Screen());
             Until(() => Device.Top is VAN_STOCK_CONS_SERIAL);
             Ui.Type(Ui.Find("TB_MAKE"), "Volt");
             Until(() => ((Spinner)Ui.Find("SP_SELECT1")).Count == 1);
@@ -206,7 +211,7 @@ namespace ELRIZA.Tests
             Ui.Tap(Ui.Find("jobstock"));
             Until(() => Rows("QuestionList") == "Volt V2 | V2-X SN-4003");
             Ui.Tap(Ui.Find("T2RIGHT"));
-            Assert.True(Device.Scan("SN-4003"));
+            Assert.True(Device.Scan("SN-4003"), Ui.Screen());
             Press(DialogButtonType.Negative);
             var move = Uploaded("STOCKMOVE");
             Assert.Equal(new[] { 4003, 2001, 2001 }, new[] { (int)move["_ITEM_ID"], (int)move["_PICKUP_CONTACT_ID"], (int)move["_DROPOFF_CONTACT_ID"] });
