@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Android.App;
 using Android.Content;
@@ -158,12 +159,35 @@ namespace ELRIZA.Tests
                 sync?.StopServer();
             }
             typeof(IxsaRia.IxsaRiaService).GetField("IsStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            // As in a new process, no PIN screen of this run of the app hears the next logins.
-            typeof(BO_User).GetField("OnVerifyUserResponse", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Device.Wait(6);
             Device.Kill();
             Device.Pump();
+            Forget();
             Wipe();
+        }
+
+        /// <summary>
+        /// A killed process takes its statics with it; the test process keeps them. So the screens and
+        /// services of the app leave their handlers on static events, which would keep acting in the next
+        /// test (a login answer opens a screen, a job change shows a dialog): they are dropped, and the
+        /// phone's last position goes too.
+        /// </summary>
+        static void Forget()
+        {
+            var assemblies = new[] { typeof(MAIN_SCREEN).Assembly, typeof(BO_Job).Assembly, typeof(Activity).Assembly };
+            foreach (var field in assemblies.SelectMany(a => a.GetTypes()).Where(t => !t.ContainsGenericParameters)
+                .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                .Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType) && !f.IsLiteral && !f.IsInitOnly))
+            {
+                var handlers = field.GetValue(null) as Delegate;
+                if (handlers != null)
+                {
+                    field.SetValue(null, Delegate.Combine(handlers.GetInvocationList().Where(h => !(h.Target is Context)).ToArray()));
+                }
+            }
+            Device.LastLocation = null;
+            ELRIZA.MVC.GpsHelper.CurLatitude = 0;
+            ELRIZA.MVC.GpsHelper.CurLongitude = 0;
         }
     }
 }

@@ -107,25 +107,15 @@ namespace ELRIZA.Tests
             int today = new[] { 60, 240 }.Count(m => DateTime.Now.AddMinutes(m).Date == DateTime.Today);
             Assert.Equal("Open jobs today (" + today + ")", Text("joblisttitle"));
 
-            // The tracking service takes the GPS once it knows the user; in Leeds, York is about 22 miles off.
-            Device.BootCompleted();
-            try
-            {
-                Device.Gps(53.80, -1.55);
-                Tap("jobfilter7");
-                Assert.Equal("Jobs by distance (1)", Text("joblisttitle"));
-                Tap("jobfilter11");
-                Tap("jobfilter11");
-                Assert.Equal(new[] { "30", "Jobs by distance (2)" }, new[] { Text("jobfilter10"), Text("joblisttitle") });
-                Tap("jobfilter12");
-                Assert.Equal(new[] { "20", "Jobs by distance (1)" }, new[] { Text("jobfilter10"), Text("joblisttitle") });
-            }
-            finally
-            {
-                Device.LastLocation = null;
-                GpsHelper.CurLatitude = 0;
-                GpsHelper.CurLongitude = 0;
-            }
+            // The tracking service started at login takes the GPS; in Leeds, York is about 22 miles off.
+            Device.Gps(53.80, -1.55);
+            Tap("jobfilter7");
+            Assert.Equal("Jobs by distance (1)", Text("joblisttitle"));
+            Tap("jobfilter11");
+            Tap("jobfilter11");
+            Assert.Equal(new[] { "30", "Jobs by distance (2)" }, new[] { Text("jobfilter10"), Text("joblisttitle") });
+            Tap("jobfilter12");
+            Assert.Equal(new[] { "20", "Jobs by distance (1)" }, new[] { Text("jobfilter10"), Text("joblisttitle") });
 
             // 7002 is started already: only 7001 is accepted.
             Tap("jobfilter8");

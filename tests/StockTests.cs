@@ -15,44 +15,8 @@ namespace ELRIZA.Tests
     /// <summary>
     /// Job stock, van stock, stock at a contact, contacts and new jobs, as Alice (1234, van 501) uses them.
     /// </summary>
-    public class StockTests : AppTest, IDisposable
+    public class StockTests : AppTest
     {
-        public StockTests()
-        {
-            Forget();
-        }
-
-        void IDisposable.Dispose()
-        {
-            Dispose();
-            Forget();
-        }
-
-        /// <summary>
-        /// A killed process takes its statics with it; the test process keeps them. So the screens and
-        /// services of apps booted by tests leave their handlers on static events, which keep acting (a login
-        /// answer opens a screen, a job change shows a dialog): they are dropped, with what they queued for
-        /// the UI thread, and the phone's last position goes too.
-        /// </summary>
-        static void Forget()
-        {
-            var assemblies = new[] { typeof(MAIN_SCREEN).Assembly, typeof(BO_Job).Assembly, typeof(Activity).Assembly };
-            foreach (var field in assemblies.SelectMany(a => a.GetTypes()).Where(t => !t.ContainsGenericParameters)
-                .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                .Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType) && !f.IsLiteral && !f.IsInitOnly))
-            {
-                var handlers = field.GetValue(null) as Delegate;
-                if (handlers != null)
-                {
-                    field.SetValue(null, Delegate.Combine(handlers.GetInvocationList().Where(h => !(h.Target is Context)).ToArray()));
-                }
-            }
-            Device.Kill();
-            Device.Pump();
-            Device.LastLocation = null;
-            GpsHelper.CurLatitude = 0;
-        }
-
         /// <summary>
         /// Logs Alice in and opens the job list.
         /// </summary>
