@@ -85,7 +85,7 @@ namespace ELRIZA.Tests
             var meter = BO_STOCK.GetByJSID(7001, 301);
             Assert.Equal(new object[] { 4002, 2, "Central Depot", "Acme Bakery" },
                 new object[] { meter.JST_ID, meter.Move, BO_CONTACT.GetByID(meter.CT_FROM_ID).ContactName, BO_CONTACT.GetByID(meter.CT_TO_ID).ContactName });
-            Assert.Equal(2, BO_STOCK.GetByJSID(7001, 302).JST_QTY);
+            Assert.Equal(2, BO_STOCK.GetByJSID(7001, 304).JST_QTY);
 
             // The van's stock, from the asset's queue.
             var van = MyDataBase.GetItems<BO_STOCK>().Where(s => s.JOB_ID == 0 && s.JST_VAN == 501).OrderBy(s => s.STOCK_ID).ToList();
