@@ -167,10 +167,10 @@ namespace ELRIZA.Tests
         }
 
         /// <summary>
-        /// A killed process takes its statics with it; the test process keeps them. So the screens and
-        /// services of the app leave their handlers on static events, which would keep acting in the next
-        /// test (a login answer opens a screen, a job change shows a dialog): they are dropped, and the
-        /// phone's last position goes too.
+        /// A killed process takes its statics with it; the test process keeps them. So the screens, services
+        /// and trip recorder of the app leave their handlers on static events, which would keep acting in the
+        /// next test (a login answer opens a screen, a job change shows a dialog, a trip's end is queued by a
+        /// timer of the old service): they are dropped, and the phone's last position goes too.
         /// </summary>
         static void Forget()
         {
@@ -182,9 +182,12 @@ namespace ELRIZA.Tests
                 var handlers = field.GetValue(null) as Delegate;
                 if (handlers != null)
                 {
-                    field.SetValue(null, Delegate.Combine(handlers.GetInvocationList().Where(h => !(h.Target is Context)).ToArray()));
+                    field.SetValue(null, Delegate.Combine(handlers.GetInvocationList()
+                        .Where(h => !(h.Target is Context) && !assemblies.Take(2).Contains(h.Method.DeclaringType.Assembly)).ToArray()));
                 }
             }
+            // The trip handlers subscribe once a process, with Util.TRIP as their mark.
+            Util.TRIP = null;
             Device.LastLocation = null;
             ELRIZA.MVC.GpsHelper.CurLatitude = 0;
             ELRIZA.MVC.GpsHelper.CurLongitude = 0;

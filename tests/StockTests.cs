@@ -25,10 +25,7 @@ namespace ELRIZA.Tests
             LogIn("1234");
             // The new-job alert; two jobs arriving together may each bring one.
             Press(DialogButtonType.Positive);
-            while (Ui.TopDialog != null)
-            {
-                Ui.Press(DialogButtonType.Positive);
-            }
+            Dismiss();
             Ui.Tap(Ui.Find("MENU_BT_JOB"));
         }
 

@@ -19,10 +19,7 @@ namespace ELRIZA.Tests
         {
             LogIn("1234");
             Device.Wait(1);
-            while (Ui.TopDialog != null)
-            {
-                Ui.Press(DialogButtonType.Positive);
-            }
+            Dismiss();
         }
 
         static AdapterView List(string id)
