@@ -59,7 +59,8 @@ namespace ELRIZA.Tests
         }
 
         /// <summary>
-        /// Boots the app on the sample phone, logs in with the PIN and waits until the user's inbox is drained.
+        /// Boots the app on the sample phone, logs in with the PIN, waits until the user's inbox is drained and
+        /// closes the pop-ups of the jobs and messages it brought.
         /// </summary>
         protected void LogIn(string pin)
         {
@@ -68,6 +69,8 @@ namespace ELRIZA.Tests
             Pin(pin);
             Assert.True(Device.WaitUntil(() => !(Device.Top is MAIN_SCREEN), 15), Ui.Screen());
             Assert.True(Device.WaitUntil(() => Requested("GET M=getMessage -> {}"), 30), "the inbox was not drained");
+            Device.Wait(1);
+            Dismiss();
         }
 
         /// <summary>
@@ -120,6 +123,24 @@ namespace ELRIZA.Tests
             {
                 Ui.Press(DialogButtonType.Positive);
             }
+        }
+
+        /// <summary>
+        /// The open alert, once it is up, as text.
+        /// </summary>
+        protected static string Dialog()
+        {
+            Until(() => Ui.TopDialog is AlertDialog);
+            return Ui.Describe(Ui.TopDialog);
+        }
+
+        /// <summary>
+        /// Taps the row of the list that shows that text.
+        /// </summary>
+        protected static void Pick(string list, string text)
+        {
+            var view = (AdapterView)Ui.Find(list);
+            Ui.Pick(view, Enumerable.Range(0, view.Count).First(i => Ui.RowText(Ui.Row(view, i)).Contains(text)));
         }
 
         protected static string Text(string id)

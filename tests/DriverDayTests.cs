@@ -22,8 +22,6 @@ namespace ELRIZA.Tests
         void Open(string menu)
         {
             LogIn("1234");
-            Device.Wait(1);
-            Dismiss();
             Ui.Tap(Ui.Find(menu));
         }
 

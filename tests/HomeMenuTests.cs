@@ -28,7 +28,6 @@ namespace ELRIZA.Tests
             // The first login's asset list is read before the sync brings the assets; the second has them.
             LogIn("5678");
             Assert.IsType<ASSET_LIST>(Device.Top);
-            Dismiss();
             Ui.Tap(Ui.Find("BT_OK"));
             Until(() => Device.Top is MAIN_SCREEN);
             Pin("5678");
@@ -45,7 +44,6 @@ namespace ELRIZA.Tests
         public void SideMenuOpensItsScreenOnceAndFKeysDoOnlyTheScreensAction()
         {
             LogIn("1234");
-            Dismiss();
             // Navigation is another app: the home screen is stopped and started again.
             Ui.Tap(Ui.Find("MENU_BT_GPS"));
             Ui.Tap(Ui.Find("Main_Menu_Job_Part"));
@@ -73,7 +71,6 @@ namespace ELRIZA.Tests
         public void DriverScorePeriodsAskTheirDaysAndRowsShowTheServersValuesUnderTheirLabels()
         {
             LogIn("1234");
-            Dismiss();
             Ui.Tap(Ui.Find("Footer_DriverScore_Area"));
             Until(() => Device.Top is Driver_Main && !(Ui.TopDialog is ProgressDialog));
 
@@ -98,7 +95,6 @@ namespace ELRIZA.Tests
         public void OrientationChosenInSettingsIsSavedOnTheDevice()
         {
             LogIn("1234");
-            Dismiss();
             Ui.Tap(Ui.Find("MENU_BT_LOGOFF"));
             Assert.IsType<Setting_Screen>(Device.Top);
 
@@ -112,7 +108,6 @@ namespace ELRIZA.Tests
         public void FirstLoginTracksAMovingCourseAsATrip()
         {
             LogIn("1234");
-            Dismiss();
             // North, east, then south: the turn is wider than Alice's HeadingMax, so a point is sent.
             foreach (var fix in new[] { (53.800, -1.550), (53.801, -1.550), (53.801, -1.548), (53.800, -1.548) })
             {

@@ -23,26 +23,18 @@ namespace ELRIZA.Tests
             Ui.Tap(Ui.Find(id));
         }
 
-        static string Dialog()
-        {
-            Until(() => Ui.TopDialog is AlertDialog);
-            return Ui.Describe(Ui.TopDialog);
-        }
-
         /// <summary>
         /// Logs Alice in, closes the new-job alert and opens the job list.
         /// </summary>
         void JobList()
         {
             LogIn("1234");
-            Press(DialogButtonType.Positive);
             Tap("MENU_BT_JOB");
         }
 
         static void Open(string contact)
         {
-            var list = (ListView)Ui.Find("joblist");
-            Ui.Pick(list, Enumerable.Range(0, list.Count).First(i => Ui.RowText(Ui.Row(list, i)).Contains(contact)));
+            Pick("joblist", contact);
             Until(() => Device.Top is JOB_DETAILSL);
         }
 

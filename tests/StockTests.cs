@@ -23,9 +23,6 @@ namespace ELRIZA.Tests
         void Jobs()
         {
             LogIn("1234");
-            // The new-job alert; two jobs arriving together may each bring one.
-            Press(DialogButtonType.Positive);
-            Dismiss();
             Ui.Tap(Ui.Find("MENU_BT_JOB"));
         }
 
@@ -45,15 +42,6 @@ namespace ELRIZA.Tests
             Until(() => ((AdapterView)Ui.Find(list)).Count >= count);
             var view = (AdapterView)Ui.Find(list);
             return string.Join("\n", Enumerable.Range(0, view.Count).Select(i => Ui.RowText(Ui.Row(view, i))));
-        }
-
-        /// <summary>
-        /// Taps the row of the list that shows that text.
-        /// </summary>
-        static void Pick(string list, string text)
-        {
-            var view = (AdapterView)Ui.Find(list);
-            Ui.Pick(view, Enumerable.Range(0, view.Count).First(i => Ui.RowText(Ui.Row(view, i)).Contains(text)));
         }
 
         /// <summary>

@@ -15,29 +15,16 @@ namespace ELRIZA.Tests
     /// </summary>
     public class WorksheetMessageTests : AppTest
     {
-        void Start()
-        {
-            LogIn("1234");
-            Device.Wait(1);
-            Dismiss();
-        }
-
         static AdapterView List(string id)
         {
             return (AdapterView)Ui.Find(id);
-        }
-
-        static int RowWith(string id, string text)
-        {
-            var list = List(id);
-            return Enumerable.Range(0, list.Count).First(i => Ui.RowText(Ui.Row(list, i)).Contains(text));
         }
 
         void OpenJob(string customer)
         {
             Ui.Tap(Ui.Find("MENU_BT_JOB"));
             Until(() => Device.Top is JOB_LISTL);
-            Ui.Pick(List("joblist"), RowWith("joblist", customer));
+            Pick("joblist", customer);
             Until(() => Device.Top is JOB_DETAILSL);
         }
 
@@ -52,12 +39,6 @@ namespace ELRIZA.Tests
             Until(() => Device.Top is JOB_WORKSHEET_DETAILS);
             Ui.Tap(Ui.Find("buttonNext") ?? Ui.Find("button2"));
             Until(() => Device.Top is JOB_WORKSHEET_LIST);
-        }
-
-        static string Dialog()
-        {
-            Until(() => Ui.TopDialog is AlertDialog);
-            return Ui.Describe(Ui.TopDialog);
         }
 
         /// <summary>
@@ -79,7 +60,7 @@ namespace ELRIZA.Tests
         [Fact]
         public void ArrivalChecksBlockOnSiteUntilAnsweredAndAreUploaded()
         {
-            Start();
+            LogIn("1234");
             OpenJob("Acme Bakery");
             Ui.Tap(Ui.Find("BT_START"));
             Ui.Tap(Ui.Find("BT_START"));
@@ -108,7 +89,7 @@ namespace ELRIZA.Tests
         [Fact]
         public void CompletionSheetAfterFinishingListsAnUnsignedSignatureAndKeepsAReopenedTime()
         {
-            Start();
+            LogIn("1234");
             // The office has put the completion sheet on the collection job too.
             var job = BO_Job.GetByBOID(7002);
             job.JobWorksheet = "14|13|";
@@ -178,11 +159,11 @@ namespace ELRIZA.Tests
         [Fact]
         public void MessagesAreReadRepliedToAndWritten()
         {
-            Start();
+            LogIn("1234");
             Until(() => Text("Main_Screen_Messages_Count") == "2");
             Ui.Tap(Ui.Find("MENU_BT_MESSAGE"));
             Until(() => Device.Top is MESSAGE_LISTL);
-            Ui.Pick(List("lvJobs"), RowWith("lvJobs", "Welcome"));
+            Pick("lvJobs", "Welcome");
             Until(() => Device.Top is MESSAGE_DETAILS);
             Assert.Equal("Your jobs for today are ready.", Text("Message"));
             Until(() => Server.Received("MESSAGEREAD").Count == 1);
@@ -212,7 +193,7 @@ namespace ELRIZA.Tests
         [Fact]
         public void PhoneBookListsTheUsersEntriesAndCallsOne()
         {
-            Start();
+            LogIn("1234");
             Ui.Tap(Ui.Find("MENU_BT_PHONE"));
             Until(() => Device.Top is Phone_Book_LIST);
             var list = List("lvphonebook");
@@ -228,7 +209,7 @@ namespace ELRIZA.Tests
         {
             // The launcher takes the phone's position as it opens.
             Device.Gps(53.8, -1.55);
-            Start();
+            LogIn("1234");
             Ui.Tap(Ui.Find("MENU_BT_HELP"));
             Until(() => Device.Top is Help_screen);
             Device.TakeLog();
