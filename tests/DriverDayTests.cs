@@ -102,6 +102,8 @@ namespace ELRIZA.Tests
             Assert.Contains("Please enter the amount.", Ui.Screen());
             Ui.Press(DialogButtonType.Positive);
             Ui.Type(Ui.Find("other"), "6");
+            DateTime paid = DateTime.Today.AddDays(-1).AddHours(9.25);
+            At("expdate", null, paid);
 
             Ui.Tap(Ui.Find("expbut"));
             string photo = Util._file.Path;
@@ -130,6 +132,7 @@ namespace ELRIZA.Tests
             Assert.Equal(new object[] { 2, 6.0, 3, 10.0 }, new object[] { (int)parking["_EXPENSE_TYPE"], (double)parking["_AMOUNTTTC"], (int)lunch["_EXPENSE_TYPE"], (double)lunch["_AMOUNTTTC"] });
             Assert.NotEqual(taken, marked);
             Assert.Equal(marked, (byte[])parking["_PICTURE"]);
+            Assert.Equal(Utc(paid), Utc(parking["_CREATE_DATE"]));
         }
 
         [Fact]
@@ -141,6 +144,7 @@ namespace ELRIZA.Tests
             Ui.Pick((ListView)Ui.Find("list"), 0);
             Ui.Type(Ui.Find("text"), "Front left tyre worn");
             Ui.Tap(Ui.Find("buttadd"));
+            Ui.Type(Ui.Find("text"), "Front left tyre worn, 1.5 mm left");
             Ui.Tap(Ui.Find("buttadd"));
             Ui.Stroke(Ui.Pad());
             Ui.Tap(Ui.Find("BT_SAVE"));
@@ -161,7 +165,7 @@ namespace ELRIZA.Tests
             JObject check = Sent("DDC");
             Assert.Equal(67781, (int)Sent("ODOMETER")["_ODOMETER"]);
             var defect = (JObject)((JArray)check["_DEFECTS"]).Single();
-            Assert.Equal(new object[] { 21, "Front left tyre worn" }, new object[] { (int)defect["_DEFECT_TYPE_ID"], (string)defect["_NOTE"] });
+            Assert.Equal(new object[] { 21, "Front left tyre worn, 1.5 mm left" }, new object[] { (int)defect["_DEFECT_TYPE_ID"], (string)defect["_NOTE"] });
             Assert.NotEmpty((byte[])defect["_PICTURE"]);
         }
 

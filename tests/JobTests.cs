@@ -157,6 +157,7 @@ namespace ELRIZA.Tests
             Tap("JOB_RESULT_BACK_BT");
             Tap("BT_START");
             Press(DialogButtonType.Positive);
+            Assert.Contains("Completion:Customer signature", Dialog());
 
             Until(() => Server.Received("JOBRESULT").Count == 2, 30);
             Assert.Equal("Installed", (string)Server.Received("JOBRESULT")[1]["Body"]["_JOBRESULT"]);

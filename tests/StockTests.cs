@@ -210,6 +210,12 @@ namespace ELRIZA.Tests
             Ui.Tap(Ui.Find("jobfilter14"));
             Ui.Type(Ui.Find("EditText02"), "Hilltop");
             Until(() => Rows("job_list") == "Hilltop Farm");
+
+            // Without a date the office sends the job.
+            Ui.Pick((AdapterView)Ui.Find("job_list"), 0);
+            Until(() => Device.Top is CONTACT_NEW_JOB);
+            Ui.Tap(Ui.Find("CONTACT_NEW_JOB_Bu"));
+            Until(() => Rows("joblist").Contains("Hilltop Farm"), 30);
         }
     }
 }

@@ -463,6 +463,8 @@ namespace ELRIZA.Server
                             ["JobResultsPos"] = type["JobResOK"], ["JobResultsNeg"] = type["JobResNOK"], ["JobWorksheet"] = type["WS"] ?? "", ["JobContact"] = contact
                         };
                         ((JArray)Data["Jobs"]).Add(job);
+                        if (string.IsNullOrEmpty((string)o["_UID"]))
+                            UserQueue[GetInt(q, "R")].Add(Envelope(1, id, job));
                         return Get(q, "returnJob") == "1" ? job.ToString(Formatting.None) : Ok(id.ToString());
                     }
                 case "DEFECTACTION":

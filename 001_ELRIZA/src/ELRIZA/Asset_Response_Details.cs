@@ -92,6 +92,11 @@ namespace ELRIZA
 		/// </summary>
 		private void PICTAKE(object sender, EventArgs e)
 		{
+            // Notes and status are saved before the camera or the editor starts, so typed text is
+            // kept if another screen replaces this one for a while.
+            R.NOTES = FindViewById<TextView>(Resource.Id.text).Text;
+            R.Status = 2;
+            R.Save();
 
             if (Util._file != null)
             {
@@ -105,12 +110,6 @@ namespace ELRIZA
                 Finish();
                 return;
             }
-
-            // Notes and status are saved before the camera starts, so typed text is kept if the
-            // camera app replaces this screen for a while.
-            R.NOTES = FindViewById<TextView>(Resource.Id.text).Text;
-            R.Status = 2;
-            R.Save();
 
 			if (IsThereAnAppToTakePictures ())
 			{

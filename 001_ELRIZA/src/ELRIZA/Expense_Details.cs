@@ -189,6 +189,8 @@ namespace ELRIZA
                 } else {
                     exp = BO_Expense_Item.GetByID (Expense_ID);
                 }
+                if (DT.Year > 2000)
+                    exp.CreateDate = DT.ToUniversalTime ();
                 exp.EXP_TYPE = cat.BO_ID;
                 if (cat.IsFuel) {
                     int nb = 0;

@@ -1178,16 +1178,14 @@ namespace ELRIZA
                                     case "0":
                                         {
 
-                                            // Worksheets are checked again after finishing. If
-                                            // still incomplete, the message uses STROK captured
-                                            // before the dialog, not this newer result.
+                                            // Worksheets are checked again after finishing.
                                             var test = J.ISWORKSHEETOK();
                                             if (test != "")
                                             {
                                                 Android.App.AlertDialog.Builder builder2 = new Android.App.AlertDialog.Builder(this);
                                                 builder2.SetTitle(Resource.String.Workflow);
                                                 builder2.SetIcon(Android.Resource.Drawable.IcDialogInfo);
-                                                string message = Resources.GetString(Resource.String.ERROR_FILLFORM) + STROK;
+                                                string message = Resources.GetString(Resource.String.ERROR_FILLFORM) + test;
                                                 builder2.SetMessage(message);
                                                 builder2.SetPositiveButton(Resource.String.yes, (Bsender5, Be5) => { return; });
                                                 builder2.Show();
