@@ -368,6 +368,14 @@ namespace ELRIZA.Server
             };
         }
 
+        /// <summary>
+        /// A file of a library (entity type 11) or of a job (1), served by FILE.
+        /// </summary>
+        JObject Attachment(int entityType, JToken entityId, JObject file)
+        {
+            return Envelope(16, (int)file["Id"], new JObject { ["EntityType"] = entityType, ["EntityIds"] = entityId, ["Name"] = file["Name"], ["Url"] = Url + "?M=FILE&id=" + file["Id"] });
+        }
+
         void BuildQueues()
         {
             // Order matters on the device: job types and worksheets before the jobs that name them,
@@ -387,7 +395,7 @@ namespace ELRIZA.Server
                 {
                     q.Add(Envelope(19, (int)lib["Id"], lib["Name"]));
                     foreach (var f in lib["Files"].Children<JObject>())
-                        q.Add(Envelope(16, (int)f["Id"], new JObject { ["EntityType"] = 11, ["EntityIds"] = lib["Id"], ["Name"] = f["Name"], ["Url"] = Url + "?M=FILE&id=" + f["Id"] }));
+                        q.Add(Attachment(11, lib["Id"], f));
                 }
                 var phone = new JArray(List("PhoneBook").Where(p => (int)p["User"] == uid));
                 if (phone.Count > 0)
@@ -398,7 +406,7 @@ namespace ELRIZA.Server
                         job["JobStart"] = DateTime.UtcNow.AddMinutes((int)job["StartInMinutes"]).ToString("yyyy-MM-ddTHH:mm:00Z");
                     q.Add(Envelope(1, (int)job["JobId"], job));
                     foreach (var f in (job["Files"] ?? new JArray()).Children<JObject>())
-                        q.Add(Envelope(16, (int)f["Id"], new JObject { ["EntityType"] = 1, ["EntityIds"] = job["JobId"], ["Name"] = f["Name"], ["Url"] = Url + "?M=FILE&id=" + f["Id"] }));
+                        q.Add(Attachment(1, job["JobId"], f));
                     foreach (var answer in List("WorkSheetAnswers").Where(a => (int)a["_JOB_ID"] == (int)job["JobId"]))
                         q.Add(Envelope(14, (int)job["JobId"], answer));
                 }
