@@ -93,6 +93,7 @@ namespace ELRIZA
                 base.LoadMenuContext1(Resource.Layout.MENU_FASTCHECK);
                 base.LoadMenuContext2(Resource.Layout.SLIDINGMENU_6);
 
+                OnKeyDownF -= HandleOnKeyDownF;
                 OnKeyDownF += HandleOnKeyDownF;
 
                 base.FindViewById<Button>(Resource.Id.BT_OK).Click += HandleClick;
@@ -375,9 +376,9 @@ namespace ELRIZA
                 dialog.SetTitle(Resource.String.L_ASSIGNASSET);
                 dialog.SetProgressStyle(ProgressDialogStyle.Spinner);
                 dialog.Show();
-                // DA holds the asset ID as text. It is parsed back here because only the non -99
-                // branch fills it.
-                OnAssetRep(true, int.Parse(DA));
+                // The selected asset ID is passed on directly, so the -99 choice is passed as -99,
+                // as in Ok.
+                OnAssetRep(true, t1.BO_ID);
             }
         }
 
