@@ -64,8 +64,9 @@ namespace ELRIZA
                 LoadMenuContext1(Resource.Layout.MENU_CONTEXT_1);
                 LoadMenuContext2(Resource.Layout.MENU_CONTEXT_2);
 
-                // This handler is added without being removed first, so each reload in this layout
-                // adds another subscription.
+                // This handler is removed first, so each reload in this layout keeps a single
+                // subscription.
+                OnKeyDownF -= HandleOnKeyDownF;
                 OnKeyDownF += HandleOnKeyDownF;
                 FindViewById<Button>(Resource.Id.rej_BT).Click+=Back;
             }
@@ -144,8 +145,9 @@ namespace ELRIZA
 
             webview.SetWebChromeClient(new Android.Webkit.WebChromeClient());
             
-            // Any key pressed in the web view leaves to the response list. Each LoadData call adds
-            // this handler again.
+            // Any key pressed in the web view leaves to the response list. Each LoadData call keeps
+            // a single subscription of this handler.
+            webview.KeyPress-= HandleKeyPress;
             webview.KeyPress+= HandleKeyPress;
 
             // The HTML is passed as UTF-8 so non-ASCII text in the check shows correctly.
