@@ -297,12 +297,13 @@ namespace ELRIZA
 		{
 			string M = this.FindViewById<EditText> (Resource.Id.ieditText1).Text;
 
-			// int.Parse throws on text that is not a whole number within the int range, e.g. "12a"
-			// or "3000000000". Any such text stops navigation at this point.
-			if (M != "")
+			// Text that is not a whole number within the int range, e.g. "12a" or "3000000000",
+			// is not saved, and navigation goes on.
+			int mileage;
+			if (M != "" && int.TryParse (M, out mileage))
 			{
 				BO_Asset A = BO_Asset.GetByID (ASSET_ID);
-				A.MILEAGE = int.Parse (M);
+				A.MILEAGE = mileage;
 
 				A.Save ();
 
