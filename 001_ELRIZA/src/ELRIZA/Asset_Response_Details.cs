@@ -114,8 +114,8 @@ namespace ELRIZA
 			if (IsThereAnAppToTakePictures ())
 			{
 				CreateDirectoryForPictures ();
+				TakeAPicture();
 			}
-			TakeAPicture();
 		}
 
 		private void CreateDirectoryForPictures()
@@ -231,6 +231,11 @@ namespace ELRIZA
                 {
                     // On cancel the name is dropped so the next capture gets a new file.
                     PICFILE = "";
+                    if (Util._file != null)
+                    {
+                        Util._file.Delete();
+                        Util._file = null;
+                    }
                 }
                 
             }
@@ -412,9 +417,8 @@ namespace ELRIZA
 
             if (R.PICTUREFILE != null && R.PICTUREFILE !="")
             {
-				// The stored path is resolved against _dir, which is only set after
-				// CreateDirectoryForPictures has run.
-				Util._file = new Java.IO.File(_dir, R.PICTUREFILE);
+				// The stored value is the full path of the picture file.
+				Util._file = new Java.IO.File(R.PICTUREFILE);
 				LoadImage();
             }
         }
