@@ -189,7 +189,7 @@ namespace ELRIZA.Tests
             Ui.Tap(Ui.Find("BT_RESCHEDULE"));
             Ui.Type(Ui.Find("CONTACT_ADDRESS1_VALUE"), "3 High Street");
             Ui.Tap(Ui.Find("MENU_BT2"));
-            Assert.Contains("The address was updated.", Ui.Screen());
+            Until(() => Ui.Screen().Contains("The address was updated."));
             var update = Uploaded("UPDATECONTACT");
             Assert.Equal(new object[] { 2001, "3 High Street" }, new object[] { (int)update["_CONTACT_ID"], (string)update["_STREET"] });
 

@@ -26,6 +26,7 @@ namespace ELRIZA
         int JOB_ID;
         ImageButton BT;
         BO_Job J;
+        View CONTENT_VIEW;
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -51,7 +52,16 @@ namespace ELRIZA
             View v = View.Inflate(this, Resource.Layout.CONTACT_EDIT, null);
 
             ViewGroup rl = FindViewById<ViewSwitcher>(Resource.Id.ViewSwitcher1);
+            int[] ids = { Resource.Id.CONTACT_ADDRESS1_VALUE, Resource.Id.CONTACT_ADDRESS2_VALUE, Resource.Id.CONTACT_ADDRESS3_VALUE, Resource.Id.CONTACT_ADDRESS4_VALUE };
+            string[] kept = null;
+            if (CONTENT_VIEW != null)
+            {
+                kept = new string[ids.Length];
+                for (int i = 0; i < ids.Length; i++)
+                    kept[i] = CONTENT_VIEW.FindViewById<TextView>(ids[i]).Text;
+            }
             rl.AddView(v);
+            CONTENT_VIEW = v;
 
             BT = FindViewById<ImageButton>(Resource.Id.BT3);
 
@@ -66,6 +76,8 @@ namespace ELRIZA
                 LoadMenuContext2(Resource.Layout.MENU_CONTEXT2);
                 OnKeyDownF += new MENU.KeyDownF(HandleOnKeyDownF);
 
+                FindViewById<Button>(Resource.Id.MENU_BT1).Click -= HandleClick;
+                FindViewById<Button>(Resource.Id.MENU_BT2).Click -= HandleClick1;
                 FindViewById<Button>(Resource.Id.MENU_BT1).Click += HandleClick;
                 FindViewById<Button>(Resource.Id.MENU_BT2).Click += HandleClick1;
             }
@@ -80,6 +92,9 @@ namespace ELRIZA
             // Defaults to 0 when the caller passed no "JOB" extra.
             JOB_ID = this.Intent.GetIntExtra("JOB", 0);
             LoadData();
+            if (kept != null)
+                for (int i = 0; i < ids.Length; i++)
+                    FindViewById<TextView>(ids[i]).Text = kept[i];
             Window.SetSoftInputMode(SoftInput.AdjustPan | SoftInput.StateAlwaysHidden);
         }
 
@@ -236,7 +251,11 @@ namespace ELRIZA
 
                 // The query names the customer, device, user and message type, with O fixed at 0.
                 string url = string.Format(u + "?C={0}&D={1}&R={2}&M={3}&O={4}", BO_Device.GetCurrent().CustomerID, BO_Device.GetCurrent().DeviceID, BO_User.GetCurrent().User_ID, Out1.MessageType, 0);
+                System.Threading.Tasks.Task.Run(() =>
+                {
                 string res = BO_Outbox.SendData(url, Out1);
+                RunOnUiThread(() =>
+                {
 
                 // SendData reports a failed send as the literal "ERROR"; any other reply is parsed
                 // as JSON with a "Status" field.
@@ -332,6 +351,8 @@ namespace ELRIZA
                     // savepos is called only when the send failed.
                     J.savepos();
                 }
+                });
+                });
             }
             else
             {
