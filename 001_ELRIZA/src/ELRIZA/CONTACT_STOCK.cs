@@ -26,7 +26,7 @@ namespace ELRIZA
 {
     /// <summary>
     /// Orientation and screen size changes are handled in OnConfigurationChanged instead of
-    /// recreating the activity, so the loaded list and the scanner state survive rotation.
+    /// recreating the activity, so the loaded list survives rotation.
     /// </summary>
     [Activity(Label = "CONTACT_STOCK", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize)]
     public class CONTACT_STOCK : MENU, IScanditSDKListener
@@ -73,6 +73,8 @@ namespace ELRIZA
         public override void OnConfigurationChanged(Android.Content.Res.Configuration newConfig)
         {
             base.OnConfigurationChanged(newConfig);
+            if (picker != null)
+                picker.StopScanning();
             Load();
         }
 
@@ -125,6 +127,7 @@ namespace ELRIZA
 
             FindViewById<EditText>(Resource.Id.T3).TextChanged += HandleTextChanged;
 
+            OnKeyDownF -= new MENU.KeyDownF(this.HandleOnKeyDownF);
             OnKeyDownF += new MENU.KeyDownF(this.HandleOnKeyDownF);
 
             Window.SetSoftInputMode(SoftInput.StateAlwaysHidden | SoftInput.AdjustPan);
@@ -209,6 +212,8 @@ namespace ELRIZA
             else
             {
                 FindViewById<Button>(Resource.Id.T2RIGHT).SetText(Resource.String.Stock_Barcode);
+                if (picker != null)
+                    picker.StopScanning();
                 FindViewById<ViewSwitcher>(Resource.Id.MenuSwitcher).RemoveAllViews();
                 Load();
                 HandleON_CONTACT_SEARCH_REP((List<BO_STOCK_CONTACT>)Question);
@@ -357,6 +362,12 @@ namespace ELRIZA
             {
                 base.Finish();
             }
+        }
+
+        protected override void OnDestroy()
+        {
+            BO_STOCK_CONTACT.ON_CONTACT_SEARCH_REP -= new BO_STOCK_CONTACT.SearchStock_REP(HandleON_CONTACT_SEARCH_REP);
+            base.OnDestroy();
         }
 
         private void HandleOnCLickWorkItem3(BO_STOCK_CONTACT item)
@@ -596,6 +607,8 @@ namespace ELRIZA
             done.SetMessage(Resource.String.Stock_Alert_Success);
             done.SetPositiveButton(Resource.String.Resume_Scanning, (Bsender, Be) =>
             {
+                if (picker != null && picker.Parent != null)
+                    picker.StartScanning();
                 HandleON_CONTACT_SEARCH_REP((List<BO_STOCK_CONTACT>)(object)Question);
             }
            );
