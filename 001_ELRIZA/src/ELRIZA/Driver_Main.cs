@@ -66,13 +66,13 @@ namespace ELRIZA
                 DrivingWeeks.DIV = 1;
                 LoadMenuContext(Resource.Layout.driver_context_menu);
             }
-            // These handlers and ON_DRIVER_SCORE_REP are added on every Load without being
-            // removed. After a configuration change one tap or reply can therefore fire more than
-            // once.
+            // The buttons are new on every Load. ON_DRIVER_SCORE_REP is static, so it is detached
+            // before being added, and after a configuration change one reply fires only once.
             FindViewById<Button>(Resource.Id.button2).Click += Click1;
             FindViewById<Button>(Resource.Id.button3).Click += Click2;
             FindViewById<Button>(Resource.Id.driver_last_week).Click += Click3;
             FindViewById<Button>(Resource.Id.driver_last_two_weeks).Click += Click4;
+            BO_DRIVER_SCORE.ON_DRIVER_SCORE_REP -= DriverReceive;
             BO_DRIVER_SCORE.ON_DRIVER_SCORE_REP += DriverReceive;
             FindViewById<LinearLayout>(Resource.Id.LAYOUT_DRIVER_ELEMENT).Visibility = ViewStates.Gone;
             FindViewById<TextView>(Resource.Id.HEADER_TXT).SetText(Resource.String.activity_driver_scoring);
@@ -266,6 +266,12 @@ namespace ELRIZA
             base.OnResume();
         }
 
+        protected override void OnDestroy()
+        {
+            BO_DRIVER_SCORE.ON_DRIVER_SCORE_REP -= DriverReceive;
+            base.OnDestroy();
+        }
+
 
         #endregion
 
@@ -363,6 +369,7 @@ namespace ELRIZA
                 // decimal part is written but kept hidden, and only the whole part is displayed.
                 if (Scores.Count == 11)
                 {
+                    FindViewById<TextView>(Resource.Id.over_all_compliance_score).Visibility = ViewStates.Visible;
                     FindViewById<TextView>(Resource.Id.over_all_compliance_score).Text = Scores[10].ITTEXT.Split('.')[0];
                     FindViewById<TextView>(Resource.Id.over_all_compliance_score_decimal).Visibility = ViewStates.Gone;
                     FindViewById<TextView>(Resource.Id.over_all_compliance_score_decimal).Text = Scores[10].ITTEXT.Split('.').Length > 1 ? "." + Scores[10].ITTEXT.Split('.')[1] : ".0";
