@@ -112,8 +112,13 @@ namespace ELRIZA
                 // and is used to move the number left of centre.
                 float Hal = (T1_1[0] + T_2[0]) / 2;
                 
+                // Width of the whole part at the size it is drawn with below.
+                p1.TextSize = FontSize + 5;
+                float W = p1.MeasureText(noteS.ToString().Split(DecimalFormatSymbols.GetInstance(Locale.Default).DecimalSeparator)[0]);
+                p1.TextSize = FontSize;
+
                 // A literal "." is drawn whatever the locale separator is.
-                canvas.DrawText("." + noteS.ToString().Split(DecimalFormatSymbols.GetInstance(Locale.Default).DecimalSeparator)[1], canvas.ClipBounds.Right / 2 - Hal + T1_1[0], canvas.ClipBounds.Bottom - 2, p1);
+                canvas.DrawText("." + noteS.ToString().Split(DecimalFormatSymbols.GetInstance(Locale.Default).DecimalSeparator)[1], canvas.ClipBounds.Right / 2 - Hal + W, canvas.ClipBounds.Bottom - 2, p1);
 
                 p1.TextSize = FontSize + 5;
                 canvas.DrawText(noteS.ToString().Split(DecimalFormatSymbols.GetInstance(Locale.Default).DecimalSeparator)[0], canvas.ClipBounds.Right / 2 - Hal, canvas.ClipBounds.Bottom - 2, p1);

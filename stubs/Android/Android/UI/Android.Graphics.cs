@@ -267,6 +267,14 @@ namespace Android.Graphics
         }
 
         /// <summary>
+        /// The width of the text at the paint's size.
+        /// </summary>
+        public float MeasureText(string text)
+        {
+            return Font.MeasureText(text, Sk);
+        }
+
+        /// <summary>
         /// The advance of each character of the text, into widths (as many as fit); returns the count.
         /// </summary>
         public int GetTextWidths(string text, float[] widths)
