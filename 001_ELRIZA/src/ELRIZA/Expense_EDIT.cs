@@ -49,9 +49,10 @@ namespace ELRIZA
         public override void OnConfigurationChanged(Android.Content.Res.Configuration newConfig)
         {
             base.OnConfigurationChanged(newConfig);
-            // The layout is not set again here, so every rotation adds a further Picture view to
-            // signatureLayout and another handler to each button.
-            Load();
+            // The layout is kept across rotation, so the existing Picture view and button
+            // handlers are reused and Load runs only if the screen was never set up.
+            if (mSignature == null)
+                Load();
 
         }
 
@@ -151,9 +152,12 @@ namespace ELRIZA
 
             }
 
-            // Util._file must already be set by another screen; it is nulled after deletion.
-            Util._file.Delete();
-            Util._file = null;
+            // Util._file is set by another screen when a file exists; it is nulled after deletion.
+            if (Util._file != null)
+            {
+                Util._file.Delete();
+                Util._file = null;
+            }
 
             Intent intent_view1 = new Intent();
             intent_view1.SetClass(this, typeof(Expense_Details));
