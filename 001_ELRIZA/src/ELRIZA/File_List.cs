@@ -239,7 +239,7 @@ namespace ELRIZA
 
 
                 int count = 0;
-                foreach (Java.IO.File _file in _dir.ListFiles())
+                foreach (Java.IO.File _file in _dir.ListFiles() ?? new Java.IO.File[0])
                 {
                     if (_file.IsFile)
                     {
@@ -250,7 +250,7 @@ namespace ELRIZA
                     {
                         // Empty subfolders are hidden. Non-empty ones are inserted at the top,
                         // after the parent row when one exists, which places them ahead of files.
-                        if (_file.ListFiles().Count() > 0)
+                        if (_file.ListFiles()?.Count() > 0)
                         {
                             if (FOLDER != "")
                                 Books.Insert(1, _file);
