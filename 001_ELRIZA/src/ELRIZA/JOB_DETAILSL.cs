@@ -156,6 +156,7 @@ namespace ELRIZA
                 FindViewById<Button>(Resource.Id.BT_NEW_JOB).Click += CreateJob;
                 FindViewById<Button>(Resource.Id.BT_RESCHEDULE).Click += ContactEditHadle;
                 SetMainButtonImage(Resource.Drawable.menu2);
+                OnMenuBtClick -= HandleOnMenuBtClick;
                 OnMenuBtClick +=	HandleOnMenuBtClick;
                 FindViewById<TextView>(Resource.Id.menu_title).SetText(Resource.String.JOB_DETAIL_LOCATION);
 
@@ -230,10 +231,11 @@ namespace ELRIZA
                 BC.ContactPostCode = J.JobContact_ContactPostCode;
                 BC.ContactTown = J.JobContact_ContactTown;
                 BC.ContactPerson= J.JobContact_ContactPerson;
-                // .Value throws when the job has no coordinates, and the contact is then not
-                // created.
-                BC.ContactCenter_Latitude = (Double)J.JobContact_ContactCenter_Latitude.Value;
-                BC.ContactCenter_Longitude = (Double)J.JobContact_ContactCenter_Longitude.Value;
+                // Coordinates are copied only when the job has them.
+                if (J.JobContact_ContactCenter_Latitude.HasValue)
+                    BC.ContactCenter_Latitude = (Double)J.JobContact_ContactCenter_Latitude.Value;
+                if (J.JobContact_ContactCenter_Longitude.HasValue)
+                    BC.ContactCenter_Longitude = (Double)J.JobContact_ContactCenter_Longitude.Value;
                 BC.ContactEmail = "";
                 BC.ContactPhone  = J.JobContact_ContactPhone ;
 
@@ -535,12 +537,10 @@ namespace ELRIZA
                 Pic = true;
                 if (IsThereAnAppToTakePictures())
                 {
-                    // If no camera app is found, _dir may still be null. TakeAPicture runs
-                    // regardless.
+                    // The camera is started only when a camera app is found.
                     CreateDirectoryForPictures();
+                    TakeAPicture();
                 }
-
-                TakeAPicture();
             }
         }        
         void HandleOnMenuBtClick()
@@ -650,9 +650,8 @@ namespace ELRIZA
 			if (IsThereAnAppToTakePictures())
             {
                 CreateDirectoryForPictures();
+                TakeAPicture();
             }
-
-            TakeAPicture();
 
 
         }
