@@ -114,7 +114,9 @@ namespace ELRIZA
 			}
 
 
+			BO_Job.OnJobChanged -= HandleOnJobChanged;
 			BO_Job.OnJobChanged += HandleOnJobChanged;
+			OnBtPressed-= HandleOnBtPressed;
 			OnBtPressed+= HandleOnBtPressed;
 
 			SetCurrentMenu (Resource.Layout.MENU_JOBLIST);
@@ -275,6 +277,12 @@ namespace ELRIZA
 		{
 
 			base.OnResume ();
+		}
+
+		protected override void OnDestroy ()
+		{
+			BO_Job.OnJobChanged -= HandleOnJobChanged;
+			base.OnDestroy ();
 		}
 
 		private void JobListItemClick(object sender, AdapterView.ItemClickEventArgs e)
