@@ -31,14 +31,14 @@ namespace ELRIZA
             // Sentinel value that no real day offset matches, so the first job always gets a
             // header.
             int lastheader = -70000;
-            // Local midnight today, converted to UTC, so offsets count whole local days.
-            DateTime Theday = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0).ToUniversalTime();
+            // Local midnight today, kept in local time, so offsets count whole local days.
+            DateTime Theday = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 0, 0, 0);
             DateTime JobDay;
             for (var i = 0; i < jobs.Count; i++)
             {
-                // The job's local calendar day, also expressed in UTC; for example, a job tomorrow
+                // The job's local calendar day, also kept in local time; for example, a job tomorrow
                 // at 09:30 local gives 1 and shows "In 1 Days".
-                JobDay = new DateTime(jobs[i].JobStart.ToLocalTime().Year, jobs[i].JobStart.ToLocalTime().Month, jobs[i].JobStart.ToLocalTime().Day).ToUniversalTime();
+                JobDay = new DateTime(jobs[i].JobStart.ToLocalTime().Year, jobs[i].JobStart.ToLocalTime().Month, jobs[i].JobStart.ToLocalTime().Day);
                
                 // Jobs must already be sorted by start time; otherwise one day can produce several
                 // headers.
