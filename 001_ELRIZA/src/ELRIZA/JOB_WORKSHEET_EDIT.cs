@@ -49,9 +49,18 @@ namespace ELRIZA
         public override void OnConfigurationChanged(Android.Content.Res.Configuration newConfig)
         {
             base.OnConfigurationChanged(newConfig);
-            // Load also calls SetContentView, so a rotation rebuilds the layout and creates a
-            // fresh Picture view on top of the same photo.
-            Load();
+            // The layout and the Picture view are kept across rotation so drawn strokes remain;
+            // Load only runs here if the view was never created.
+            if (mSignature == null)
+            {
+                try
+                {
+                    Load();
+                }
+                catch
+                {
+                }
+            }
 
         }
 
