@@ -105,12 +105,14 @@ namespace ELRIZA
             JobListAdapter.OnStartAction += new WORKSHEET_LIST_ADAPTATOR.STARTACTION(HandleOnStartAction);
 
             SetMainButtonImage(Resource.Drawable.question);
+            OnMenuBtClick -= new MENU_BT_CLICK(HandleOnMenuBtClick);
             OnMenuBtClick += new MENU_BT_CLICK(HandleOnMenuBtClick);
-            // WID 0 means no worksheet was requested, so the first visible one is shown. This
-            // throws if the phase filter left WorkSheet empty.
+            // WID 0 means no worksheet was requested, so the first visible one is shown. If the
+            // phase filter left WorkSheet empty, no table is shown.
             if (CurrentWID == 0)
             {
-                PopulateTable(WorkSheet[0]);
+                if (WorkSheet.Count > 0)
+                    PopulateTable(WorkSheet[0]);
             }
             else
             {
@@ -382,10 +384,11 @@ namespace ELRIZA
                     BO_WorkSheetReponse.LoadWithBO_WorksheetQuestion(J.JobId, WID);
                     Question = BO_WorkSheetReponse.ListReponse(J.JobId, WID);
                 }
-                // The adapter is rebuilt for each worksheet. Only the item-click handler is
-                // attached here, not OnStartAction.
+                // The adapter is rebuilt for each worksheet. Both the item-click handler and
+                // OnStartAction are attached here.
                 JobListAdapter = new WORKSHEET_LIST_ADAPTATOR(this, Question);
                 JobListAdapter.OnCLickWorkItem += new WORKSHEET_LIST_ADAPTATOR.CLickWorkItem(clickItem);
+                JobListAdapter.OnStartAction += new WORKSHEET_LIST_ADAPTATOR.STARTACTION(HandleOnStartAction);
 
                 QuestionView.Adapter = JobListAdapter;
                 FindViewById<TextView>(Resource.Id.title).SetText(Resource.String.SignOff);
@@ -403,6 +406,12 @@ namespace ELRIZA
         public void UpdateList(int WID)
         {
             Question = BO_WorkSheetReponse.ListReponse(J.JobId, WID);
+            int first = QuestionView.FirstVisiblePosition;
+            JobListAdapter = new WORKSHEET_LIST_ADAPTATOR(this, Question);
+            JobListAdapter.OnCLickWorkItem += new WORKSHEET_LIST_ADAPTATOR.CLickWorkItem(clickItem);
+            JobListAdapter.OnStartAction += new WORKSHEET_LIST_ADAPTATOR.STARTACTION(HandleOnStartAction);
+            QuestionView.Adapter = JobListAdapter;
+            QuestionView.SetSelection(first);
             JobListAdapter.NotifyDataSetChanged();
 
         }

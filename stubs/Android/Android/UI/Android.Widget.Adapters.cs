@@ -315,6 +315,11 @@ namespace Android.Widget
         }
 
         /// <summary>
+        /// The selected row is scrolled to the top.
+        /// </summary>
+        public int FirstVisiblePosition { get { return Selected < 0 ? 0 : Selected; } }
+
+        /// <summary>
         /// The rows are built anew the next time they are looked at.
         /// </summary>
         public void InvalidateViews()
