@@ -125,9 +125,8 @@ namespace ELRIZA
           
             DDD = new MrBat1();
             DDD.Bat = FindViewById<ImageView>(Resource.Id.MENU_HEADER_BT_BATTERY);
-            // The receiver is registered here and unregistered in OnStop. Because OnStart does not
-            // register it again, battery updates stop after the first stop until OnCreate runs
-            // again.
+            // The receiver is registered here, unregistered in OnStop and registered again in
+            // OnRestart.
             RegisterReceiver(DDD, new IntentFilter(Intent.ActionBatteryChanged));
 
             // Three serial commands run in this order. Only the last one is created with true, and
@@ -174,6 +173,14 @@ namespace ELRIZA
             }
 
 		}
+
+
+        protected override void OnRestart()
+        {
+            base.OnRestart();
+
+            RegisterReceiver(DDD, new IntentFilter(Intent.ActionBatteryChanged));
+        }
 
 
         protected override void OnStart()
