@@ -84,7 +84,9 @@ namespace ELRIZA
 	        {
 	            JobListView.ItemClick +=new System.EventHandler<Android.Widget.AdapterView.ItemClickEventArgs>(this.JobListItemClick);
 	        }
-			// Static event, so this subscription keeps the activity reachable from BO_Message_In.
+			// Static event, so this subscription keeps the activity reachable from BO_Message_In
+			// until OnDestroy removes it.
+			BO_Message_In.OnMessageChanged -= this.HandleOnMessageChanged;
 			BO_Message_In.OnMessageChanged += this.HandleOnMessageChanged;
 			SetCurrentMenu(Resource.Id.MenuMessages);
 			
@@ -137,6 +139,12 @@ namespace ELRIZA
                 this.Finish();
             }
         }
+		
+		protected override void OnDestroy ()
+		{
+			BO_Message_In.OnMessageChanged -= this.HandleOnMessageChanged;
+			base.OnDestroy ();
+		}
 		
 		/// <summary>
 		/// Toggles between the received (0) and sent (1) lists.
