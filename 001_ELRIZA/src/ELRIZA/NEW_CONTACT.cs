@@ -52,7 +52,7 @@ namespace ELRIZA
             // Handlers are removed before being added again because Load also runs on every
             // configuration change.
             OnKeyDownF -= HandleOnKeyDownF;
-            OnMenuBtClick -= HandleOnMenuBtClick;
+            OnMenuBtClick -= HandleOnMenuBtClick1;
 
              View view = View.Inflate(this, Resource.Layout.NEW_CONTACT, null);
             FindViewById<ViewSwitcher>(Resource.Id.viewSwitcher).AddView(view);
@@ -192,8 +192,14 @@ namespace ELRIZA
                 MVC.BO.BO_Device.GetCurrent().CustomerID, MVC.BO.BO_User.GetCurrent().Web_User_ID, MVC.BO.BO_User.GetCurrent().User_ID, "CREATECONTACT");
 
                 string json = Newtonsoft.Json.JsonConvert.SerializeObject(Data);
+                string url = page;
+                System.Threading.Tasks.Task.Run(() =>
+                {
                 // This call is synchronous and returns the literal "ERROR" on failure.
-                string Response = MVC.SQL.ServerHelper.GetData(page, json);
+                string Response = MVC.SQL.ServerHelper.GetData(url, json);
+                RunOnUiThread(() =>
+                {
+                dialog.Dismiss();
 
 
                 if (Response != "ERROR")
@@ -243,6 +249,8 @@ namespace ELRIZA
                     RunOnUiThread(() => SendMES(returnValue => { Console.WriteLine(returnValue); }, "Can't Create Contact"));
                     LAT = 0;
                 }
+                });
+                });
             }
         }
         /// <summary>
