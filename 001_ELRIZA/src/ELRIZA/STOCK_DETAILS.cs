@@ -89,6 +89,7 @@ namespace ELRIZA
             t.SetText(Resource.String.STCOK_DETAILS);
             t.Text += " (" + Intent.GetIntExtra("POSITION", 0) + "\\" + Intent.GetIntExtra("POSITIONTOTAL", 0) + ")";
 
+            BO_JOBHISTORY.OnDataReady -= HandleOnDataReady;
             BO_JOBHISTORY.OnDataReady += HandleOnDataReady;
 
             var Item = BO_STOCK.GetByID(STCOK_ID);
@@ -239,9 +240,9 @@ namespace ELRIZA
         private void Usage(object sender, EventArgs e)
         {
             var i = BO_STOCK.GetByID(STCOK_ID);
-            // double.Parse throws on empty or non-numeric text in nbUsage, so this path needs a
-            // parsable value before it runs; Confirm uses TryParse instead.
-            var Usage = double.Parse(FindViewById<TextView>(Resource.Id.nbUsage).Text);
+            // TryParse leaves Usage at 0 when the text in nbUsage is empty or non-numeric.
+            double Usage;
+            double.TryParse(FindViewById<TextView>(Resource.Id.nbUsage).Text, out Usage);
             i.SetUsage(Usage);
             
             var intent = new Intent();
@@ -354,15 +355,16 @@ namespace ELRIZA
         }
 
         /// <summary>
-        /// This path confirms, sends answers and stores usage, and throws on unparsable usage text
-        /// after confirm and send have already run.
+        /// This path confirms, sends answers and stores usage; unparsable usage text is stored
+        /// as 0.
         /// </summary>
         private void HandleOnBtPressedMenu()
         {
             var i = BO_STOCK.GetByID(STCOK_ID);
             i.Confirm(JOB_ID);
             STOCKCUSTANSWER.SendAnswer(i.JST_ID);
-            var Usage = double.Parse(FindViewById<TextView>(Resource.Id.nbUsage).Text);
+            double Usage;
+            double.TryParse(FindViewById<TextView>(Resource.Id.nbUsage).Text, out Usage);
             i.SetUsage(Usage);
 
             var intent = new Intent();
@@ -416,6 +418,13 @@ namespace ELRIZA
             if (power.IsScreenOn && IsFinishing)
 
                 Finish();
+        }
+
+        protected override void OnDestroy()
+        {
+            BO_JOBHISTORY.OnDataReady -= HandleOnDataReady;
+            STOCKCUSTANSWER.OnNewValue -= HandleOnNewValue;
+            base.OnDestroy();
         }
 
         protected IList<STOCKCUSTANSWER> Question;
@@ -482,7 +491,8 @@ namespace ELRIZA
             }
             else
             {
-                // This handler is attached each time this branch runs and is never detached here.
+                // This handler is detached before it is attached again, and again at destroy.
+                STOCKCUSTANSWER.OnNewValue -= HandleOnNewValue;
                 STOCKCUSTANSWER.OnNewValue += HandleOnNewValue;
 
 
