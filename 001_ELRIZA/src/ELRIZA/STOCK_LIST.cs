@@ -56,8 +56,8 @@ namespace ELRIZA
 
         /// <summary>
         /// A match is any item whose Ref, Name or Type contains the code, ignoring case. Found
-        /// means no match: it starts true and is cleared on a hit. Each hit opens that item's
-        /// detail and reloads the screen, so several matches run the handler several times.
+        /// means no match: it starts true and is cleared on a hit. The first hit opens that item's
+        /// detail and reloads the screen; later matches are not handled.
         /// </summary>
         public void DidScanBarcode(string barcode, string symbology)
         {
@@ -75,7 +75,7 @@ namespace ELRIZA
                     FindViewById<ViewSwitcher>(Resource.Id.multi_switch).RemoveAllViews();
                     Load();
                     FindViewById<Button>(Resource.Id.scan).Text = this.Resources.GetString(Resource.String.scan);
-                   
+                    break;
                 }
             }
             // When nothing matches, Yes resumes scanning and No returns to the filter header.
