@@ -91,7 +91,7 @@ namespace ELRIZA
 					LAY.FindViewById<TextView>(Resource.Id.CONTEXT_MENU_1_DESC).SetText(BSI.L2, TextView.BufferType.Normal);
 
 
-					if (BSI.L3 != "")
+					if (!string.IsNullOrEmpty(BSI.L3))
 					{
 						// The third line turns green only when it contains the localised "pickup
 						// success" text. Any other text is shown in black.
@@ -140,7 +140,7 @@ namespace ELRIZA
 
 		/// <summary>
 		/// Row text for an item on a job, chosen by Move and JobStatus. Some paths leave L2 or L3
-		/// null, and null L3 is not equal to "" when GetView compares it.
+		/// null, and GetView hides a null L3 as it does an empty one.
 		/// </summary>
 		public BO_STOCK_ITEM IT2(BO_STOCK_ITEM2 ST)
 		{
