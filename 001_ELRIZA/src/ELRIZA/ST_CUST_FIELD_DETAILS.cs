@@ -115,6 +115,7 @@ namespace ELRIZA
                 dialset = true;
                 DT = e.Date;
                 TimePickerDialog timepickerDiag = new TimePickerDialog(this, OnTimeSet, 12, 0, true);
+                timepickerDiag.CancelEvent += (s, a) => dialset = false;
                 timepickerDiag.SetTitle("Select time");
                 timepickerDiag.Show();
             }
@@ -150,9 +151,10 @@ namespace ELRIZA
                         WK.ANSWER = FindViewById<MultiSelectSpinnerExample.MultiSelectSpinner>(Resource.WCDetails.spnlist).BuildSelectedItemString();
                     break;
                 case BO_WorksheetQuestionType.INIT_INSPECTION_DUE_DATE:
-                        // If no date was picked, DT is still default(DateTime) and is saved as
-                        // "01/01/0001 00:00".
-                        WK.ANSWER = DT.ToString("dd/MM/yyyy HH:mm");
+                        // If no date was picked, DT is still default(DateTime) and the existing
+                        // answer is kept.
+                        if (DT != default(DateTime))
+                            WK.ANSWER = DT.ToString("dd/MM/yyyy HH:mm");
                     break;
             }
             WK.Save();

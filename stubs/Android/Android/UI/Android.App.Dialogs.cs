@@ -138,9 +138,15 @@ namespace Android.App
             }
         }
 
+        public event EventHandler CancelEvent;
+
         public void Cancel()
         {
             Dismiss();
+            if (CancelEvent != null)
+            {
+                CancelEvent(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>
@@ -509,6 +515,11 @@ namespace Android.App
                 callBack(this, new TimeSetEventArgs(HourOfDay, Minute));
             }
             base.Press(which);
+            // Its Cancel button cancels the dialog, as on Android.
+            if (which == DialogButtonType.Negative)
+            {
+                Cancel();
+            }
         }
 
         public interface IOnTimeSetListener
