@@ -83,8 +83,9 @@ namespace ELRIZA
 			FindViewById<TextView>(Resource.Id.TB_MAKE).TextChanged += new EventHandler<Android.Text.TextChangedEventArgs>(MAKECHANGE);
 			FindViewById<TextView>(Resource.Id.TB_MODEL).TextChanged += new EventHandler<Android.Text.TextChangedEventArgs>(MODELCHANGE);
 			FindViewById<TextView>(Resource.Id.TB_NUMBER).TextChanged += new EventHandler<Android.Text.TextChangedEventArgs>(NUMBERCHANGE);
-			// This subscribes to a static event, so the handler stays referenced by BO_STOCK after
-			// the activity finishes. Each call to Load adds one more subscription.
+			// This subscribes to a static event, so the handler is removed again in OnDestroy.
+			// Unsubscribing first keeps repeated calls to Load from adding more subscriptions.
+			ELRIZA.MVC.BO.BO_STOCK.ON_SERIAL_SEARCH_ITEM -= new ELRIZA.MVC.BO.BO_STOCK.SERIAL_SEARCH_ITEM(HandleON_SERIAL_SEARCH_ITEM);
 			ELRIZA.MVC.BO.BO_STOCK.ON_SERIAL_SEARCH_ITEM += new ELRIZA.MVC.BO.BO_STOCK.SERIAL_SEARCH_ITEM(HandleON_SERIAL_SEARCH_ITEM);
 			Window.SetSoftInputMode(SoftInput.StateAlwaysHidden | SoftInput.AdjustPan);
 		}
@@ -253,6 +254,12 @@ namespace ELRIZA
 			{
 				base.Finish();
 			}
+		}
+
+		protected override void OnDestroy()
+		{
+			ELRIZA.MVC.BO.BO_STOCK.ON_SERIAL_SEARCH_ITEM -= new ELRIZA.MVC.BO.BO_STOCK.SERIAL_SEARCH_ITEM(HandleON_SERIAL_SEARCH_ITEM);
+			base.OnDestroy();
 		}
 
 
