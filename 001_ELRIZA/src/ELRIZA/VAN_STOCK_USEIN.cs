@@ -84,8 +84,9 @@ namespace ELRIZA
 			
 			QuestionView = FindViewById<ListView> (Resource.Id.listView1);
 			PopulateTable(JOB_ID);			
-			// This adds the key handler a second time when the first branch already attached it,
-			// so F1, F7 and F8 can fire twice.
+			// The key handler is detached before it is attached here, so it is subscribed once
+			// whichever branch ran above.
+			OnKeyDownF-=HandleOnKeyDownF;
 			OnKeyDownF+=HandleOnKeyDownF;
 			Window.SetSoftInputMode(Android.Views.SoftInput.StateAlwaysHidden|Android.Views.SoftInput.AdjustPan);
 		}
@@ -345,9 +346,8 @@ namespace ELRIZA
 							outbox.JSON = Newtonsoft.Json.JsonConvert.SerializeObject(sm);
                             if(BO_Job.GetByID(JOB_ID) != null && BO_Job.GetByID(JOB_ID).uid != null)
 		                    {
-			                    // The uid is read by GetByBOID, while the check above uses
-			                    // GetByID.
-			                    outbox._UID = BO_Job.GetByBOID(JOB_ID).uid;
+			                    // The uid is read from the same job that the check above uses.
+			                    outbox._UID = BO_Job.GetByID(JOB_ID).uid;
 			                }
 							outbox.Save();
 
