@@ -78,7 +78,7 @@ namespace ELRIZA
 		}
 		
 		/// <summary>
-		/// Cleared only by a successful scan; manual search and cancel leave it true.
+		/// Cleared by a successful scan, a manual search or a cancel before they return.
 		/// </summary>
 		public bool IsNotScan = true;//Dirty
 		
@@ -116,6 +116,7 @@ namespace ELRIZA
 		/// </summary>
 		public void DidCancel ()
 		{				
+			IsNotScan = false;//Dirty
 			Intent i = new Intent();
 			i.PutExtra("WORKSHEET",WK_ID);
 			i.PutExtra("WID",WID);
@@ -141,6 +142,7 @@ namespace ELRIZA
 		/// </param>
 		public void DidManualSearch (string text)
 		{			
+			IsNotScan = false;//Dirty
  
 			Intent i = new Intent();
 			i.PutExtra("WORKSHEET",WK_ID);
