@@ -170,10 +170,6 @@ namespace IxsaRia
 							O.Save();
 						}
 
-						// This saves the LEVEL 2 outbox again, even when the user check above
-						// skipped it.
-						O.Save();
-
 						CLS_TRACKPOINT TRackpoint = new CLS_TRACKPOINT();
 
 						TRackpoint._START_TRIP_DATE = this.STARTTRIP;
