@@ -66,8 +66,8 @@ namespace IxsaRia
             Toast.MakeText(this, provider + " OnProviderEnabled", ToastLength.Long);
         }
 
-        // Every status notification below uses ID 0, so each one replaces whatever notification
-        // was last shown by this service.
+        // Every status notification below uses ID 0, so each one replaces the last status or
+        // tracking notification shown by this service.
         public void OnGpsStatusChanged([GeneratedEnum]GpsEvent e)
         {
             NotificationManager notificationManager = (NotificationManager)GetSystemService(Android.Content.Context.NotificationService);
@@ -490,7 +490,7 @@ namespace IxsaRia
                             .SetContentText(J.JobContact_ContactName);
 
                     Android.App.Notification n = notifyer.Build();
-                    notificationManager.Notify(0, n);
+                    notificationManager.Notify(1, n);
                 }
                 catch (Exception)
                 {
@@ -522,7 +522,7 @@ namespace IxsaRia
                         .SetContentText(J.Sender + ":" + J.Subject);
 
                 Android.App.Notification n = notifyer.Build();
-                notificationManager.Notify(0, n);
+                notificationManager.Notify(1, n);
             }
             catch (Exception)
             {
@@ -533,6 +533,8 @@ namespace IxsaRia
       
         public override void OnDestroy()
         {
+            LocationManager M = (LocationManager)GetSystemService(Context.LocationService);
+            M.RemoveUpdates((ILocationListener)this);
 
             
 

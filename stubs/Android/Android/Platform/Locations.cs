@@ -73,6 +73,14 @@ namespace Android.Locations
             }
         }
 
+        public void RemoveUpdates(ILocationListener listener)
+        {
+            lock (listeners)
+            {
+                listeners.RemoveAll(p => p.Value == listener);
+            }
+        }
+
         public Location GetLastKnownLocation(string provider)
         {
             var fix = DeviceStandIn.Device.LastLocation;
