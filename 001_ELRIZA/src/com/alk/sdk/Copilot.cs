@@ -97,6 +97,8 @@ namespace com.alk.sdk
 		/// </summary>
 		public static event DelegateCommCallback OnTT;
 
+		private static readonly DelegateCommCallback commCallback = HandleOnTT;
+
 		/// <summary>
 		/// Despite its name this sends no text: when the connection check does not return a
 		/// negative value, it asks the navigation app to exit and shuts messaging down.
@@ -120,7 +122,7 @@ namespace com.alk.sdk
                 // The callback delegate is handed straight to native code; a null config directory
                 // and convention 0 are passed through unchanged. Any exception, such as a missing
                 // native library, is swallowed and only logged into a local variable.
-                Copilot.Msg_StartUp(HandleOnTT, null, true, true, true, 0);
+                Copilot.Msg_StartUp(commCallback, null, true, true, true, 0);
             }
             catch (Exception err)
             { string msg = err.Message; }
@@ -151,9 +153,9 @@ namespace com.alk.sdk
 		{
 			if (status == (uint)ConnEventType.CET_Connected)
 			{
-				// A destination is sent only when the stored latitude is positive, so a zero or
-				// southern-hemisphere latitude sends nothing.
-				if(LAT>0)
+				// A destination is sent only when a stored coordinate is non-zero, so an unset
+				// destination sends nothing.
+				if(LAT!=0 || LONG!=0)
 				{
 					
 					// Replaces any current trip without a confirmation prompt; the returned handle
