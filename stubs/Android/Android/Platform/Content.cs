@@ -169,6 +169,13 @@ namespace Android.Content
         public Android.Net.Uri Data { get; set; }
         public string Type { get; set; }
         public ComponentName Component { get; set; }
+        public string Package { get; private set; }
+
+        public Intent SetPackage(string packageName)
+        {
+            Package = packageName;
+            return this;
+        }
 
         public Intent SetData(Android.Net.Uri data)
         {

@@ -31,7 +31,7 @@ namespace com.telremex.dalrirex
                         Toast.MakeText(context, "Received intent completed 2", ToastLength.Short).Show();
                         // The service is started from the application context by its action name,
                         // because the receiver's context is short-lived.
-                        context.ApplicationContext.StartService(new Intent("com.xamarin.IxsaRiaServiceBis"));
+                        context.ApplicationContext.StartService(new Intent("com.xamarin.IxsaRiaServiceBis").SetPackage(context.PackageName));
                     }
                 }
             }
