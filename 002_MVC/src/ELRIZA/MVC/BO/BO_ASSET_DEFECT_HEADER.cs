@@ -229,7 +229,7 @@ namespace ELRIZA.MVC.BO
 
                     }
                     new Bo_Asset_Defect_Response { HEADER_ID = ret.ID, ASSET_ID = ASSETID, TYPE_ID = item.BO_ID, GROUP_ID = item.GROUP_ID, NOTES = "", PictureMand = item.Photo,
-                    TYPE_NAME = item.TypeName }.Save();
+                    TYPE_NAME = item.TypeName,IsTrailer=item.IsTrailer }.Save();
                 }
             }
 
