@@ -170,8 +170,8 @@ namespace ELRIZA.MVC.BO
 			End_Longitude = GpsHelper.CurLongitude;
 
 			// Ending the shift also closes the latest shift start row. Its End_Date minus
-			// Start_Date is the worked time that GetTotalHours adds up. This throws if no start
-			// row exists.
+			// Start_Date is the worked time that GetTotalHours adds up. If no start row exists,
+			// only the end row is saved.
 			if( Activity_ID == -2 )
 			{
 				BO_Activity_User LocalBO;
@@ -179,11 +179,14 @@ namespace ELRIZA.MVC.BO
                 {
                     LocalBO = MyDataBase.me.Table<BO_Activity_User>().Where(i => i.User_ID == user && i.Activity_ID == -1).OrderByDescending(i => i.Start_Date).FirstOrDefault();
 				}
-				LocalBO.End_Date = DateTime.Parse (DT.ToString ("yyyy-MM-dd HH:mm:ss"));
-				LocalBO.End_Latitude = GpsHelper.CurLatitude;
-				LocalBO.End_Longitude = GpsHelper.CurLongitude;
-				LocalBO.Save ();
-				LocalBO.Send ();
+				if( LocalBO != null )
+				{
+					LocalBO.End_Date = DateTime.Parse (DT.ToString ("yyyy-MM-dd HH:mm:ss"));
+					LocalBO.End_Latitude = GpsHelper.CurLatitude;
+					LocalBO.End_Longitude = GpsHelper.CurLongitude;
+					LocalBO.Save ();
+					LocalBO.Send ();
+				}
 			}
 
 			Save();
