@@ -380,7 +380,8 @@ namespace ELRIZA.MVC.BO
                     {
                         JST_Consumable = true,
                         STOCK_ID = this.STOCK_ID,
-                        JOB_ID = this.JOB_ID,
+                        JOB_ID = 0,
+                        JST_VAN = BO_User.GetCurrent().FixedAssetID,
                         Type = this.Type,
                         Ref = this.Ref,
                         Usage = 0,
@@ -390,7 +391,7 @@ namespace ELRIZA.MVC.BO
                         PickupDone = true,
                         PickLat = GpsHelper.CurLatitude,
                         PickLong = GpsHelper.CurLongitude,
-                        Drop_Done = true
+                        Drop_Done = false
                     };
 
                     BS.Save();
@@ -578,8 +579,8 @@ namespace ELRIZA.MVC.BO
                     else
                     {
                         // When there is no van row yet, a new one is created and a STOCKMOVE
-                        // picked up from the job contact is queued. The new row keeps the current
-                        // JOB_ID.
+                        // picked up from the job contact is queued. The new row is a van row with
+                        // JOB_ID 0.
                         var BS = new BO_STOCK()
                         {
                             JST_Consumable = true,
@@ -617,7 +618,8 @@ namespace ELRIZA.MVC.BO
                         BS.PickLong = GpsHelper.CurLongitude;
 
                         BS.Drop_Done = false;
-                        BS.JOB_ID = JOB_ID;
+                        BS.JOB_ID = 0;
+                        BS.JST_VAN = BO_User.GetCurrent().FixedAssetID;
                         BS.Save();
                     }
                 }
@@ -671,7 +673,7 @@ namespace ELRIZA.MVC.BO
                             {
                                 SetPickup();
                             }
-                            if (Move == 5)
+                            if (Move == 5 && CT_TO_ID == 0)
                             {
                                 SetDrop();
                             }
