@@ -98,9 +98,9 @@ namespace ELRIZA.MVC.BO
                 STOCKCUSTBOANSWER TEMP = new STOCKCUSTBOANSWER();
                 TEMP._ID = A.BOID;
                 // Yes/No answers are sent as "1" for any casing of "YES" and "0" for anything
-                // else. A null ANSWER on a type 0 row throws here.
+                // else. A null ANSWER on a type 0 row is sent as "0".
                 if (A.TYPE == 0)
-                    TEMP._VALUE = A.ANSWER.ToUpper() == "YES" ? "1" : "0";
+                    TEMP._VALUE = (A.ANSWER ?? "").ToUpper() == "YES" ? "1" : "0";
                 else
                     TEMP._VALUE = A.ANSWER;
                 ALL.Add(TEMP);
