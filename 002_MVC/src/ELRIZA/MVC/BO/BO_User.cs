@@ -173,7 +173,7 @@ namespace ELRIZA.MVC.BO
                     {
                         // Reusing the stored row keeps its ID, so the save below updates rather
                         // than inserts.
-                        me = GetCurrent();
+                        me = GetCurrent(false);
                         if (me == null)
                         {
                             me = new BO_User();
