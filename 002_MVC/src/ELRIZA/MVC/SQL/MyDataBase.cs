@@ -153,7 +153,8 @@ namespace ELRIZA.MVC.SQL
                 }
                 else
                 {
-                    return me.Insert(item);
+                    me.Insert(item);
+                    return item.ID;
                 }
             }
         }
