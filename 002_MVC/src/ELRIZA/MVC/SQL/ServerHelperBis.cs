@@ -280,7 +280,7 @@ namespace ELRIZA.MVC.SQL
 							{
 								// Needs the stream to report its Length; a stream without one
 								// throws, which the catch turns into "ERROR". A read returning 0
-								// before the end would spin forever.
+								// before the end also throws and yields "ERROR".
 								byte[] dd = new byte[ reader.BaseStream.Length ];
 
 								int numBytesToRead = (int)reader.BaseStream.Length;
@@ -288,7 +288,10 @@ namespace ELRIZA.MVC.SQL
 
 								while (numBytesRead != numBytesToRead)
 								{
-									numBytesRead += reader.BaseStream.Read(dd, numBytesRead, numBytesToRead - numBytesRead);
+									int n = reader.BaseStream.Read(dd, numBytesRead, numBytesToRead - numBytesRead);
+									if (n == 0)
+										throw new EndOfStreamException();
+									numBytesRead += n;
 								}
 
 								MemoryStream ms = new MemoryStream();
