@@ -65,12 +65,15 @@ namespace ELRIZA.MVC.SQL
                         {
                             using (StreamReader sr = new StreamReader(response.GetResponseStream()))
                             {
-                                byte[] buf = new byte[sr.BaseStream.Length];
-                                int len = (int)sr.BaseStream.Length, read = 0;
+                                MemoryStream memStreamIn = new MemoryStream();
+                                sr.BaseStream.CopyTo(memStreamIn);
+                                memStreamIn.Position = 0;
+                                byte[] buf = new byte[memStreamIn.Length];
+                                int len = (int)memStreamIn.Length, read = 0;
 
                                 // since it's not guaranteed that the whole gzip binary stream will arrive in one go we need to wait for whole stream of data for gunzip to work
                                 while (read != len)
-                                    read += sr.BaseStream.Read(buf, read, len - read);
+                                    read += memStreamIn.Read(buf, read, len - read);
 
                                 MemoryStream memStreamOut = new MemoryStream();
                                 // create an InflaterOutputStream which does the zip/gunzip
