@@ -29,7 +29,17 @@ namespace ELRIZA.MVC
 				S = new SerialPort ( "/dev/ttyO0", 115200);
 				S.TAGBEGIN = "$B$";
 				S.TAGEND = "$E$";
-				bool result = S.Open ();
+				bool result = false;
+				try
+				{
+					result = S.Open ();
+				}
+				finally
+				{
+					// A port that failed to open is dropped so the next call tries again.
+					if (!result)
+						S = null;
+				}
 
 				return result;
 
