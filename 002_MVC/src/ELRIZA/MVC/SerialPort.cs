@@ -148,7 +148,7 @@ namespace ELRIZA.MVC
 
 								//ESN: 1230 0123 4897 324$E$
 
-								if (Int64.TryParse (dataf.Split (new char[] {':'})[1].Replace(" ",""), out ESN)) {
+								if (dataf.Split (new char[] {':'}).Length > 1 && Int64.TryParse (dataf.Split (new char[] {':'})[1].Replace(" ",""), out ESN)) {
 									BO_Asset.ASSET_CALAMP = ESN;
 								}
 							}
