@@ -246,6 +246,9 @@ namespace ELRIZA.Start
                 case "back":
                     Device.Back();
                     break;
+                case "rotate":
+                    Device.Rotate();
+                    break;
                 case "key":
                     Device.Key((Keycode)Enum.Parse(typeof(Keycode), arg, true));
                     break;
@@ -283,7 +286,7 @@ namespace ELRIZA.Start
                     break;
                 default:
                     Out.WriteLine("commands: screen, tap ID, type ID TEXT, item ID N, dialog positive|negative|neutral|N, date Y-M-D, time H:M,"
-                        + " back, key NAME, sign, scan CODE, gps LAT LON, battery N, boot, wait SECONDS, log, quit");
+                        + " back, rotate, key NAME, sign, scan CODE, gps LAT LON, battery N, boot, wait SECONDS, log, quit");
                     break;
             }
         }

@@ -1,6 +1,6 @@
 // Stand-in of the device itself: the facts a real phone would give (its profile), its folders, its log
 // of what a user would see outside the app, and what a user or the world does to it (boot the app, keys,
-// gps fixes, battery, boot completed, barcodes), for the device console and the tests.
+// turning it, gps fixes, battery, boot completed, barcodes), for the device console and the tests.
 // The device's thread is the thread that boots the app: the UI thread. Work the app hands to the UI thread
 // from elsewhere waits in the device's queue and runs in Pump and Wait, and after every action below.
 using System;
@@ -217,6 +217,24 @@ namespace DeviceStandIn
         public static void Key(Keycode code)
         {
             Runtime.Key(code);
+            Pump();
+        }
+
+        /// <summary>
+        /// The phone turned: the screen's sides swap, and the top activity, when it handles orientation changes
+        /// itself (ConfigurationChanges), gets OnConfigurationChanged. One that does not is not rebuilt here.
+        /// </summary>
+        public static void Rotate()
+        {
+            int width = ScreenWidth;
+            ScreenWidth = ScreenHeight;
+            ScreenHeight = width;
+            Activity top = Runtime.Top;
+            var declared = top == null ? null : (ActivityAttribute)Attribute.GetCustomAttribute(top.GetType(), typeof(ActivityAttribute));
+            if (declared != null && declared.ConfigurationChanges.HasFlag(Android.Content.PM.ConfigChanges.Orientation))
+            {
+                Runtime.Run(() => top.OnConfigurationChanged(new Android.Content.Res.Configuration()));
+            }
             Pump();
         }
 
