@@ -169,6 +169,12 @@ namespace ELRIZA.Tests
         public void DecliningSendsTheReason()
         {
             JobList();
+            // Turned, the details' Back opens the list once.
+            Open("Acme Bakery");
+            Device.Rotate();
+            Device.Back();
+            Until(() => Device.Top is JOB_LISTL);
+            Assert.Single(Device.BackStack.OfType<JOB_LISTL>());
             Open("Acme Bakery");
             Tap("BT_CALENDAR");
             Ui.Type(Ui.Find("et_JOB_REFUSE_REASON"), "Shop closed");
@@ -196,6 +202,17 @@ namespace ELRIZA.Tests
         {
             JobList();
             Open("Riverside Garage");
+            // Without a camera app, Pictures does nothing.
+            Device.Features.Remove("android.hardware.camera");
+            try
+            {
+                Tap("BT_DETAILS");
+            }
+            finally
+            {
+                Device.Features.Add("android.hardware.camera");
+            }
+            Assert.IsType<JOB_DETAILSL>(Device.Top);
             Tap("BT_DETAILS");
             Tap("BT_DETAILS");
             Assert.Equal("Picture 2/2", Text("textView5"));

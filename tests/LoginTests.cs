@@ -54,6 +54,8 @@ namespace ELRIZA.Tests
                 new object[] { user.Name, user.User_ID, user.Web_User_ID, user.Group_ID, user.Currency, user.Distance, user.OneJOB,
                     user.NBHOURDEL, user.NBHOURSHOW, user.TrackProfile, user.SecondSendPoint, user.HeadingMax, user.NOASSET });
             Assert.Equal(new[] { "L-1234" }, users.Where(u => u.IsCurrent).Select(u => u.Code).ToArray());
+            // The user who was current before keeps a row of their own.
+            Assert.Contains(users, u => u.Code == "L-OTHER");
             Assert.Equal(user.Code, BO_User.GetCurrent().Code);
             TestSetup.ForgetCurrent();
             Assert.True(BO_Device.GetCurrent().Private);
