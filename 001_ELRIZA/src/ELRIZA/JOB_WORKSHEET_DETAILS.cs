@@ -109,6 +109,7 @@ namespace ELRIZA
 
             if (WK.QUESTION_TYPE != (int)BO_WorksheetQuestionType.SIGNATURE && WK.QUESTION_TYPE != (int)BO_WorksheetQuestionType.BOOLEAN)
             {
+				OnKeyDownF -= KEY;
 				OnKeyDownF += KEY;
 
 				// The presence of viewSwitcher2 selects the menu layout. Without it, the context
@@ -138,6 +139,7 @@ namespace ELRIZA
 			}
 			else if (WK.QUESTION_TYPE == (int)BO_WorksheetQuestionType.BOOLEAN)
 			{
+				OnKeyDownF -= KEYBOOL;
 				OnKeyDownF += KEYBOOL;
 
 				if (FindViewById<ViewSwitcher>(Resource.Id.viewSwitcher2) == null)
@@ -169,6 +171,7 @@ namespace ELRIZA
 			}
 			else
 			{
+				OnKeyDownF -= KEYSIGN;
 				OnKeyDownF += KEYSIGN;
 				if (FindViewById<ViewSwitcher>(Resource.Id.viewSwitcher2) == null)
 				{				
