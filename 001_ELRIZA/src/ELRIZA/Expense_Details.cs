@@ -351,8 +351,13 @@ namespace ELRIZA
                     LoadImage ();
             } else {
                 // A cancelled or failed capture clears PICFILE, so the next attempt picks a new
-                // file name.
+                // file name, and its empty file is dropped.
                 PICFILE="";
+                if (Util._file != null)
+                {
+                    Util._file.Delete();
+                    Util._file = null;
+                }
             }
             }catch
             {
@@ -656,9 +661,8 @@ namespace ELRIZA
                     i++;
                 }
                 if (exp.PICTUREFILE != null) {
-                    // PICTUREFILE holds a full path, and an absolute child path makes _dir
-                    // irrelevant here.
-                    Util._file=new Java.IO.File(_dir,exp.PICTUREFILE);
+                    // PICTUREFILE holds the full path of the picture file.
+                    Util._file=new Java.IO.File(exp.PICTUREFILE);
                     LoadImage ();
                 }
 

@@ -350,9 +350,8 @@ namespace ELRIZA
             if (IsThereAnAppToTakePictures())
             {
                 CreateDirectoryForPictures();
+                TakeAPicture();
             }
-
-            TakeAPicture();
         }
 
 
@@ -1080,8 +1079,13 @@ namespace ELRIZA
                 else
                 {
                     // A cancelled or failed capture keeps no file name, so the next capture gets a
-                    // new one.
+                    // new one, and its empty file is dropped.
                     PICFILE = "";
+                    if (Util._file != null)
+                    {
+                        Util._file.Delete();
+                        Util._file = null;
+                    }
                 }
             }
             catch
