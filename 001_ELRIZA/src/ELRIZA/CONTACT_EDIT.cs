@@ -76,8 +76,6 @@ namespace ELRIZA
                 LoadMenuContext2(Resource.Layout.MENU_CONTEXT2);
                 OnKeyDownF += new MENU.KeyDownF(HandleOnKeyDownF);
 
-                FindViewById<Button>(Resource.Id.MENU_BT1).Click -= HandleClick;
-                FindViewById<Button>(Resource.Id.MENU_BT2).Click -= HandleClick1;
                 FindViewById<Button>(Resource.Id.MENU_BT1).Click += HandleClick;
                 FindViewById<Button>(Resource.Id.MENU_BT2).Click += HandleClick1;
             }
