@@ -198,7 +198,7 @@ namespace ELRIZA.Tests
             Ui.Tap(Ui.Find("BT_ETA"));
             Ui.Tap(Ui.Find("jobfilter14"));
             Ui.Tap(Ui.Find("Button04"));
-            Until(() => Requested("GET M=COORDCHECK"));
+            Until(() => Requested("GET M=COORDCHECK") && !(Ui.TopDialog is ProgressDialog));
             Ui.Type(Ui.Find("CONTACT_NAME"), "Hilltop Farm");
             Ui.Type(Ui.Find("POPUP_ASSET_NO_STREE"), "9 Hill Lane");
             Ui.Type(Ui.Find("POPUP_TOWN"), "Leeds");
