@@ -476,17 +476,15 @@ namespace ELRIZA
 							// segment after a pen-down starts at that Down point.
 							Data+=string.Format("{0};{1};{2};{3};{4}|",Before.X,Before.Y,e1.X,e1.Y,(e1.Pos-20));
 							
-							// The names are swapped: HeightResolution holds the view width, and
-							// WidthResolution holds the view height.
-							var HeightResolution=this.Width;
-							var WidthResolution=this.Height;
+							var WidthResolution=this.Width;
+							var HeightResolution=this.Height;
 							// DataBO scales the view to a 450 by 172 grid and truncates to
 							// integers. For example, x=300 in a 600-pixel-wide view gives 225. Its
 							// segment order is start X, start Y, end X, end Y.
-							var Wmm=(int)(Before.X*450 / HeightResolution);
-							var Xmm=(int)(e1.X*450 / HeightResolution);
-							var Hmm=(int)(Before.Y*172 / WidthResolution);
-							var Ymm=(int)(e1.Y*172 / WidthResolution);
+							var Wmm=(int)(Before.X*450 / WidthResolution);
+							var Xmm=(int)(e1.X*450 / WidthResolution);
+							var Hmm=(int)(Before.Y*172 / HeightResolution);
+							var Ymm=(int)(e1.Y*172 / HeightResolution);
 			
 							
 							DataBO+=string.Format("{0};{1};{2};{3}|",Wmm,Hmm,Xmm,Ymm);
