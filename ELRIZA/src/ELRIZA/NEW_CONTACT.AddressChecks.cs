@@ -78,7 +78,7 @@ namespace ELRIZA
                 }
                 else
                 {
-                    HandOKleClick(this, EventArgs.Empty);
+                    HandleOkClick(this, EventArgs.Empty);
                 }
             });
         }

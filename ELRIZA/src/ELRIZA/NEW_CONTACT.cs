@@ -18,7 +18,7 @@ namespace ELRIZA
         string CITY = "";
         string POSTCODE="";
         /// <summary>
-        /// Stays 0 until FINDADDRESS copies the GPS fix; HandOKleClick reads 0 or null as meaning
+        /// Stays 0 until FINDADDRESS copies the GPS fix; HandleOkClick reads 0 or null as meaning
         /// the address still has to be geocoded by the server.
         /// </summary>
         double? LAT = 0;
@@ -100,7 +100,7 @@ namespace ELRIZA
                 FindViewById<Button>(Resource.Id.BT_ADD).Click += FINDADDRESS;
             }
              
-            FindViewById<Button>(Resource.Id.BT_OK).Click += HandOKleClick;
+            FindViewById<Button>(Resource.Id.BT_OK).Click += HandleOkClick;
             #endregion
 
 
@@ -136,7 +136,7 @@ namespace ELRIZA
         /// is sent for an address check and the method returns; once coordinates are set the
         /// contact is created.
         /// </summary>
-        void HandOKleClick(object sender, EventArgs e)
+        void HandleOkClick(object sender, EventArgs e)
         {
             if (Groups.Keys.Count ==0)
             {
