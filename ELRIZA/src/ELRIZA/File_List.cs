@@ -93,7 +93,7 @@ namespace ELRIZA
 			}
 
 			BooksListView =FindViewById<ListView>(Resource.Id.BooksListView);
-			BooksListView.ItemClick+= ExpenseItemClick;
+			BooksListView.ItemClick+= FileItemClick;
 			//populate the listview with data
 			PopulateTable ("");
 
@@ -149,7 +149,7 @@ namespace ELRIZA
 		}
 
 
-		private void ExpenseItemClick(object sender, Android.Widget.AdapterView.ItemClickEventArgs e)
+		private void FileItemClick(object sender, Android.Widget.AdapterView.ItemClickEventArgs e)
 		{
 			
 				Close=false;

@@ -58,8 +58,8 @@ namespace ELRIZA
             this.BooksListView = FindViewById<ListView>(Resource.Id.lvphonebook);
             // Removing then adding leaves exactly one ItemClick handler across repeated Load
             // calls.
-            this.BooksListView.ItemClick -= ExpenseItemClick;
-            this.BooksListView.ItemClick += ExpenseItemClick;
+            this.BooksListView.ItemClick -= PhoneBookItemClick;
+            this.BooksListView.ItemClick += PhoneBookItemClick;
 
             this.PopulateTable();
 
@@ -118,7 +118,7 @@ namespace ELRIZA
         /// </summary>
         private bool Close = true;
         
-        private void ExpenseItemClick(Object sender, AdapterView.ItemClickEventArgs e)
+        private void PhoneBookItemClick(Object sender, AdapterView.ItemClickEventArgs e)
         {
             // On Micronet, tapping an entry does nothing.
             if (!Util.IsMicronet)
