@@ -68,7 +68,7 @@ namespace ELRIZA
             //-----------------------------------------------------------------------------------
             View v = View.Inflate(this, Resource.Layout.ACTIVITY_LIST, null);
 
-            ((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.VS_MAIN)).AddView(v);
+            FindViewById<ViewSwitcher>(Resource.Id.VS_MAIN).AddView(v);
 
             OnKeyDownF -= new KeyDownF(handleOnKeyDownF);
 

@@ -36,7 +36,7 @@ namespace ELRIZA
 			// An ASSET extra that is absent gives 0.
 			ASSET_ID = Intent.GetIntExtra ("ASSET", 0);
              View inner = View.Inflate(this, Resource.Layout.inner_asset_responses, null);
-            ((ViewGroup)this.FindViewById<ViewSwitcher>(Resource.Id.SwitcherMenu)).AddView(inner);
+            this.FindViewById<ViewSwitcher>(Resource.Id.SwitcherMenu).AddView(inner);
             BT = this.FindViewById<ImageButton>(Resource.Id.MENU);
             LoadMenu(Resource.Layout.MENU_TABLET);
             if (this.FindViewById<ViewSwitcher>(Resource.Id.Switcher) != null){
@@ -122,7 +122,7 @@ namespace ELRIZA
             // The inner layout is inflated again for the new configuration. Button handlers are
             // attached to the new views, so handlers on the previous views are not reached again.
             View inner = View.Inflate(this, Resource.Layout.inner_asset_responses, null);
-            ((ViewGroup)this.FindViewById<ViewSwitcher>(Resource.Id.SwitcherMenu)).AddView(inner);
+            this.FindViewById<ViewSwitcher>(Resource.Id.SwitcherMenu).AddView(inner);
             BT = this.FindViewById<ImageButton>(Resource.Id.MENU);
             LoadMenu(Resource.Layout.MENU_TABLET);
             if (this.FindViewById<ViewSwitcher>(Resource.Id.Switcher) != null)

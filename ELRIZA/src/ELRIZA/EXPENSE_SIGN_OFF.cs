@@ -60,7 +60,7 @@ namespace ELRIZA
             // Add main context
             ViewGroup main_app_screen = (ViewGroup)View.Inflate(this,
                                                                 Resource.Layout.Expense_SIGN_OFF, null);
-            (FindViewById<ViewSwitcher>(Resource.Id.main_content_view_switcher) as ViewSwitcher).AddView(main_app_screen);
+            FindViewById<ViewSwitcher>(Resource.Id.main_content_view_switcher).AddView(main_app_screen);
 
             BT = FindViewById<ImageButton>(Resource.Id.BT);
 

@@ -64,8 +64,8 @@ namespace ELRIZA
             // handler. F1 then clicks a button that does nothing.
             if (Util.IsMicronet)
             {
-                ((TextView)FindViewById<Button>(Resource.Id.btHome)).Text = "";
-                ((TextView)FindViewById<Button>(Resource.Id.btHome)).SetCompoundDrawables(null, null, null, null);
+                FindViewById<Button>(Resource.Id.btHome).Text = "";
+                FindViewById<Button>(Resource.Id.btHome).SetCompoundDrawables(null, null, null, null);
             }
             else
             {

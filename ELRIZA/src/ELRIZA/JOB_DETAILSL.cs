@@ -167,8 +167,8 @@ namespace ELRIZA
                 // because it checks for an empty label.
                 if (BO_User.GetCurrent().NOASSET == true)
                 {
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_UPDATE)).Text = "";
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_UPDATE)).SetCompoundDrawables(null, null, null, null);
+                    FindViewById<Button>(Resource.Id.BT_UPDATE).Text = "";
+                    FindViewById<Button>(Resource.Id.BT_UPDATE).SetCompoundDrawables(null, null, null, null);
 
                 }
 
@@ -560,7 +560,7 @@ namespace ELRIZA
         void HandleClick(object sender, System.EventArgs e)
         {
             Pic = false;
-            if (((TextView)FindViewById<Button>(Resource.Id.BT_UPDATE)).Text!="")
+            if (FindViewById<Button>(Resource.Id.BT_UPDATE).Text!="")
             { 
             Intent nextpage = new Intent();
             nextpage.SetClass(this, typeof(STOCK_LIST));
@@ -1394,19 +1394,19 @@ namespace ELRIZA
                 // is blanked.
                 if (J.JobStatus < 4)
                 {
-                    ((TextView)FindViewById<Button>(Resource.Id.bt1)).SetText(Resource.String.Job_Start);
-                    ((TextView)FindViewById<Button>(Resource.Id.bt1)).SetCompoundDrawablesWithIntrinsicBounds (null,Resources.GetDrawable (Resource.Drawable.button_reload),null,null);
+                    FindViewById<Button>(Resource.Id.bt1).SetText(Resource.String.Job_Start);
+                    FindViewById<Button>(Resource.Id.bt1).SetCompoundDrawablesWithIntrinsicBounds (null,Resources.GetDrawable (Resource.Drawable.button_reload),null,null);
 
                 }
                 else if (J.JobStatus == 4)
                 {
-                    ((TextView)FindViewById<Button>(Resource.Id.bt1)).SetText(Resource.String.Job_stop);
-                    ((TextView)FindViewById<Button>(Resource.Id.bt1)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.onjob), null, null);
+                    FindViewById<Button>(Resource.Id.bt1).SetText(Resource.String.Job_stop);
+                    FindViewById<Button>(Resource.Id.bt1).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.onjob), null, null);
                 }
                 else
                 {
-                    ((TextView)FindViewById<Button>(Resource.Id.bt1)).Text = "";
-                    ((TextView)FindViewById<Button>(Resource.Id.bt1)).SetCompoundDrawables(null, null, null, null);
+                    FindViewById<Button>(Resource.Id.bt1).Text = "";
+                    FindViewById<Button>(Resource.Id.bt1).SetCompoundDrawables(null, null, null, null);
                 }
             }
 
@@ -1572,12 +1572,12 @@ namespace ELRIZA
         /// </summary>
         void LoadMenu()
         {
-            ((TextView)FindViewById<Button>(Resource.Id.BT_CONFIG)).Text = "";
-            ((TextView)FindViewById<Button>(Resource.Id.BT_CALENDAR)).Text = "";
-            ((TextView)FindViewById<Button>(Resource.Id.BT_REFUSE)).Text = "";
-            ((TextView)FindViewById<Button>(Resource.Id.BT_CONFIG)).SetCompoundDrawables(null, null, null, null);
-            ((TextView)FindViewById<Button>(Resource.Id.BT_CALENDAR)).SetCompoundDrawables(null, null, null, null);
-            ((TextView)FindViewById<Button>(Resource.Id.BT_REFUSE)).SetCompoundDrawables(null, null, null, null);
+            FindViewById<Button>(Resource.Id.BT_CONFIG).Text = "";
+            FindViewById<Button>(Resource.Id.BT_CALENDAR).Text = "";
+            FindViewById<Button>(Resource.Id.BT_REFUSE).Text = "";
+            FindViewById<Button>(Resource.Id.BT_CONFIG).SetCompoundDrawables(null, null, null, null);
+            FindViewById<Button>(Resource.Id.BT_CALENDAR).SetCompoundDrawables(null, null, null, null);
+            FindViewById<Button>(Resource.Id.BT_REFUSE).SetCompoundDrawables(null, null, null, null);
             // The worksheet button is shown only if some worksheet's phase has been reached.
             // Status 2 never shows it. Phases need status at least 1, 3, 4 or 6; the detail phase
             // needs none.
@@ -1626,73 +1626,73 @@ namespace ELRIZA
                 }
                 if (test == true)
                 {
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_REFUSE)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.checkbox), null, null);
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_REFUSE)).SetText(Resource.String.JOB_DETAIL_LOCATION_WORKSHEET);
+                    FindViewById<Button>(Resource.Id.BT_REFUSE).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.checkbox), null, null);
+                    FindViewById<Button>(Resource.Id.BT_REFUSE).SetText(Resource.String.JOB_DETAIL_LOCATION_WORKSHEET);
                 }
             }
-            ((TextView)FindViewById<Button>(Resource.Id.BT_START)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.button_reload), null, null);
+            FindViewById<Button>(Resource.Id.BT_START).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.button_reload), null, null);
             switch (J.JobStatus)
             {
                 case (int)BO_JOB_JobStatus.PENDING:
                     {
-                        ((TextView)FindViewById<Button>(Resource.Id.BT_START)).SetText(Resource.String.JOB_DETAIL_LOCATION_ACCEPT);
+                        FindViewById<Button>(Resource.Id.BT_START).SetText(Resource.String.JOB_DETAIL_LOCATION_ACCEPT);
                         BO_JobTYpe JT = BO_JobTYpe.GetByLabel(J.JobType);
                         // Decline is offered only when the job type allows refusal. Otherwise the
                         // button stays blank and ClickResult ignores it.
                         if (JT.Refuse == true)
                         {
-                            ((TextView)FindViewById<Button>(Resource.Id.BT_CALENDAR)).SetText(Resource.String.JOB_DETAIL_LOCATION_DECLINE);
-                            ((TextView)FindViewById<Button>(Resource.Id.BT_CALENDAR)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.reschedule), null, null);
+                            FindViewById<Button>(Resource.Id.BT_CALENDAR).SetText(Resource.String.JOB_DETAIL_LOCATION_DECLINE);
+                            FindViewById<Button>(Resource.Id.BT_CALENDAR).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.reschedule), null, null);
                         }
-                        ((TextView)FindViewById<Button>(Resource.Id.BT_START)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.acceptwhite), null, null);
+                        FindViewById<Button>(Resource.Id.BT_START).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.acceptwhite), null, null);
                     }
                     break;
                 case (int)BO_JOB_JobStatus.WAITFOR_ASSIST:
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_START)).Text = "";
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_START)).SetCompoundDrawables(null, null, null, null);
+                    FindViewById<Button>(Resource.Id.BT_START).Text = "";
+                    FindViewById<Button>(Resource.Id.BT_START).SetCompoundDrawables(null, null, null, null);
                     break;
                 case (int)BO_JOB_JobStatus.ACCEPTED:
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_START)).SetText(Resource.String.JOB_DETAIL_LOCATION_SHOW);
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_START)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.compass), null, null);
+                    FindViewById<Button>(Resource.Id.BT_START).SetText(Resource.String.JOB_DETAIL_LOCATION_SHOW);
+                    FindViewById<Button>(Resource.Id.BT_START).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.compass), null, null);
                     break;
                 case (int)BO_JOB_JobStatus.DOCK:
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_START)).SetText(Resource.String.Job_Start);
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_START)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.button_reload), null, null);
+                    FindViewById<Button>(Resource.Id.BT_START).SetText(Resource.String.Job_Start);
+                    FindViewById<Button>(Resource.Id.BT_START).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.button_reload), null, null);
                     break;
                 case (int)BO_JOB_JobStatus.LOADING:
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_START)).SetText(Resource.String.Job_stop);
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_START)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.onjob), null, null);
+                    FindViewById<Button>(Resource.Id.BT_START).SetText(Resource.String.Job_stop);
+                    FindViewById<Button>(Resource.Id.BT_START).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.onjob), null, null);
                     BO_JobTYpe JT2 = BO_JobTYpe.GetByLabel(J.JobType);
                     int id = Resource.Drawable.doit;
                     if (JT2.Suspend == true)
                     {
-                        ((TextView)FindViewById<Button>(Resource.Id.BT_CONFIG)).SetText(Resource.String.BUT_SUSPEND);
-                        ((TextView)FindViewById<Button>(Resource.Id.BT_CONFIG)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(id), null, null);
+                        FindViewById<Button>(Resource.Id.BT_CONFIG).SetText(Resource.String.BUT_SUSPEND);
+                        FindViewById<Button>(Resource.Id.BT_CONFIG).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(id), null, null);
                     }
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_CALENDAR)).SetText(Resource.String.BUT_JOB_DONE2);
+                    FindViewById<Button>(Resource.Id.BT_CALENDAR).SetText(Resource.String.BUT_JOB_DONE2);
                     
                     // The returned name is not used.
                     Resources.GetResourceName(Resource.Drawable.doit);
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_CALENDAR)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.check), null, null);
+                    FindViewById<Button>(Resource.Id.BT_CALENDAR).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.check), null, null);
                     break;
                 case (int)BO_JOB_JobStatus.SUSPEND:
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_START)).SetText(Resource.String.Job_Start);
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_START)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.button_reload), null, null);
+                    FindViewById<Button>(Resource.Id.BT_START).SetText(Resource.String.Job_Start);
+                    FindViewById<Button>(Resource.Id.BT_START).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.button_reload), null, null);
                     break;
                 case (int)BO_JOB_JobStatus.FINISH:
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_START)).Text = "";
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_START)).SetCompoundDrawables(null, null, null, null);
-                        ((TextView)FindViewById<Button>(Resource.Id.BT_CALENDAR)).SetText(Resource.String.BUT_JOB_DONE2);
+                    FindViewById<Button>(Resource.Id.BT_START).Text = "";
+                    FindViewById<Button>(Resource.Id.BT_START).SetCompoundDrawables(null, null, null, null);
+                        FindViewById<Button>(Resource.Id.BT_CALENDAR).SetText(Resource.String.BUT_JOB_DONE2);
 
                     if (J.JobWorksheet != "")
                     {
-                        ((TextView)FindViewById<Button>(Resource.Id.BT_REFUSE)).SetText(Resource.String.JOB_DETAIL_LOCATION_WORKSHEET);
+                        FindViewById<Button>(Resource.Id.BT_REFUSE).SetText(Resource.String.JOB_DETAIL_LOCATION_WORKSHEET);
                     }
 
-                    ((TextView)FindViewById<Button>(Resource.Id.BT_CALENDAR)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.checkwhite), null, null);
+                    FindViewById<Button>(Resource.Id.BT_CALENDAR).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.checkwhite), null, null);
                     if (J.JobWorksheet != "")
                     {
-                        ((TextView)FindViewById<Button>(Resource.Id.BT_REFUSE)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.checkbox), null, null);
+                        FindViewById<Button>(Resource.Id.BT_REFUSE).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.checkbox), null, null);
                     }
 
                     break;
@@ -1702,8 +1702,8 @@ namespace ELRIZA
 			// decides whether HandleClick does anything.
 			if (BO_User.GetCurrent().NOASSET == false)
 			{
-				((TextView)FindViewById<Button>(Resource.Id.BT_UPDATE)).SetText(Resource.String.JOB_DETAIL_LOCATION_ASSET);
-				((TextView)FindViewById<Button>(Resource.Id.BT_UPDATE)).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.truck), null, null);
+				FindViewById<Button>(Resource.Id.BT_UPDATE).SetText(Resource.String.JOB_DETAIL_LOCATION_ASSET);
+				FindViewById<Button>(Resource.Id.BT_UPDATE).SetCompoundDrawablesWithIntrinsicBounds(null, Resources.GetDrawable(Resource.Drawable.truck), null, null);
 			}
         }
     }

@@ -46,7 +46,7 @@ namespace ELRIZA
             OnKeyDownF -= HandleOnKeyDownF;
 
             View CONTENT = View.Inflate(this, Resource.Layout.Job_Refuse, null);
-            ((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.CONTENT)).AddView(CONTENT);
+            FindViewById<ViewSwitcher>(Resource.Id.CONTENT).AddView(CONTENT);
 
             LoadMenu(Resource.Layout.MENU);
 

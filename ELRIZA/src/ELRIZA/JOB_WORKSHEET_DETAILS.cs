@@ -89,7 +89,7 @@ namespace ELRIZA
 
 			View c = View.Inflate(this, Resource.Layout.JOB_WORKSHEET_DETAILS, null);
 
-			((ViewGroup)FindViewById<ViewSwitcher> (Resource.Id.viewSwitcher1)).AddView(c);
+			FindViewById<ViewSwitcher> (Resource.Id.viewSwitcher1).AddView(c);
 
 			BT = FindViewById<ImageButton>(Resource.Id.imageButton3);
 			SlidingMenu.IsSlidingEnabled = false;

@@ -71,8 +71,8 @@ namespace ELRIZA
                 K = 5 + ((Page - 1) * 4);
             }
             View Vfield = View.Inflate(this, Resource.Layout.JOB_WORKSHEET_LIST, null);
-            ((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.types_box)).RemoveAllViews();
-            ((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.types_box)).AddView(Vfield);
+            FindViewById<ViewSwitcher>(Resource.Id.types_box).RemoveAllViews();
+            FindViewById<ViewSwitcher>(Resource.Id.types_box).AddView(Vfield);
             BT = FindViewById<ImageButton>(Resource.Id.bt);
             SlidingMenu.IsSlidingEnabled = false;
             // Function-key shortcuts are wired only for the two-page footer layout, that is, when

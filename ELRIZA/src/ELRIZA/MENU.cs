@@ -1212,7 +1212,7 @@ namespace ELRIZA
                     {
 
                         var view = View.Inflate(this, LayoutId, null);
-                        ((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.MENU_SLIDE_SUB)).AddView(view);
+                        FindViewById<ViewSwitcher>(Resource.Id.MENU_SLIDE_SUB).AddView(view);
 
                     }
 
@@ -1348,8 +1348,8 @@ namespace ELRIZA
                 // MENU_HEADER_SUB, otherwise the cast dereference throws.
                 FindViewById<ImageButton>(Resource.Id.MENU_HEADER_BT_MENU).Visibility = ViewStates.Visible;
                 var view = View.Inflate(this, LayoutId, null);
-                ((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.MENU_HEADER_SUB)).RemoveAllViews();
-                ((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.MENU_HEADER_SUB)).AddView(view);
+                FindViewById<ViewSwitcher>(Resource.Id.MENU_HEADER_SUB).RemoveAllViews();
+                FindViewById<ViewSwitcher>(Resource.Id.MENU_HEADER_SUB).AddView(view);
 
                 if (FindViewById<LinearLayout>(Resource.Id.activity_menu) != null)
                 {
@@ -1368,15 +1368,15 @@ namespace ELRIZA
             public void LoadMenuContext1(int LayoutId)
             {
                 var view = View.Inflate(this, LayoutId, null);
-                ((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.MENU_LAY_CENTER)).RemoveAllViews();
-                ((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.MENU_LAY_CENTER)).AddView(view);
+                FindViewById<ViewSwitcher>(Resource.Id.MENU_LAY_CENTER).RemoveAllViews();
+                FindViewById<ViewSwitcher>(Resource.Id.MENU_LAY_CENTER).AddView(view);
             }
 
             public void LoadMenuContext2(int LayoutId)
             {
                 var view = View.Inflate(this, LayoutId, null);
-                ((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.MENU_LAY_MENU)).RemoveAllViews();
-                ((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.MENU_LAY_MENU)).AddView(view);
+                FindViewById<ViewSwitcher>(Resource.Id.MENU_LAY_MENU).RemoveAllViews();
+                FindViewById<ViewSwitcher>(Resource.Id.MENU_LAY_MENU).AddView(view);
 
 
                 ///Reload Bt Event

@@ -55,7 +55,7 @@ namespace ELRIZA
             //-------------------------------------------------------------------------------
             View v = View.Inflate(this, Resource.Layout.MESSAGE_COMPOSE, null);
 
-            ((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.VS_MAIN)).AddView(v);
+            FindViewById<ViewSwitcher>(Resource.Id.VS_MAIN).AddView(v);
 
             BT = FindViewById<ImageButton>(Resource.Id.ImageButtonMenu);
             LoadMenu(Resource.Layout.MENU_ALL);

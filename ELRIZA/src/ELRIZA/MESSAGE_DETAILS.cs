@@ -54,7 +54,7 @@ namespace ELRIZA
 			OnKeyDownF-=HandleOnKeyDownF;
 			OnMenuBtClick-=HandleOnMenuBtClick;
 			View child = View.Inflate(this, Resource.Layout.MESSAGE_DETAILS, null);
-			((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.mSwitcher)).AddView(child);
+			FindViewById<ViewSwitcher>(Resource.Id.mSwitcher).AddView(child);
 			
 			BT = FindViewById<ImageButton>(Resource.Id.ContextMenu);
 			

@@ -51,7 +51,7 @@ namespace ELRIZA
 			OnKeyDownF-=HandleOnKeyDownF;
 			
 			View child = View.Inflate(this, Resource.Layout.MESSAGE_LIST, null);
-			((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.mSwitcher)).AddView(child);
+			FindViewById<ViewSwitcher>(Resource.Id.mSwitcher).AddView(child);
 			
 			BT = FindViewById<ImageButton>(Resource.Id.ContextMenu);
 			

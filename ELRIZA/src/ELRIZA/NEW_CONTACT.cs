@@ -65,7 +65,7 @@ namespace ELRIZA
 
             // Whether the second view switcher exists decides which context menu and main-button
             // behaviour this screen uses.
-            if ((ViewSwitcher)FindViewById<ViewSwitcher>(Resource.Id.viewSwitcher2) == null)
+            if (FindViewById<ViewSwitcher>(Resource.Id.viewSwitcher2) == null)
             {
                 LoadMenuContext1(Resource.Layout.CONTEXT_MENU1);
                 LoadMenuContext2(Resource.Layout.CONTEXT_MENU2);

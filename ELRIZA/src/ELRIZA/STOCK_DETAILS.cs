@@ -108,11 +108,11 @@ namespace ELRIZA
             {
                 FindViewById<Button>(Resource.Id.Usage).Click -= Usage;
 
-                ((TextView) FindViewById<Button>(Resource.Id.Usage)).Text = "";
-                ((TextView) FindViewById<Button>(Resource.Id.Usage)).SetCompoundDrawables(null, null, null, null);
+                FindViewById<Button>(Resource.Id.Usage).Text = "";
+                FindViewById<Button>(Resource.Id.Usage).SetCompoundDrawables(null, null, null, null);
 
-                ((TextView) FindViewById<Button>(Resource.Id.Use_van)).Text = "";
-                ((TextView) FindViewById<Button>(Resource.Id.Use_van)).SetCompoundDrawables(null, null, null, null);
+                FindViewById<Button>(Resource.Id.Use_van).Text = "";
+                FindViewById<Button>(Resource.Id.Use_van).SetCompoundDrawables(null, null, null, null);
                 FindViewById<Button>(Resource.Id.Use_van).Click -= USEVAN;
 
                 // Exceptions from hiding these two layouts are swallowed, so the rest of the
@@ -126,11 +126,11 @@ namespace ELRIZA
                 {
                 }
 
-                ((TextView) FindViewById<Button>(Resource.Id.Use)).Text = "";
-                ((TextView) FindViewById<Button>(Resource.Id.Use)).SetCompoundDrawables(null, null, null, null);
+                FindViewById<Button>(Resource.Id.Use).Text = "";
+                FindViewById<Button>(Resource.Id.Use).SetCompoundDrawables(null, null, null, null);
 
-                ((TextView) FindViewById<Button>(Resource.Id.Use_Other)).Text = "";
-                ((TextView) FindViewById<Button>(Resource.Id.Use_Other)).SetCompoundDrawables(null, null, null, null);
+                FindViewById<Button>(Resource.Id.Use_Other).Text = "";
+                FindViewById<Button>(Resource.Id.Use_Other).SetCompoundDrawables(null, null, null, null);
             }
             else
             {

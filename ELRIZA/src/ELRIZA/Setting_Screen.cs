@@ -56,7 +56,7 @@ namespace ELRIZA
             this.OnKeyDownF -= this.HandleOnKeyDownF;
             this.OnMenuBtClick -= this.HandleOnMenuBtClick;
             View viewvs = View.Inflate(this, Resource.Layout.Setting, null);
-            ((ViewGroup)this.FindViewById<ViewSwitcher>(Resource.Id.flipper)).AddView(viewvs);
+            this.FindViewById<ViewSwitcher>(Resource.Id.flipper).AddView(viewvs);
             this.BT = this.FindViewById<ImageButton>(Resource.Id.BT);
             this.LoadMenu(Resource.Layout.main_menu_layout);
 

@@ -69,7 +69,7 @@ namespace ELRIZA
             this.OnMenuBtClick -= this.HandleOnMenuBtClick;
             this.OnKeyDownF -= this.HandleOnKeyDownF;
             View viewvs = View.Inflate(this, Resource.Layout.VAN_STOCK_LIST, null);
-            ((ViewGroup)this.FindViewById<ViewSwitcher>(Resource.Id.flipper)).AddView(viewvs);
+            this.FindViewById<ViewSwitcher>(Resource.Id.flipper).AddView(viewvs);
             this.BT = this.FindViewById<ImageButton>(Resource.Id.BT);
 
             // Side-menu swiping is turned off on this screen.
@@ -164,7 +164,7 @@ namespace ELRIZA
 
                 alert.SetNegativeButton(Resource.String.Cancel, (Bsender, Be) =>
                 {
-                    ((ViewGroup)this.FindViewById<ViewSwitcher>(Resource.Id.flipper)).RemoveAllViews();
+                    this.FindViewById<ViewSwitcher>(Resource.Id.flipper).RemoveAllViews();
                     // Cancel removes the scanner view and rebuilds the stock list.
                     this.Load();
                 });
@@ -185,14 +185,14 @@ namespace ELRIZA
                     this.picker = new Scandit.ScanditSDKBarcodePicker(this, VAN_STOCK.appKey);
                     this.picker.OverlayView.AddListener(this);
                     this.picker.StartScanning();
-                    ((ViewGroup)this.FindViewById<ViewSwitcher>(Resource.Id.flipper)).RemoveAllViews();
-                    ((ViewGroup)this.FindViewById<ViewSwitcher>(Resource.Id.flipper)).AddView(this.picker);
+                    this.FindViewById<ViewSwitcher>(Resource.Id.flipper).RemoveAllViews();
+                    this.FindViewById<ViewSwitcher>(Resource.Id.flipper).AddView(this.picker);
                     this.FindViewById<Button>(Resource.Id.buttonC).SetText(Resource.String.Cancel);
                 }
                 else
                 {
                     this.FindViewById<Button>(Resource.Id.buttonC).SetText(Resource.String.AddNew);
-                    ((ViewGroup)this.FindViewById<ViewSwitcher>(Resource.Id.flipper)).RemoveAllViews();
+                    this.FindViewById<ViewSwitcher>(Resource.Id.flipper).RemoveAllViews();
                     this.Load();
                 }
             }
@@ -498,7 +498,7 @@ namespace ELRIZA
 
                             alert.SetNegativeButton(Resource.String.Cancel, (Bsender, Be) =>
                             {
-                                ((ViewGroup)this.FindViewById<ViewSwitcher>(Resource.Id.flipper)).RemoveAllViews();
+                                this.FindViewById<ViewSwitcher>(Resource.Id.flipper).RemoveAllViews();
                                 this.Load();
                             });
                             alert.Show();

@@ -46,7 +46,7 @@ namespace ELRIZA
 			base.OnBtPressedMenu -= new MENU.BTPRESSED(HandleOnBtPressedMenu);
 			base.OnKeyDownF -= new MENU.KeyDownF(HandleOnKeyDownF);
 			View CONTENT = View.Inflate(this, Resource.Layout.Van_Stock_Create_Cons, null);
-			((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.CONTENT)).AddView(CONTENT);
+			FindViewById<ViewSwitcher>(Resource.Id.CONTENT).AddView(CONTENT);
 
 			base.LoadMenu(Resource.Layout.MENU_1);
 			// Which menu is built depends on the loaded layout, as on VAN_STOCK_CONS_SERIAL: the

@@ -56,7 +56,7 @@ namespace ELRIZA
 			base.OnBtPressedMenu -= new MENU.BTPRESSED(HandleOnBtPressedMenu);
 			base.OnKeyDownF -= new MENU.KeyDownF(HandleOnKeyDownF);
 			View CONTENT = View.Inflate(this, Resource.Layout.VAN_CS4, null);
-			((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.CONTENT)).AddView(CONTENT);
+			FindViewById<ViewSwitcher>(Resource.Id.CONTENT).AddView(CONTENT);
 			BT = FindViewById<ImageButton>(Resource.Id.BT);
 
 			base.LoadMenu(Resource.Layout.MENU_1);

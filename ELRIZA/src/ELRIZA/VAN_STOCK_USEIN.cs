@@ -52,7 +52,7 @@ namespace ELRIZA
 			base.OnKeyDownF-=HandleOnKeyDownF;
 			
 			View o = View.Inflate(this,Resource.Layout.CONTACT_MAIN,null);
-			((ViewGroup)FindViewById<ViewSwitcher>(Resource.Id.ViewSwitcher01)).AddView(o);
+			FindViewById<ViewSwitcher>(Resource.Id.ViewSwitcher01).AddView(o);
 			
 			BT =  FindViewById<ImageButton>(Resource.Id.mainmenubt);
 			
@@ -79,7 +79,7 @@ namespace ELRIZA
 			
 			if(!Util.IsMicronet)
 			{
-				((TextView)FindViewById<Button>(Resource.Id.ContactMenuBt3)).SetText(Resource.String.Scan);	
+				FindViewById<Button>(Resource.Id.ContactMenuBt3).SetText(Resource.String.Scan);	
 			}
 			
 			QuestionView = FindViewById<ListView> (Resource.Id.listView1);

@@ -664,7 +664,7 @@ namespace ELRIZA
 			
 			P= inflater.Inflate (Resource.Layout.Layout_Signature, null);
 			
-			((ViewSwitcher) FindViewById<ViewSwitcher>(Resource.Id.Layout_MainMenu_ViewSwitcher)).AddView(P);
+			FindViewById<ViewSwitcher>(Resource.Id.Layout_MainMenu_ViewSwitcher).AddView(P);
 			
 			BT=FindViewById<ImageButton>(Resource.Id.Layout_MainMenu_MenuButton);
 			LoadMenu(Resource.Layout.Layout_MenuUser);
