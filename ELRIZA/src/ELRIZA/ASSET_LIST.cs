@@ -317,8 +317,6 @@ namespace ELRIZA
         {
             if (CURASSETID != null)
             {
-                string DA = "";
-
                 var v = this.Intent.GetIntExtra("FROMASSET", 0);
 
                 var t1 = CURASSETID;
@@ -331,7 +329,6 @@ namespace ELRIZA
                 }
                 else
                 {
-                    DA = t1.BO_ID.ToString();
                     var ZA = BO_ASSET_DEFECT_HEADER.GetCurrent(t1.BO_ID);
                     // RFixedAssetID is updated only when the screen was not opened from the
                     // checklist. FixedAssetID is updated on both paths.
@@ -466,8 +463,7 @@ namespace ELRIZA
             dialog.SetProgressStyle(ProgressDialogStyle.Spinner);
             dialog.Show();
             var t = CURASSETID;
-            string DA = t.BO_ID.ToString();
-            OnAssetRep(true, int.Parse(DA));
+            OnAssetRep(true, t.BO_ID);
         }
 
         void Back(object sender, EventArgs e)

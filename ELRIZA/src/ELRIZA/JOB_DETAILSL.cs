@@ -233,9 +233,9 @@ namespace ELRIZA
                 BC.ContactPerson= J.JobContact_ContactPerson;
                 // Coordinates are copied only when the job has them.
                 if (J.JobContact_ContactCenter_Latitude.HasValue)
-                    BC.ContactCenter_Latitude = (Double)J.JobContact_ContactCenter_Latitude.Value;
+                    BC.ContactCenter_Latitude = J.JobContact_ContactCenter_Latitude.Value;
                 if (J.JobContact_ContactCenter_Longitude.HasValue)
-                    BC.ContactCenter_Longitude = (Double)J.JobContact_ContactCenter_Longitude.Value;
+                    BC.ContactCenter_Longitude = J.JobContact_ContactCenter_Longitude.Value;
                 BC.ContactEmail = "";
                 BC.ContactPhone  = J.JobContact_ContactPhone ;
 
