@@ -747,7 +747,12 @@ namespace DeviceStandIn
             {
                 return intent.Component.Type != null && typeof(Service).IsAssignableFrom(intent.Component.Type) ? intent.Component.Type : null;
             }
-            return intent.Action == null ? null : FindByAction<Service>(intent.Action);
+            // A package other than this app's names no service of it.
+            if (intent.Action == null || (intent.Package != null && intent.Package != Manifest.PackageName))
+            {
+                return null;
+            }
+            return FindByAction<Service>(intent.Action);
         }
 
         static Service ServiceInstance(Type type)
