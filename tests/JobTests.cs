@@ -225,6 +225,8 @@ namespace ELRIZA.Tests
             Assert.Equal("Picture 1/1", Text("textView5"));
             Tap("BT_DETAILS");
             Assert.Equal("Picture 2/2", Text("textView5"));
+            Device.Rotate();
+            Assert.Equal("Picture 1/2", Text("textView5"));
             Assert.Equal(new[] { "", "JOB_7002_1.jpg", "JOB_7002_2.jpg" }, BO_Job.GetByBOID(7002).JobImages.Split('|').Select(Path.GetFileName));
 
             FinishCollection();

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using Android.App;
 using Android.Content;
@@ -131,6 +132,9 @@ namespace ELRIZA.Tests
             Answer(3, () =>
             {
                 Ui.Tap(Ui.Find("fab"));
+                // Turned, the screen finds the photo again by its stored path.
+                Device.Rotate();
+                Assert.True(File.Exists(Util._file.Path));
                 Ui.Tap(Ui.Find("fab"));
                 Until(() => Device.Top is JOB_WORKSHEET_EDIT);
                 Ui.Tap(Ui.Find("btn_red"));

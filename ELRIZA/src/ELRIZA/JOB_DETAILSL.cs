@@ -1310,9 +1310,8 @@ namespace ELRIZA
             if (J.JobImages.Split('|').Count() != 1)
             {
                 FindViewById<LinearLayout>(Resource.Id.linearLayout6).Visibility = ViewStates.Visible;
-                // _dir is the pictures folder only after a camera run on this screen; otherwise it
-                // is null. Entry 1 is already a full path, which Java.IO.File accepts either way.
-                Util._file = new Java.IO.File(_dir, J.JobImages.Split('|')[1]);
+                // Entry 1 is already a full path.
+                Util._file = new Java.IO.File(J.JobImages.Split('|')[1]);
                 CurFile = J.JobImages.Split('|')[1];
                 LoadImage();
             }

@@ -1124,9 +1124,8 @@ namespace ELRIZA
 
 				if (WK.PICTUREFILE!=null && WK.PICTUREFILE != "")
 				{
-					// On a first load _dir is still null, so the file is built from PICTUREFILE
-					// alone. Save stores it as a full path.
-					Util._file = new Java.IO.File (_dir, WK.PICTUREFILE);
+					// Save stores PICTUREFILE as a full path.
+					Util._file = new Java.IO.File (WK.PICTUREFILE);
 					LoadImage ();
 				}
 

@@ -32,14 +32,15 @@ namespace Java.IO
             Path = path;
         }
 
+        // As in Java, the child is put under the parent even when it starts with a separator.
         public File(string parent, string child)
-            : this(System.IO.Path.Combine(parent, child))
+            : this(parent.TrimEnd('/') + Separator + child.TrimStart('/'))
         {
         }
 
         // A null parent is the child alone, as in Java.
         public File(File parent, string child)
-            : this(parent == null ? child : System.IO.Path.Combine(parent.Path, child))
+            : this(parent == null ? child : new File(parent.Path, child).Path)
         {
         }
 
