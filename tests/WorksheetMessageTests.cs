@@ -120,7 +120,7 @@ namespace ELRIZA.Tests
             Answer(4, () => { Ui.Tap(Ui.Find("TV_DATE")); Ui.SetTime(14, 30); Ui.Press(DialogButtonType.Positive); });
             Answer(4, () => { Assert.Equal("14:30", Text("TV_DATE")); Ui.Type(Ui.Find("EditText1"), "Late"); });
             Answer(0, () => { Ui.Type(Ui.Find("editText"), "Sam Mechanic"); Ui.Stroke(Ui.Pad()); });
-            Answer(1, () => { Ui.Type(Ui.Find("editText"), "Seals"); Ui.Type(Ui.Find("kktextviewPROD"), "2"); Ui.Type(Ui.Find("kktextview1"), "10"); });
+            Answer(1, () => { Ui.Type(Ui.Find("editText"), "Seals"); Ui.Type(Ui.Find("kktextviewPROD"), "2"); Ui.Type(Ui.Find("kktextview1"), "."); Ui.Type(Ui.Find("kktextview1"), "10"); });
             Answer(2, () =>
             {
                 Ui.Tap(Ui.Find("TV_DATE"));

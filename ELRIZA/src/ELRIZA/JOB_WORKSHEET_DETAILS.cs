@@ -1359,21 +1359,22 @@ namespace ELRIZA
 
 		public void TextChangeCost(object sender, EventArgs e)
 		{
-			double QTY = double.Parse((FindViewById<EditText>(Resource.Id.kktextviewPROD).Text.Contains(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString())) ?
+			double QTY = double.Parse("0" + ((FindViewById<EditText>(Resource.Id.kktextviewPROD).Text.Contains(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString())) ?
 				FindViewById<EditText>(Resource.Id.kktextviewPROD).Text :
-				FindViewById<EditText>(Resource.Id.kktextviewPROD).Text + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString() + "0");
+				FindViewById<EditText>(Resource.Id.kktextviewPROD).Text + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString() + "0"));
 
-			double AMOUNTHT = double.Parse((FindViewById<EditText>(Resource.Id.kktextview1).Text.Contains(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString())) ?
+			double AMOUNTHT = double.Parse("0" + ((FindViewById<EditText>(Resource.Id.kktextview1).Text.Contains(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString())) ?
 				FindViewById<EditText>(Resource.Id.kktextview1).Text :
-				FindViewById<EditText>(Resource.Id.kktextview1).Text + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString() + "0");
+				FindViewById<EditText>(Resource.Id.kktextview1).Text + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString() + "0"));
 
-			double VATPERCENT = double.Parse((FindViewById<EditText>(Resource.Id.kktextview2).Text.Contains(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString())) ?
+			double VATPERCENT = double.Parse("0" + ((FindViewById<EditText>(Resource.Id.kktextview2).Text.Contains(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString())) ?
 				FindViewById<EditText>(Resource.Id.kktextview2).Text :
-				FindViewById<EditText>(Resource.Id.kktextview2).Text + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString() + "0");
+				FindViewById<EditText>(Resource.Id.kktextview2).Text + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString() + "0"));
 
 			// Total including tax = quantity × price excluding tax × (1 + VAT/100), shown with two
 			// decimals. Example: 2 × 10 × (1 + 20/100) = 24.00. This runs on every keystroke in
-			// the three hooked fields, and text that cannot be parsed throws here.
+			// the three hooked fields; the leading "0" lets a number begin with its decimal
+			// separator, as in ".5".
 			FindViewById<EditText>(Resource.Id.kktextview3).Text = (QTY*AMOUNTHT*(1 + (VATPERCENT/100))).ToString("N2");
 		}
 
