@@ -139,6 +139,9 @@ namespace ELRIZA.Tests
         public void VehicleCheckWithAFailedItemIsSignedWithTheMileage()
         {
             Open("MENU_BT_CHECK");
+            // A check sent for another asset leaves the van's check undone.
+            new BO_ASSET_DEFECT_HEADER { ASSET_ID = BO_User.GetCurrent().FixedAssetID + 1, STATUS = (int)STATUSS.sent, CREATE_DATE = DateTime.UtcNow }.Save();
+            Assert.False(BO_ASSET_DEFECT_HEADER.IsCheckDone());
             Ui.Tap(Ui.Find("BT_CHANGE"));
             Ui.PickItem(1);
             Ui.Pick((ListView)Ui.Find("list"), 0);
@@ -167,6 +170,7 @@ namespace ELRIZA.Tests
             var defect = (JObject)((JArray)check["_DEFECTS"]).Single();
             Assert.Equal(new object[] { 21, "Front left tyre worn, 1.5 mm left" }, new object[] { (int)defect["_DEFECT_TYPE_ID"], (string)defect["_NOTE"] });
             Assert.NotEmpty((byte[])defect["_PICTURE"]);
+            Assert.True(BO_ASSET_DEFECT_HEADER.IsCheckDone());
         }
 
         [Fact]

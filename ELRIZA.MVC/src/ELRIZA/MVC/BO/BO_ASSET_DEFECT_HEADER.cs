@@ -252,8 +252,8 @@ namespace ELRIZA.MVC.BO
             List<BO_ASSET_DEFECT_HEADER> x;
             lock (MyDataBase.locker)
             {
-                // The query does not filter by asset, so a sent check for any asset counts.
-                x = MyDataBase.me.Table<BO_ASSET_DEFECT_HEADER>().Where(i => i.CREATE_DATE >= DT & i.STATUS == (int)STATUSS.sent).ToList();
+                // Only a sent check of the user's fixed asset counts.
+                x = MyDataBase.me.Table<BO_ASSET_DEFECT_HEADER>().Where(i => i.CREATE_DATE >= DT & i.STATUS == (int)STATUSS.sent & i.ASSET_ID == assid).ToList();
                 retb = (x.Count() > 0);
             }
             return retb;
