@@ -104,6 +104,8 @@ namespace ELRIZA.Tests
             Ui.Type(Ui.Find("other"), "6");
             DateTime paid = DateTime.Today.AddDays(-1).AddHours(9.25);
             At("expdate", null, paid);
+            // A turn keeps what was picked and typed.
+            Device.Rotate();
 
             Ui.Tap(Ui.Find("expbut"));
             string photo = Util._file.Path;

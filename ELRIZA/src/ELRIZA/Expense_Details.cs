@@ -42,6 +42,7 @@ namespace ELRIZA
         Bitmap bmp;
         BitmapDrawable  bmp1;
         Java.IO.File _dir;
+        View CONTENT_VIEW;
 
         protected override void OnCreate (Bundle bundle)
         {
@@ -65,6 +66,8 @@ namespace ELRIZA
             View v = View.Inflate (this, Resource.Layout.EXPENSE_DETAILS, null);
             ViewSwitcher viewSwitcher = FindViewById<ViewSwitcher> (Resource.Id.content_body);
             viewSwitcher.AddView (v);
+            View kept = CONTENT_VIEW;
+            CONTENT_VIEW = v;
             BT = FindViewById<ImageButton> (Resource.Id.expbt);
 
             LoadMenu (Resource.Layout.HEADER_STD);
@@ -125,6 +128,16 @@ namespace ELRIZA
             } else {
                 FindViewById<LinearLayout>(Resource.Id.linTime).Visibility = ViewStates.Gone;
             }
+            // On a turn the new layout takes what was picked and typed in the old one. The first
+            // group selection after it then keeps the net amount, as on the first load.
+            if (kept != null) {
+                IsLoad = false;
+                LastPos = kept.FindViewById<Spinner> (Resource.Id.expcat).SelectedItemPosition;
+                foreach (int id in new[] { Resource.Id.expgroup, Resource.Id.expcur })
+                    FindViewById<Spinner> (id).SetSelection (kept.FindViewById<Spinner> (id).SelectedItemPosition);
+                foreach (int id in new[] { Resource.Id.expref, Resource.Id.expdate, Resource.Id.expmile, Resource.Id.explit, Resource.Id.sHT, Resource.Id.vat, Resource.Id.other })
+                    FindViewById<TextView> (id).Text = kept.FindViewById<TextView> (id).Text;
+            }
         }
         void DateClick(object sender,EventArgs e)
         {
@@ -165,8 +178,8 @@ namespace ELRIZA
         public override void OnConfigurationChanged (Android.Content.Res.Configuration newConfig)
         {
             base.OnConfigurationChanged (newConfig);
-            // Load inflates the layout again and adds it to the ViewSwitcher, then reloads the
-            // data from storage.
+            // Load inflates the layout again and adds it to the ViewSwitcher, reloads the data
+            // from storage, then puts back what the user had entered.
             Load ();
         }
         bool INCCHANGE;
