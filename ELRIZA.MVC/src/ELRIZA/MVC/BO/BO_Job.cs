@@ -273,10 +273,8 @@ namespace ELRIZA.MVC.BO
                     // Listeners are only told about jobs that started less than 10 days ago. A job
                     // whose start is in the future gives a negative span, so it is also reported.
                     TimeSpan NW = System.DateTime.Now - Job.JobStart;
-                    if (NW.TotalDays < 10)
+                    if (NW.TotalDays < 10 && OnJobChanged != null)
                     {
-                        // OnJobChanged is raised here without a null check, unlike in the delete
-                        // branch.
                         OnJobChanged(Job, 2);
                     }
                     // JobWorksheet holds worksheet ids separated by '|', for example "12|15|".
@@ -313,7 +311,7 @@ namespace ELRIZA.MVC.BO
                     if (ty.Accept == false & ty.Drive == false & ty.Start == false & Job.JobStatus <= 4) Job.JobStatus = 4;
                     Job.Save();
 
-                    if ((System.DateTime.Now - Job.JobStart).TotalDays < 10)
+                    if ((System.DateTime.Now - Job.JobStart).TotalDays < 10 && OnJobChanged != null)
                     {
                         OnJobChanged(Job, 1);
                     }
