@@ -367,9 +367,24 @@ namespace ELRIZA
 		
 		protected override void OnDestroy ()
 		{
-			
+			BO_Message_In.OnMessageChanged -= HandleOnMessageChanged;
+			BO_Job.OnJobChanged -= HandleOnJobChanged;
+			BO_DRIVER_SCORE.ON_DRIVER_SCORE_REP -= HandleON_DRIVER_SCORE_REP;
 			
 			base.OnDestroy ();
+		}
+		
+		/// <summary>
+		/// The clock starts again when the stopped screen comes back.
+		/// </summary>
+		protected override void OnRestart()
+		{
+			base.OnRestart();
+			if(FindViewById<TextView>(Resource.Id.Main_Screen_TIME_Mins)!=null)
+			{
+				TRUPDATETIME = new Thread(new ThreadStart(UpdateTime));
+				TRUPDATETIME.Start();
+			}
 		}
 		
 		/// <summary>

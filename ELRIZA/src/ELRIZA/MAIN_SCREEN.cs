@@ -99,8 +99,8 @@ namespace ELRIZA
             {
                 this.FindViewById<Button>(Resource.Id.btOtherCrew).Visibility = Android.Views.ViewStates.Invisible;
             }
-            // Static event: the handler added here stays attached to this activity instance for as
-            // long as BO_User lives.
+            // Static event: the handler added here stays attached to this activity instance until
+            // it is destroyed.
             ELRIZA.MVC.BO.BO_User.OnVerifyUserResponse += new ELRIZA.MVC.BO.BO_User.VerifyUserResponse(VerifyUserRep);
 
             PackageManager pm = this.Application.PackageManager;
@@ -287,6 +287,11 @@ namespace ELRIZA
 
         protected override void OnDestroy()
         {
+            ELRIZA.MVC.BO.BO_User.OnVerifyUserResponse -= VerifyUserRep;
+            ELRIZA.MVC.BO.BO_Job.OnJobChanged -= HandleOnJobChanged;
+            ELRIZA.MVC.BO.BO_Message_In.OnMessageChanged -= HandleOnMessageChanged;
+            AndroidEnvironment.UnhandledExceptionRaiser -= HandleUnhandledExceptionRaiser;
+            AppDomain.CurrentDomain.UnhandledException -= HandleUnhandledException;
             base.OnDestroy();
         }
 
