@@ -33,6 +33,7 @@ namespace ELRIZA
         protected ListView QuestionView;
         protected CONTACT_LIST_ADAPTATER JobListAdapter;
         private BO_CONTACT CT1=null;
+        private int searches;
 		protected override void OnCreate (Bundle bundle)
         {
             base.OnCreate (bundle);
@@ -200,10 +201,10 @@ namespace ELRIZA
             // showed.
             if (text1.Length() >= 3)
             {
-                // The handler is added once per search and removes itself when the reply arrives.
-                // Searches still waiting for a reply each add another copy, so a single reply can
-                // repopulate the list more than once.
-                BO_CONTACT.ON_CONTACT_SEARCH_REP += HandleON_CONTACT_SEARCH_REP;
+                // The handler is added by the first of the searches waiting for a reply, and the
+                // last reply removes it, so each reply fills the list once and none is lost.
+                if (++searches == 1)
+                    BO_CONTACT.ON_CONTACT_SEARCH_REP += HandleON_CONTACT_SEARCH_REP;
 
                 BO_CONTACT.SearchContact(text1.Text, this);
             }
@@ -212,11 +213,12 @@ namespace ELRIZA
 
         private void HandleON_CONTACT_SEARCH_REP(List<BO_CONTACT> LI)
         {
-            BO_CONTACT.ON_CONTACT_SEARCH_REP -= HandleON_CONTACT_SEARCH_REP;
-
-            // The reply may arrive off the UI thread, so the list and dialog are updated on it.
+            // The reply may arrive off the UI thread, so the count, list and dialog are updated on
+            // it.
             this.RunOnUiThread(() =>
             {
+                if (--searches == 0)
+                    BO_CONTACT.ON_CONTACT_SEARCH_REP -= HandleON_CONTACT_SEARCH_REP;
                 PopulateTable(LI);
 
                 if (dialog != null)
