@@ -113,6 +113,13 @@ namespace ELRIZA.Tests
             Tap("jobfilter8");
             Until(() => !MyDataBase.GetItems<BO_Outbox>().Any(o => o.MessageType == "JOBSTATUS"));
             Assert.Equal(new[] { "7001 6" }, Server.Received("JOBSTATUS").Select(s => s["Body"]["_ID"] + " " + s["Body"]["_STATUS"]));
+
+            // A job whose contact has no coordinates is still listed.
+            BO_Job york = BO_Job.GetByBOID(7002);
+            york.JobContact_ContactCenter_Latitude = york.JobContact_ContactCenter_Longitude = null;
+            york.Save();
+            Tap("jobfilter2");
+            Assert.Equal("All open jobs (2)", Text("joblisttitle"));
         }
 
         [Fact]

@@ -449,13 +449,15 @@ namespace ELRIZA
 						foreach (BO_Job Q in Jobs)
 						{
 							//Distance
+							// A job without coordinates is measured from 0, 0, as GetDistance does for a
+							// missing position.
 							if (BO_User.GetCurrent ().Distance == "mi")
 							{
-								Q.LastDistance = (double)GpsHelper.GetDistance (CurLattitude, (double)Q.JobContact_ContactCenter_Latitude, CurLongitude, (double)Q.JobContact_ContactCenter_Longitude, Units.Miles);
+								Q.LastDistance = (double)GpsHelper.GetDistance (CurLattitude, Q.JobContact_ContactCenter_Latitude ?? 0, CurLongitude, Q.JobContact_ContactCenter_Longitude ?? 0, Units.Miles);
 							}
 							else
 							{
-								Q.LastDistance = (double)GpsHelper.GetDistance (CurLattitude, (double)Q.JobContact_ContactCenter_Latitude, CurLongitude, (double)Q.JobContact_ContactCenter_Longitude, Units.Kilometers);
+								Q.LastDistance = (double)GpsHelper.GetDistance (CurLattitude, Q.JobContact_ContactCenter_Latitude ?? 0, CurLongitude, Q.JobContact_ContactCenter_Longitude ?? 0, Units.Kilometers);
 							}
 
 							if (Filter == (Int32)Filtre_joblist.Distance)

@@ -1101,9 +1101,9 @@ namespace ELRIZA.MVC.BO
             return Lst;
         }
         /// <summary>
-        /// Returns the open jobs in the same order as GetAllOpen. The distances are calculated but
-        /// not stored, so Mileage and LastDistance are not used. A job with no coordinates throws
-        /// when it is cast to double.
+        /// Returns the open jobs in the same order as GetAllOpen, each with its distance in miles in
+        /// LastDistance. Mileage is not used. A job with no coordinates is measured from 0, 0, as
+        /// GpsHelper.GetDistance does for a missing position.
         /// </summary>
         public static List<BO_Job> GetAllDist(int Mileage)
         {
@@ -1120,7 +1120,7 @@ namespace ELRIZA.MVC.BO
 
             foreach (BO_Job X in Lst)
             {
-                GpsHelper.GetDistance(GpsHelper.CurLatitude, (double)X.JobContact_ContactCenter_Latitude, GpsHelper.CurLongitude, (double)X.JobContact_ContactCenter_Longitude, Units.Miles);
+                X.LastDistance = (double)GpsHelper.GetDistance(GpsHelper.CurLatitude, X.JobContact_ContactCenter_Latitude ?? 0, GpsHelper.CurLongitude, X.JobContact_ContactCenter_Longitude ?? 0, Units.Miles);
             }
 
             return Lst;
