@@ -218,9 +218,9 @@ namespace ELRIZA
 
 
                 exp.REF = FindViewById<TextView> (Resource.Id.expref).Text;
-                exp.AMOUNTHT = FindViewById<TextView> (Resource.Id.sHT).Text == "" ? 0 : double.Parse (FindViewById<TextView> (Resource.Id.sHT).Text);
-                exp.VATPERCENT = FindViewById<TextView> (Resource.Id.vat).Text == "" ? 0 : double.Parse (FindViewById<TextView> (Resource.Id.vat).Text);
-                exp.AMOUNTTTC = FindViewById<TextView> (Resource.Id.other).Text == "" ? 0 : double.Parse (FindViewById<TextView> (Resource.Id.other).Text);
+                exp.AMOUNTHT = FindViewById<TextView> (Resource.Id.sHT).Text == "" ? 0 : double.Parse ("0" + FindViewById<TextView> (Resource.Id.sHT).Text);
+                exp.VATPERCENT = FindViewById<TextView> (Resource.Id.vat).Text == "" ? 0 : double.Parse ("0" + FindViewById<TextView> (Resource.Id.vat).Text);
+                exp.AMOUNTTTC = FindViewById<TextView> (Resource.Id.other).Text == "" ? 0 : double.Parse ("0" + FindViewById<TextView> (Resource.Id.other).Text);
                 exp.CURRENCY = FindViewById<Spinner> (Resource.Id.expcur).SelectedItem.ToString ();
 
                 if (Util._file != null && System.IO.File.Exists (Util._file.Path)) {
@@ -432,7 +432,7 @@ namespace ELRIZA
                 else {
                     // N2 adds group separators to values of 1000 and above, such as "1,234.00".
                     // The parse steps later in this class have to accept that form.
-                    str = float.Parse (str).ToString ("N2");
+                    str = float.Parse ("0" + str).ToString ("N2");
                 }
                 edt.Text = str;
             }
@@ -450,7 +450,7 @@ namespace ELRIZA
                 if (str == "")
                     str = "0" + Java.Text.DecimalFormatSymbols.GetInstance (Java.Util.Locale.Default).DecimalSeparator + "00";
                 else {
-                    str = float.Parse (str).ToString ("N2");
+                    str = float.Parse ("0" + str).ToString ("N2");
                 }
                 edt.Text = str;
             }
@@ -468,7 +468,7 @@ namespace ELRIZA
                 if (str == "")
                     str = "0" + Java.Text.DecimalFormatSymbols.GetInstance (Java.Util.Locale.Default).DecimalSeparator + "00";
                 else {
-                    str = float.Parse (str).ToString ("N2");
+                    str = float.Parse ("0" + str).ToString ("N2");
                 }
                 edt.Text = str;
             }
@@ -482,7 +482,7 @@ namespace ELRIZA
             // non-fuel categories, and mileage and litres are required for fuel ones.
             if (FindViewById<EditText> (Resource.Id.expref).Text == "")
                 resouceid = Resource.String.Expense_require_ref;
-            else if ((FindViewById<EditText> (Resource.Id.other).Text == "" ? 0 : double.Parse (FindViewById<EditText> (Resource.Id.other).Text)) == 0 && !cat.IsFuel)
+            else if ((FindViewById<EditText> (Resource.Id.other).Text == "" ? 0 : double.Parse ("0" + FindViewById<EditText> (Resource.Id.other).Text)) == 0 && !cat.IsFuel)
                 resouceid = Resource.String.Expense_require_amount;
             else if (cat.IsFuel && FindViewById<EditText> (Resource.Id.expmile).Text == "")
                 resouceid = Resource.String.Expense_req_miles;
@@ -528,9 +528,9 @@ namespace ELRIZA
                     }
                 }
                 exp.REF = FindViewById<TextView> (Resource.Id.expref).Text;
-                exp.AMOUNTHT = FindViewById<TextView> (Resource.Id.sHT).Text == "" ? 0 : double.Parse (FindViewById<TextView> (Resource.Id.sHT).Text);
-                exp.VATPERCENT = FindViewById<TextView> (Resource.Id.vat).Text == "" ? 0 : double.Parse (FindViewById<TextView> (Resource.Id.vat).Text);
-                exp.AMOUNTTTC = FindViewById<TextView> (Resource.Id.other).Text == "" ? 0 : double.Parse (FindViewById<TextView> (Resource.Id.other).Text);
+                exp.AMOUNTHT = FindViewById<TextView> (Resource.Id.sHT).Text == "" ? 0 : double.Parse ("0" + FindViewById<TextView> (Resource.Id.sHT).Text);
+                exp.VATPERCENT = FindViewById<TextView> (Resource.Id.vat).Text == "" ? 0 : double.Parse ("0" + FindViewById<TextView> (Resource.Id.vat).Text);
+                exp.AMOUNTTTC = FindViewById<TextView> (Resource.Id.other).Text == "" ? 0 : double.Parse ("0" + FindViewById<TextView> (Resource.Id.other).Text);
                 exp.CURRENCY = FindViewById<Spinner> (Resource.Id.expcur).SelectedItem.ToString ();
 
                 // The photo is kept both as a path and as the raw file bytes. Both are read fresh
@@ -707,8 +707,9 @@ namespace ELRIZA
                 // Recalculates the gross total from net and tax rate: net 100, rate 20 gives 100 ×
                 // 1.20 = 120.00. A separator and "0" are appended when the text has none, so a
                 // whole number such as "100" is parsed as "100" plus separator and "0".
-                double valht = double.Parse (FindViewById<TextView> (Resource.Id.sHT).Text.Contains (DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator) ? FindViewById<TextView> (Resource.Id.sHT).Text : FindViewById<TextView> (Resource.Id.sHT).Text + DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator + "0");
-                double valperc = double.Parse (FindViewById<TextView> (Resource.Id.vat).Text.Contains (DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator) ? FindViewById<TextView> (Resource.Id.vat).Text : FindViewById<TextView> (Resource.Id.vat).Text + DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator + "0");
+                // A leading "0" lets a number begin with its separator, as in ".5".
+                double valht = double.Parse ("0" + (FindViewById<TextView> (Resource.Id.sHT).Text.Contains (DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator) ? FindViewById<TextView> (Resource.Id.sHT).Text : FindViewById<TextView> (Resource.Id.sHT).Text + DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator + "0"));
+                double valperc = double.Parse ("0" + (FindViewById<TextView> (Resource.Id.vat).Text.Contains (DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator) ? FindViewById<TextView> (Resource.Id.vat).Text : FindViewById<TextView> (Resource.Id.vat).Text + DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator + "0"));
                 FindViewById<EditText> (Resource.Id.other).Text = (valht * (1 + valperc / 100)).ToString ("N2");
                 INCCHANGE = false;
             }
@@ -723,8 +724,8 @@ namespace ELRIZA
                 // Works backwards from the gross total to the net amount: total 120, rate 20 gives
                 // 120 × 100 / 120 = 100.00. The value read here is the total, even though the
                 // local is named valht.
-                double valht = double.Parse (FindViewById<TextView> (Resource.Id.other).Text.Contains (DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator) ? FindViewById<TextView> (Resource.Id.other).Text : FindViewById<TextView> (Resource.Id.other).Text + DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator + "0");
-                double valperc = double.Parse (FindViewById<TextView> (Resource.Id.vat).Text.Contains (DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator) ? FindViewById<TextView> (Resource.Id.vat).Text : FindViewById<TextView> (Resource.Id.vat).Text + DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator + "0");
+                double valht = double.Parse ("0" + (FindViewById<TextView> (Resource.Id.other).Text.Contains (DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator) ? FindViewById<TextView> (Resource.Id.other).Text : FindViewById<TextView> (Resource.Id.other).Text + DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator + "0"));
+                double valperc = double.Parse ("0" + (FindViewById<TextView> (Resource.Id.vat).Text.Contains (DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator) ? FindViewById<TextView> (Resource.Id.vat).Text : FindViewById<TextView> (Resource.Id.vat).Text + DecimalFormatSymbols.GetInstance (Locale.Default).DecimalSeparator + "0"));
                 FindViewById<EditText> (Resource.Id.sHT).Text = (valht * 100 / (100 + valperc)).ToString ("N2");
                 INCCHANGEOTHER = false;
             }
