@@ -439,7 +439,7 @@ namespace ELRIZA
                         {
                             if (BO.BO_Job.GetByID(this.JOB_ID).uid != null)
                             {
-                                outbox._UID = BO.BO_Job.GetByBOID(this.JOB_ID).uid;
+                                outbox._UID = BO.BO_Job.GetByID(this.JOB_ID).uid;
                             }
                         }
 
