@@ -97,11 +97,14 @@ namespace ELRIZA.Tests
             Ui.Tap(Ui.Find("Expense_LIST_CREATE_BUTTON"));
             Ui.Pick((Spinner)Ui.Find("expcat"), 1);
             Ui.Type(Ui.Find("expref"), "P-1");
-            // An amount of the decimal separator alone is 0 while typed, saved and left.
-            Ui.Type(Ui.Find("other"), ".");
-            Ui.Tap(Ui.Find("BT2"));
-            Assert.Contains("Please enter the amount.", Ui.Screen());
-            Ui.Press(DialogButtonType.Positive);
+            // An empty amount and one of the decimal separator alone are 0 while typed, checked and left.
+            foreach (string amount in new[] { "", "." })
+            {
+                Ui.Type(Ui.Find("other"), amount);
+                Ui.Tap(Ui.Find("BT2"));
+                Assert.Contains("Please enter the amount.", Ui.Screen());
+                Ui.Press(DialogButtonType.Positive);
+            }
             Ui.Type(Ui.Find("expref"), "P-1");
             Ui.Type(Ui.Find("other"), "6");
             DateTime paid = DateTime.Today.AddDays(-1).AddHours(9.25);
